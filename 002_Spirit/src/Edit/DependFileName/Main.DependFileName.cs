@@ -1,0 +1,36 @@
+using System.Windows.Forms;
+using Spirit.Common;
+using Spirit.Forms;
+using static Spirit.Common.VBCollection<string>;
+
+namespace Spirit.Edit.DependFileName
+{
+    class ConfigInfo
+    {
+        public string Folder1 { get; set; }
+        public string Folder2 { get; set; }
+        public string Folder3 { get; set; }
+        public string LogFileName { get; set; }
+
+        /// <summary>
+        /// Folder names default to suffixes; the log file name starts empty.
+        /// </summary>
+        public ConfigInfo()
+        {
+            Folder1 = "-补充1";
+            Folder2 = "-补充2";
+            Folder3 = "-补充3";
+            LogFileName = "";
+        }
+    }
+
+    /// <summary>
+    /// 目录管理者
+    /// </summary>
+    public class DirectoryLord
+    {
+        public string Name { get; set; }
+        public string ParentPath { get; set; }
+        public bool IsRoot { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Windows.Forms;
+using System.Data;
+using Spirit.Common;
+
+namespace Spirit.Edit.Num
+{
+    internal class Main
+    {
+        public static void Edit(ListView listView, ref DataTable dataTable)
+        {
+            if (Utils.IsEmptyListView(listView))
+                return;
+            FrmMain frmMain = new FrmMain(dataTable);
+            if (frmMain.ShowDialog() == DialogResult.OK)
+            {
+                // The ref table is replaced only on OK; on cancel the caller keeps its original
+                // rows.
+                dataTable = frmMain.NewDataTable;
+                listView.Invalidate();
+            }
+        }
+    }
+}

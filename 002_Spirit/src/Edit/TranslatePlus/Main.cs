@@ -1,0 +1,51 @@
+using Spirit.Common;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+
+namespace Spirit.Edit.TranslatePlus
+{
+    class Main
+    {
+        /// <summary>
+        /// Opens the translate dialog. On OK it replaces the caller's table and flags each row that
+        /// has no saved result.
+        /// </summary>
+        public static void Edit(ListView listView, ref DataTable dataTable)
+        {
+            if (Utils.IsEmptyListView(listView))
+                return;
+
+            var form = new FrmMain(dataTable);
+
+            var lib_path = Path.Combine(Application.StartupPath, BaiduFanYi.Folder);
+
+            if (form.ShowDialog() == DialogResult.OK)
+            {
+                string columnName1 = Utils.GetColumnName(form.NewDataTable);
+
+                foreach (DataRow row in form.NewDataTable.Rows)
+                {
+                    // Picks the name column the same way the worker does, so the lookup matches
+                    // the result file it wrote.
+                    string loadPath;
+                    if (columnName1 == Utils.NewFileName)
+                        loadPath = Path.GetFileNameWithoutExtension((string)row[Utils.NewFileName]);
+                    else
+                        loadPath = Path.GetFileNameWithoutExtension((string)row[Utils.NewName]);
+
+                    var file = Path.Combine(lib_path, loadPath + ".txt");
+                    if (File.Exists(file))
+                        row[Utils.IsTranslated] = "";
+                    else
+                        row[Utils.IsTranslated] = Utils.FIXED_NUMBER;
+
+                }
+
+                dataTable = form.NewDataTable;
+                listView.Invalidate();
+            }
+        }
+
+    }
+}
