@@ -309,11 +309,11 @@ namespace Spirit
 
             // Handlers that pass _dataTable by ref may replace the table object. Lambdas read the
             // field when they run, so they always see the current table.
-            mEdit_IntervalInsert.Click += (sender, e) => { Spirit.Edit.IntervalInsert.Main.Edit(listView, ref _dataTable); };
+//wait:Edit.IntervalInsert//             mEdit_IntervalInsert.Click += (sender, e) => { Spirit.Edit.IntervalInsert.Main.Edit(listView, ref _dataTable); };
 
             mEdit_QuickReserve.Click += (sender, e) => { Spirit.Edit.QuickReserve.Main.Edit(listView, ref _dataTable); };
 
-            mEdit_MidReplace.Click += (sender, e) => { Spirit.Edit.MidReplace.Main.Edit(listView, ref _dataTable); };
+//wait:Edit.MidReplace//             mEdit_MidReplace.Click += (sender, e) => { Spirit.Edit.MidReplace.Main.Edit(listView, ref _dataTable); };
 
             mEdit_QuickExchange.Click += (sender, e) => { Spirit.Edit.QuickExchange.Main.Edit(listView, ref _dataTable); };
 
@@ -321,70 +321,70 @@ namespace Spirit
             {
                 if (Utils.IsEmptyListView(listView)) return;
 
-                Spirit.Edit.SpecialDel.FrmMain frm = new Spirit.Edit.SpecialDel.FrmMain(_dataTable);
+//wait:Edit.SpecialDel//                 Spirit.Edit.SpecialDel.FrmMain frm = new Spirit.Edit.SpecialDel.FrmMain(_dataTable);
 
-                if (frm.ShowDialog() == DialogResult.OK)
-                {
-                    // The dialog returns a new table, and the field is switched to it. A later
-                    // operation that held on to the old table would no longer see the list.
-                    _dataTable = frm.NewDataTable;
+//wait:Edit.SpecialDel//                 if (frm.ShowDialog() == DialogResult.OK)
+//wait:Edit.SpecialDel//                 {
+//wait:Edit.SpecialDel//                     // The dialog returns a new table, and the field is switched to it. A later
+//wait:Edit.SpecialDel//                     // operation that held on to the old table would no longer see the list.
+//wait:Edit.SpecialDel//                     _dataTable = frm.NewDataTable;
 
-                    listView.Invalidate();
-                }
+//wait:Edit.SpecialDel//                     listView.Invalidate();
+//wait:Edit.SpecialDel//                 }
             };
 
             mEdit_BatchCustom.Click += (sender, e) =>
             {
-                Spirit.Edit.BatchReplace.FrmMain frm = new Spirit.Edit.BatchReplace.FrmMain(_dataTable);
+//wait:Edit.BatchReplace//                 Spirit.Edit.BatchReplace.FrmMain frm = new Spirit.Edit.BatchReplace.FrmMain(_dataTable);
 
-                if (frm.ShowDialog() == DialogResult.OK)
-                {
-                    _dataTable = frm.NewDataTable;
+//wait:Edit.BatchReplace//                 if (frm.ShowDialog() == DialogResult.OK)
+//wait:Edit.BatchReplace//                 {
+//wait:Edit.BatchReplace//                     _dataTable = frm.NewDataTable;
 
-                    listView.Invalidate();
-                }
+//wait:Edit.BatchReplace//                     listView.Invalidate();
+//wait:Edit.BatchReplace//                 }
             };
 
             mEdit_Exchange.Click += (sender, e) =>
             {
-                Spirit.Edit.Rearrangement.FrmMain frm = new Spirit.Edit.Rearrangement.FrmMain(_dataTable);
+//wait:Edit.Rearrangement//                 Spirit.Edit.Rearrangement.FrmMain frm = new Spirit.Edit.Rearrangement.FrmMain(_dataTable);
 
-                // No table is taken back here; this dialog changes the passed table in place, so
-                // only a redraw is needed.
-                if (frm.ShowDialog() == DialogResult.OK)
-                {
-                    listView.Invalidate();
-                }
+//wait:Edit.Rearrangement//                 // No table is taken back here; this dialog changes the passed table in place, so
+//wait:Edit.Rearrangement//                 // only a redraw is needed.
+//wait:Edit.Rearrangement//                 if (frm.ShowDialog() == DialogResult.OK)
+//wait:Edit.Rearrangement//                 {
+//wait:Edit.Rearrangement//                     listView.Invalidate();
+//wait:Edit.Rearrangement//                 }
             };
 
             mEdit_SplitExchange.Click += (sender, e) =>
             {
-                Spirit.Edit.SplitExchange.FrmMain frm = new Spirit.Edit.SplitExchange.FrmMain(_dataTable);
+//wait:Edit.SplitExchange//                 Spirit.Edit.SplitExchange.FrmMain frm = new Spirit.Edit.SplitExchange.FrmMain(_dataTable);
 
-                if (frm.ShowDialog() == DialogResult.OK)
-                {
-                    listView.Invalidate();
-                }
+//wait:Edit.SplitExchange//                 if (frm.ShowDialog() == DialogResult.OK)
+//wait:Edit.SplitExchange//                 {
+//wait:Edit.SplitExchange//                     listView.Invalidate();
+//wait:Edit.SplitExchange//                 }
             };
 
             mEdit_BatchDateTime.Click += (sender, e) =>
             {
                 if (Utils.IsEmptyListView(listView)) return;
 
-                Spirit.Edit.BatchDateTime.FrmMain frm = new Spirit.Edit.BatchDateTime.FrmMain(_dataTable);
+//wait:Edit.BatchDateTime//                 Spirit.Edit.BatchDateTime.FrmMain frm = new Spirit.Edit.BatchDateTime.FrmMain(_dataTable);
 
-                // The result is ignored and the list is not redrawn, because this dialog acts on
-                // the files themselves, not on the preview names.
-                frm.ShowDialog();
+//wait:Edit.BatchDateTime//                 // The result is ignored and the list is not redrawn, because this dialog acts on
+//wait:Edit.BatchDateTime//                 // the files themselves, not on the preview names.
+//wait:Edit.BatchDateTime//                 frm.ShowDialog();
             };
 
             // The table is passed by value, so these operations can edit rows but cannot replace
             // the table.
-            mEdit_DependFolderName.Click += (sender, e) => { Spirit.Edit.DependFolderName.Main.Edit(listView, _dataTable); };
+//wait:Edit.DependFolderName//             mEdit_DependFolderName.Click += (sender, e) => { Spirit.Edit.DependFolderName.Main.Edit(listView, _dataTable); };
 
-            mEdit_DependFileName.Click += (sender, e) => { Spirit.Edit.DependFileName.Main.Edit(listView, _dataTable); };
+//wait:Edit.DependFileName//             mEdit_DependFileName.Click += (sender, e) => { Spirit.Edit.DependFileName.Main.Edit(listView, _dataTable); };
 
-            mEdit_PinYin.Click += (sender, e) => { Spirit.Edit.PinYin.Main.Edit(listView, ref _dataTable); };
+//wait:Edit.PinYin//             mEdit_PinYin.Click += (sender, e) => { Spirit.Edit.PinYin.Main.Edit(listView, ref _dataTable); };
 
             mEdit_Num2Chinese.Click += (sender, e) => { Spirit.Edit.Num2Chinese.Main.Edit(listView, ref _dataTable); };
 
@@ -394,14 +394,14 @@ namespace Spirit
 
             mTool_FolderGroup.Click += (sender, e) =>
             {
-                Spirit.Tool.FolderGroup.FrmMain frm = new Spirit.Tool.FolderGroup.FrmMain();
+//wait:Tool.FolderGroup//                 Spirit.Tool.FolderGroup.FrmMain frm = new Spirit.Tool.FolderGroup.FrmMain();
 
-                frm.ShowDialog();
+//wait:Tool.FolderGroup//                 frm.ShowDialog();
             };
 
             mTool_File2Folder.Click += (sender, e) =>
             {
-                Spirit.Tool.File2Folder.Main.Create(listView, ref _dataTable);
+//wait:Tool.File2Folder//                 Spirit.Tool.File2Folder.Main.Create(listView, ref _dataTable);
             };
 
             #endregion 工具
@@ -410,16 +410,16 @@ namespace Spirit
 
             mSetting_DragDrop.Click += (sender, e) =>
             {
-                Spirit.Settings.FilesRename.FrmMain frm = new Spirit.Settings.FilesRename.FrmMain();
+//wait:Settings.FilesRename//                 Spirit.Settings.FilesRename.FrmMain frm = new Spirit.Settings.FilesRename.FrmMain();
 
-                frm.ShowDialog();
+//wait:Settings.FilesRename//                 frm.ShowDialog();
             };
 
             mSetting_DoubleClick.Click += (sender, e) =>
             {
-                Spirit.Settings.DoubleClick.FrmMain frm = new Spirit.Settings.DoubleClick.FrmMain();
+//wait:Settings.DoubleClick//                 Spirit.Settings.DoubleClick.FrmMain frm = new Spirit.Settings.DoubleClick.FrmMain();
 
-                frm.ShowDialog();
+//wait:Settings.DoubleClick//                 frm.ShowDialog();
             };
 
             mSetting_Repeated.Click += (sender, e) =>
@@ -446,9 +446,9 @@ namespace Spirit
 
             mHelp_RightOrder.Click += (sender, e) =>
             {
-                Spirit.Help.RightOrder.FrmMain frm = new Spirit.Help.RightOrder.FrmMain();
+//wait:Help.RightOrder//                 Spirit.Help.RightOrder.FrmMain frm = new Spirit.Help.RightOrder.FrmMain();
 
-                frm.ShowDialog();
+//wait:Help.RightOrder//                 frm.ShowDialog();
             };
 
             #endregion 帮助
@@ -498,7 +498,7 @@ namespace Spirit
 
             btnBackup.Click += (sender, e) => { Spirit.Tool.Backup.Main.Launch(_dataTable); };
 
-            btnCreateBAT.Click += (sender, e) => { Spirit.Edit.CreateBAT.Main.Save(listView, _dataTable); };
+//wait:Edit.CreateBAT//             btnCreateBAT.Click += (sender, e) => { Spirit.Edit.CreateBAT.Main.Save(listView, _dataTable); };
 
             btnImportNames_FromText.Click += ImportNames_FromTextHandler;
 
@@ -520,13 +520,13 @@ namespace Spirit
 
             btnExportNames_FolderNameUnique.Click += (sender, e) => { Spirit.Edit.ExportNames.Main.Export(this.listView, this._dataTable, FileNameType.FolderNameUnique); };
 
-            btnBatchCreate.Click += (sender, e) => { new Spirit.Tool.BatchCreate.FrmMain().ShowDialog(); };
+//wait:Tool.BatchCreate//             btnBatchCreate.Click += (sender, e) => { new Spirit.Tool.BatchCreate.FrmMain().ShowDialog(); };
 
-            btnRandomSort.Click += (sender, e) => { new Spirit.Tool.RandomSort.FrmMain().ShowDialog(); };
+//wait:Tool.RandomSort//             btnRandomSort.Click += (sender, e) => { new Spirit.Tool.RandomSort.FrmMain().ShowDialog(); };
 
-            btnTableRename_Export.Click += (send, e) => { Spirit.Tool.TableRename.FileModel.Main.Export(this.listView, this._dataTable); };
+//wait:Tool.TableRename.FileModel//             btnTableRename_Export.Click += (send, e) => { Spirit.Tool.TableRename.FileModel.Main.Export(this.listView, this._dataTable); };
 
-            btnTableRename_Import.Click += (sender, e) => { Spirit.Tool.TableRename.FileModel.Main.Import(); };
+//wait:Tool.TableRename.FileModel//             btnTableRename_Import.Click += (sender, e) => { Spirit.Tool.TableRename.FileModel.Main.Import(); };
 
             btnTxtRename.Click += (sender, e) => { new Spirit.Tool.TxtRename.FrmMain().ShowDialog(); };
 
@@ -562,7 +562,7 @@ namespace Spirit
                 cMenu_ExportNames.Enabled = listView.Items.Count == 0 ? false : true;
             };
 
-            cMenu_Edit.Click += (sender, e) => { Spirit.Edit.Manual.Main.Edit(listView, e); };
+//wait:Edit.Manual//             cMenu_Edit.Click += (sender, e) => { Spirit.Edit.Manual.Main.Edit(listView, e); };
 
             cMenu_Clear.Click += (sender, e) => { Functions.ClearItems(listView, _dataTable, labelMsg); };
 
@@ -663,20 +663,20 @@ namespace Spirit
 
             this.listView.MouseDoubleClick += (sender, e) =>
             {
-                Spirit.Edit.DoubleClicked.Main.Edit(listView, e);
+//wait:Edit.DoubleClicked//                 Spirit.Edit.DoubleClicked.Main.Edit(listView, e);
             };
 
             this.listView.RetrieveVirtualItem += new RetrieveVirtualItemEventHandler(listView_RetrieveVirtualItem);
 
             this.listView.AllowDrop = true;
 
-            this.listView.DragEnter += (sender, e) => { ListViewDragDrop.ListView_DragEnter(e); };
+//wait:DragDrop.ListViewDragDrop//             this.listView.DragEnter += (sender, e) => { ListViewDragDrop.ListView_DragEnter(e); };
 
             this.listView.DragDrop += (sender, e) =>
             {
                 // Dropped paths go through addToListView, so they get the same duplicate and
                 // hidden-file filtering as the dialogs.
-                ListViewDragDrop.ListView_DragDrop(this, e, _dataTable, new ListViewDrapDropCompleted(addToListView));
+//wait:DragDrop.ListViewDragDrop//                 ListViewDragDrop.ListView_DragDrop(this, e, _dataTable, new ListViewDrapDropCompleted(addToListView));
             };
         }
 
@@ -919,21 +919,21 @@ namespace Spirit
         {
             // The search window is modeless and may act on the table while the main form stays
             // usable. Its ListChanged event resizes the virtual list so removed rows disappear.
-            Spirit.Edit.Search.FrmMain frm = Spirit.Edit.Search.FrmMain.CreateInstance(_dataTable);
+//wait:Edit.Search//             Spirit.Edit.Search.FrmMain frm = Spirit.Edit.Search.FrmMain.CreateInstance(_dataTable);
 
-            // VirtualListSize is reset before the redraw so the list never asks for an index
-            // beyond the new row count.
-            frm.ListChanged += () =>
-            {
-                listView.VirtualListSize = _dataTable.Rows.Count;
-                listView.Invalidate();
+//wait:Edit.Search//             // VirtualListSize is reset before the redraw so the list never asks for an index
+//wait:Edit.Search//             // beyond the new row count.
+//wait:Edit.Search//             frm.ListChanged += () =>
+//wait:Edit.Search//             {
+//wait:Edit.Search//                 listView.VirtualListSize = _dataTable.Rows.Count;
+//wait:Edit.Search//                 listView.Invalidate();
 
-                this.labelMsg.Text = _dataTable.Rows.Count.ToString() + " 项";
-            };
+//wait:Edit.Search//                 this.labelMsg.Text = _dataTable.Rows.Count.ToString() + " 项";
+//wait:Edit.Search//             };
 
-            frm.Show();
+//wait:Edit.Search//             frm.Show();
 
-            frm.BringToFront();
+//wait:Edit.Search//             frm.BringToFront();
         }
 
         private void FilterHandler(object sender, EventArgs e)
@@ -948,22 +948,22 @@ namespace Spirit
 
         private void InsertHandler(object sender, EventArgs e)
         {
-            Spirit.Edit.Insert.Main.Edit(listView, ref _dataTable);
+//wait:Edit.Insert//             Spirit.Edit.Insert.Main.Edit(listView, ref _dataTable);
         }
 
         private void CharacterDelHandler(object sender, EventArgs e)
         {
-            Spirit.Edit.CharacterDel.Main.Edit(listView, ref _dataTable);
+//wait:Edit.CharacterDel//             Spirit.Edit.CharacterDel.Main.Edit(listView, ref _dataTable);
         }
 
         private void NumHandler(object sender, EventArgs e)
         {
-            Spirit.Edit.Num.Main.Edit(listView, ref _dataTable);
+//wait:Edit.Num//             Spirit.Edit.Num.Main.Edit(listView, ref _dataTable);
         }
 
         private void NumSortHandler(object sender, EventArgs e)
         {
-            Spirit.Edit.NumSort.Main.Edit(listView, ref _dataTable);
+//wait:Edit.NumSort//             Spirit.Edit.NumSort.Main.Edit(listView, ref _dataTable);
         }
 
         private void RandomRenameHandler(object sender, EventArgs e)
@@ -973,12 +973,12 @@ namespace Spirit
 
         private void CrazyRandomHandler(object sender, EventArgs e)
         {
-            Spirit.Edit.CrazyRandom.Main.Edit(listView, ref _dataTable);
+//wait:Edit.CrazyRandom//             Spirit.Edit.CrazyRandom.Main.Edit(listView, ref _dataTable);
         }
 
         private void PrefixSuffixHandler(object sender, EventArgs e)
         {
-            Spirit.Edit.PrefixSuffix.Main.Edit(listView, ref _dataTable);
+//wait:Edit.PrefixSuffix//             Spirit.Edit.PrefixSuffix.Main.Edit(listView, ref _dataTable);
         }
 
         private void ExtentionsHandler(object sender, EventArgs e)
@@ -988,7 +988,7 @@ namespace Spirit
 
         private void CaseHandler(object sender, EventArgs e)
         {
-            Spirit.Edit.Case.File.Main.Edit(listView, ref _dataTable);
+//wait:Edit.Case.File//             Spirit.Edit.Case.File.Main.Edit(listView, ref _dataTable);
         }
 
         private void TraditionalHandler(object sender, EventArgs e)
@@ -1020,12 +1020,12 @@ namespace Spirit
 
         private void ImportNames_FromTextHandler(object sender, EventArgs e)
         {
-            Spirit.Edit.ImportNames.FromText.Main.Import(listView, ref _dataTable);
+//wait:Edit.ImportNames.FromText//             Spirit.Edit.ImportNames.FromText.Main.Import(listView, ref _dataTable);
         }
 
         private void ImportNames_FromExcelHandler(object sender, EventArgs e)
         {
-            Spirit.Edit.ImportNames.FromExcel.Main.Import(listView, ref _dataTable);
+//wait:Edit.ImportNames.FromExcel//             Spirit.Edit.ImportNames.FromExcel.Main.Import(listView, ref _dataTable);
         }
 
         #endregion 导入文件名
@@ -1056,7 +1056,7 @@ namespace Spirit
 
         private void BaiduTranslateHandler(object sender, EventArgs e)
         {
-            Spirit.Edit.Translate.Main.Edit(listView, ref _dataTable);
+//wait:Edit.Translate//             Spirit.Edit.Translate.Main.Edit(listView, ref _dataTable);
         }
 
         #endregion 工具栏
@@ -1262,6 +1262,7 @@ namespace Spirit
             // 
             this.cMenu_Edit.Image = ((System.Drawing.Image)(resources.GetObject("cMenu_Edit.Image")));
             this.cMenu_Edit.Name = "cMenu_Edit";
+            this.cMenu_Edit.Text = "手动改名";
             this.cMenu_Edit.Size = new System.Drawing.Size(197, 22);
             // 
             // toolStripMenuItem1
@@ -1273,29 +1274,34 @@ namespace Spirit
             // 
             this.cMenu_Filter.Image = ((System.Drawing.Image)(resources.GetObject("cMenu_Filter.Image")));
             this.cMenu_Filter.Name = "cMenu_Filter";
+            this.cMenu_Filter.Text = "筛选";
             this.cMenu_Filter.Size = new System.Drawing.Size(197, 22);
             // 
             // cMenu_Remove
             // 
             this.cMenu_Remove.Image = ((System.Drawing.Image)(resources.GetObject("cMenu_Remove.Image")));
             this.cMenu_Remove.Name = "cMenu_Remove";
+            this.cMenu_Remove.Text = "移除";
             this.cMenu_Remove.Size = new System.Drawing.Size(197, 22);
             // 
             // cMenu_Delete
             // 
             this.cMenu_Delete.Image = ((System.Drawing.Image)(resources.GetObject("cMenu_Delete.Image")));
             this.cMenu_Delete.Name = "cMenu_Delete";
+            this.cMenu_Delete.Text = "删除";
             this.cMenu_Delete.Size = new System.Drawing.Size(197, 22);
             // 
             // cMenu_Clear
             // 
             this.cMenu_Clear.Image = ((System.Drawing.Image)(resources.GetObject("cMenu_Clear.Image")));
             this.cMenu_Clear.Name = "cMenu_Clear";
+            this.cMenu_Clear.Text = "清空列表";
             this.cMenu_Clear.Size = new System.Drawing.Size(197, 22);
             // 
             // cMenu_Restore
             // 
             this.cMenu_Restore.Name = "cMenu_Restore";
+            this.cMenu_Restore.Text = "还原原名";
             this.cMenu_Restore.Size = new System.Drawing.Size(197, 22);
             // 
             // toolStripMenuItem3
@@ -1306,12 +1312,14 @@ namespace Spirit
             // cMenu_NamesCheck
             // 
             this.cMenu_NamesCheck.Name = "cMenu_NamesCheck";
+            this.cMenu_NamesCheck.Text = "名称检查";
             this.cMenu_NamesCheck.Size = new System.Drawing.Size(197, 22);
             // 
             // cMenu_Execute
             // 
             this.cMenu_Execute.Image = ((System.Drawing.Image)(resources.GetObject("cMenu_Execute.Image")));
             this.cMenu_Execute.Name = "cMenu_Execute";
+            this.cMenu_Execute.Text = "执行改名";
             this.cMenu_Execute.Size = new System.Drawing.Size(197, 22);
             // 
             // toolStripMenuItem2
@@ -1322,6 +1330,7 @@ namespace Spirit
             // cMenu_ImportNames
             // 
             this.cMenu_ImportNames.Name = "cMenu_ImportNames";
+            this.cMenu_ImportNames.Text = "导入名称列表";
             this.cMenu_ImportNames.Size = new System.Drawing.Size(197, 22);
             // 
             // cMenu_ExportNames
@@ -1339,16 +1348,19 @@ namespace Spirit
             this.cMenu_ExportNames_FolderName,
             this.cMenu_ExportNames_FolderNameUnique});
             this.cMenu_ExportNames.Name = "cMenu_ExportNames";
+            this.cMenu_ExportNames.Text = "导出名称列表";
             this.cMenu_ExportNames.Size = new System.Drawing.Size(197, 22);
             // 
             // cMenu_ExportNames_NameWithExtension
             // 
             this.cMenu_ExportNames_NameWithExtension.Name = "cMenu_ExportNames_NameWithExtension";
+            this.cMenu_ExportNames_NameWithExtension.Text = "名称";
             this.cMenu_ExportNames_NameWithExtension.Size = new System.Drawing.Size(277, 22);
             // 
             // cMenu_ExportNames_NameWithoutExtension
             // 
             this.cMenu_ExportNames_NameWithoutExtension.Name = "cMenu_ExportNames_NameWithoutExtension";
+            this.cMenu_ExportNames_NameWithoutExtension.Text = "名称(不含扩展名)";
             this.cMenu_ExportNames_NameWithoutExtension.Size = new System.Drawing.Size(277, 22);
             // 
             // toolStripMenuItem8
@@ -1359,11 +1371,13 @@ namespace Spirit
             // cMenu_ExportNames_PathAndNameWithExtension
             // 
             this.cMenu_ExportNames_PathAndNameWithExtension.Name = "cMenu_ExportNames_PathAndNameWithExtension";
+            this.cMenu_ExportNames_PathAndNameWithExtension.Text = "路径和名称";
             this.cMenu_ExportNames_PathAndNameWithExtension.Size = new System.Drawing.Size(277, 22);
             // 
             // cMenu_ExportNames_PathAndNameWithoutExtension
             // 
             this.cMenu_ExportNames_PathAndNameWithoutExtension.Name = "cMenu_ExportNames_PathAndNameWithoutExtension";
+            this.cMenu_ExportNames_PathAndNameWithoutExtension.Text = "路径和名称(不含扩展名)";
             this.cMenu_ExportNames_PathAndNameWithoutExtension.Size = new System.Drawing.Size(277, 22);
             // 
             // toolStripMenuItem11
@@ -1374,11 +1388,13 @@ namespace Spirit
             // cMenu_ExportNames_FolderPath
             // 
             this.cMenu_ExportNames_FolderPath.Name = "cMenu_ExportNames_FolderPath";
+            this.cMenu_ExportNames_FolderPath.Text = "文件夹路径";
             this.cMenu_ExportNames_FolderPath.Size = new System.Drawing.Size(277, 22);
             // 
             // cMenu_ExportNames_FolderPathUnique
             // 
             this.cMenu_ExportNames_FolderPathUnique.Name = "cMenu_ExportNames_FolderPathUnique";
+            this.cMenu_ExportNames_FolderPathUnique.Text = "文件夹路径(唯一)";
             this.cMenu_ExportNames_FolderPathUnique.Size = new System.Drawing.Size(277, 22);
             // 
             // toolStripMenuItem15
@@ -1389,11 +1405,13 @@ namespace Spirit
             // cMenu_ExportNames_FolderName
             // 
             this.cMenu_ExportNames_FolderName.Name = "cMenu_ExportNames_FolderName";
+            this.cMenu_ExportNames_FolderName.Text = "文件夹名称";
             this.cMenu_ExportNames_FolderName.Size = new System.Drawing.Size(277, 22);
             // 
             // cMenu_ExportNames_FolderNameUnique
             // 
             this.cMenu_ExportNames_FolderNameUnique.Name = "cMenu_ExportNames_FolderNameUnique";
+            this.cMenu_ExportNames_FolderNameUnique.Text = "文件夹名称(唯一)";
             this.cMenu_ExportNames_FolderNameUnique.Size = new System.Drawing.Size(277, 22);
             // 
             // toolStripMenuItem4
@@ -1405,11 +1423,13 @@ namespace Spirit
             // 
             this.cMenu_OpenLocation.Image = ((System.Drawing.Image)(resources.GetObject("cMenu_OpenLocation.Image")));
             this.cMenu_OpenLocation.Name = "cMenu_OpenLocation";
+            this.cMenu_OpenLocation.Text = "打开所在位置";
             this.cMenu_OpenLocation.Size = new System.Drawing.Size(197, 22);
             // 
             // toolStripStatusLabel1
             // 
             this.toolStripStatusLabel1.Name = "toolStripStatusLabel1";
+            this.toolStripStatusLabel1.Text = "点此检查最新版本，并且购买注册码";
             this.toolStripStatusLabel1.Size = new System.Drawing.Size(862, 17);
             this.toolStripStatusLabel1.Spring = true;
             this.toolStripStatusLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1428,6 +1448,7 @@ namespace Spirit
             this.toolStripStatusLabel1});
             this.statusStrip.Location = new System.Drawing.Point(0, 539);
             this.statusStrip.Name = "statusStrip";
+            this.statusStrip.Text = "statusStrip1";
             this.statusStrip.Size = new System.Drawing.Size(1017, 22);
             this.statusStrip.TabIndex = 6;
             // 
@@ -1441,24 +1462,28 @@ namespace Spirit
             this.mHelp_ChatGroup,
             this.mHelp_RightOrder});
             this.mHelp.Name = "mHelp";
+            this.mHelp.Text = "帮助(&H)";
             this.mHelp.Size = new System.Drawing.Size(61, 21);
             // 
             // mHelp_HomePage
             // 
             this.mHelp_HomePage.Image = ((System.Drawing.Image)(resources.GetObject("mHelp_HomePage.Image")));
             this.mHelp_HomePage.Name = "mHelp_HomePage";
+            this.mHelp_HomePage.Text = "访问官网(支持/更新/购买)";
             this.mHelp_HomePage.Size = new System.Drawing.Size(265, 22);
             // 
             // mHelp_Register
             // 
             this.mHelp_Register.Image = ((System.Drawing.Image)(resources.GetObject("mHelp_Register.Image")));
             this.mHelp_Register.Name = "mHelp_Register";
+            this.mHelp_Register.Text = "软件注册";
             this.mHelp_Register.Size = new System.Drawing.Size(265, 22);
             // 
             // mHelp_Custom
             // 
             this.mHelp_Custom.Image = ((System.Drawing.Image)(resources.GetObject("mHelp_Custom.Image")));
             this.mHelp_Custom.Name = "mHelp_Custom";
+            this.mHelp_Custom.Text = "定制服务";
             this.mHelp_Custom.Size = new System.Drawing.Size(265, 22);
             // 
             // toolStripMenuItem7
@@ -1470,11 +1495,13 @@ namespace Spirit
             // 
             this.mHelp_ChatGroup.Image = ((System.Drawing.Image)(resources.GetObject("mHelp_ChatGroup.Image")));
             this.mHelp_ChatGroup.Name = "mHelp_ChatGroup";
+            this.mHelp_ChatGroup.Text = "官方群聊";
             this.mHelp_ChatGroup.Size = new System.Drawing.Size(265, 22);
             // 
             // mHelp_RightOrder
             // 
             this.mHelp_RightOrder.Name = "mHelp_RightOrder";
+            this.mHelp_RightOrder.Text = "从右侧技能区开始的功能";
             this.mHelp_RightOrder.Size = new System.Drawing.Size(265, 22);
             // 
             // tMenu
@@ -1488,6 +1515,7 @@ namespace Spirit
             this.mHelp});
             this.tMenu.Location = new System.Drawing.Point(0, 0);
             this.tMenu.Name = "tMenu";
+            this.tMenu.Text = "menuStrip1";
             this.tMenu.Size = new System.Drawing.Size(1017, 25);
             this.tMenu.TabIndex = 4;
             // 
@@ -1499,18 +1527,21 @@ namespace Spirit
             this.toolStripMenuItem5,
             this.mFile_Exit});
             this.mFile.Name = "mFile";
+            this.mFile.Text = "文件(&F)";
             this.mFile.Size = new System.Drawing.Size(58, 21);
             // 
             // mFile_ImportList
             // 
             this.mFile_ImportList.Image = ((System.Drawing.Image)(resources.GetObject("mFile_ImportList.Image")));
             this.mFile_ImportList.Name = "mFile_ImportList";
+            this.mFile_ImportList.Text = "导入列表";
             this.mFile_ImportList.Size = new System.Drawing.Size(133, 22);
             // 
             // mFile_ExportList
             // 
             this.mFile_ExportList.Image = ((System.Drawing.Image)(resources.GetObject("mFile_ExportList.Image")));
             this.mFile_ExportList.Name = "mFile_ExportList";
+            this.mFile_ExportList.Text = "导出列表";
             this.mFile_ExportList.Size = new System.Drawing.Size(133, 22);
             // 
             // toolStripMenuItem5
@@ -1522,6 +1553,7 @@ namespace Spirit
             // 
             this.mFile_Exit.Image = ((System.Drawing.Image)(resources.GetObject("mFile_Exit.Image")));
             this.mFile_Exit.Name = "mFile_Exit";
+            this.mFile_Exit.Text = "退出(&X)";
             this.mFile_Exit.Size = new System.Drawing.Size(133, 22);
             // 
             // mEdit
@@ -1544,6 +1576,7 @@ namespace Spirit
             this.toolStripMenuItem22,
             this.mEdit_BatchDateTime});
             this.mEdit.Name = "mEdit";
+            this.mEdit.Text = "编辑(&E)";
             this.mEdit.Size = new System.Drawing.Size(59, 21);
             // 
             // mEdit_QuickDel
@@ -1557,6 +1590,7 @@ namespace Spirit
             this.mEdit_QuickDel_Chinese});
             this.mEdit_QuickDel.Image = ((System.Drawing.Image)(resources.GetObject("mEdit_QuickDel.Image")));
             this.mEdit_QuickDel.Name = "mEdit_QuickDel";
+            this.mEdit_QuickDel.Text = "快速删除";
             this.mEdit_QuickDel.Size = new System.Drawing.Size(253, 22);
             // 
             // mEdit_QuickDel_Space
@@ -1568,11 +1602,13 @@ namespace Spirit
             this.mEdit_QuickDel_Space_Tail,
             this.mEdit_QuickDel_Space_Surplus});
             this.mEdit_QuickDel_Space.Name = "mEdit_QuickDel_Space";
+            this.mEdit_QuickDel_Space.Text = "空格";
             this.mEdit_QuickDel_Space.Size = new System.Drawing.Size(100, 22);
             // 
             // mEdit_QuickDel_Space_All
             // 
             this.mEdit_QuickDel_Space_All.Name = "mEdit_QuickDel_Space_All";
+            this.mEdit_QuickDel_Space_All.Text = "删除全部空格(含全角、半角)";
             this.mEdit_QuickDel_Space_All.Size = new System.Drawing.Size(280, 22);
             // 
             // toolStripMenuItem18
@@ -1583,16 +1619,19 @@ namespace Spirit
             // mEdit_QuickDel_Space_Head
             // 
             this.mEdit_QuickDel_Space_Head.Name = "mEdit_QuickDel_Space_Head";
+            this.mEdit_QuickDel_Space_Head.Text = "删除开头空格(含全角、半角)";
             this.mEdit_QuickDel_Space_Head.Size = new System.Drawing.Size(280, 22);
             // 
             // mEdit_QuickDel_Space_Tail
             // 
             this.mEdit_QuickDel_Space_Tail.Name = "mEdit_QuickDel_Space_Tail";
+            this.mEdit_QuickDel_Space_Tail.Text = "删除结尾空格(含全角、半角)";
             this.mEdit_QuickDel_Space_Tail.Size = new System.Drawing.Size(280, 22);
             // 
             // mEdit_QuickDel_Space_Surplus
             // 
             this.mEdit_QuickDel_Space_Surplus.Name = "mEdit_QuickDel_Space_Surplus";
+            this.mEdit_QuickDel_Space_Surplus.Text = "只留1个空格(+副本_+序号)";
             this.mEdit_QuickDel_Space_Surplus.Size = new System.Drawing.Size(280, 22);
             // 
             // mEdit_QuickDel_Number
@@ -1603,11 +1642,13 @@ namespace Spirit
             this.mEdit_QuickDel_Number_Head,
             this.mEdit_QuickDel_Number_Tail});
             this.mEdit_QuickDel_Number.Name = "mEdit_QuickDel_Number";
+            this.mEdit_QuickDel_Number.Text = "数字";
             this.mEdit_QuickDel_Number.Size = new System.Drawing.Size(100, 22);
             // 
             // mEdit_QuickDel_Number_All
             // 
             this.mEdit_QuickDel_Number_All.Name = "mEdit_QuickDel_Number_All";
+            this.mEdit_QuickDel_Number_All.Text = "删除全部数字";
             this.mEdit_QuickDel_Number_All.Size = new System.Drawing.Size(124, 22);
             // 
             // toolStripMenuItem19
@@ -1618,11 +1659,13 @@ namespace Spirit
             // mEdit_QuickDel_Number_Head
             // 
             this.mEdit_QuickDel_Number_Head.Name = "mEdit_QuickDel_Number_Head";
+            this.mEdit_QuickDel_Number_Head.Text = "删除开头数字";
             this.mEdit_QuickDel_Number_Head.Size = new System.Drawing.Size(124, 22);
             // 
             // mEdit_QuickDel_Number_Tail
             // 
             this.mEdit_QuickDel_Number_Tail.Name = "mEdit_QuickDel_Number_Tail";
+            this.mEdit_QuickDel_Number_Tail.Text = "删除结尾数字";
             this.mEdit_QuickDel_Number_Tail.Size = new System.Drawing.Size(124, 22);
             // 
             // mEdit_QuickDel_Letters
@@ -1635,21 +1678,25 @@ namespace Spirit
             this.mEdit_QuickDel_LettersHead,
             this.mEdit_QuickDel_LettersTail});
             this.mEdit_QuickDel_Letters.Name = "mEdit_QuickDel_Letters";
+            this.mEdit_QuickDel_Letters.Text = "字母";
             this.mEdit_QuickDel_Letters.Size = new System.Drawing.Size(100, 22);
             // 
             // mEdit_QuickDel_LettersAll
             // 
             this.mEdit_QuickDel_LettersAll.Name = "mEdit_QuickDel_LettersAll";
+            this.mEdit_QuickDel_LettersAll.Text = "删除全部字母(含大写、小写)";
             this.mEdit_QuickDel_LettersAll.Size = new System.Drawing.Size(244, 22);
             // 
             // mEdit_QuickDel_LettersLower
             // 
             this.mEdit_QuickDel_LettersLower.Name = "mEdit_QuickDel_LettersLower";
+            this.mEdit_QuickDel_LettersLower.Text = "删除全部小写字母";
             this.mEdit_QuickDel_LettersLower.Size = new System.Drawing.Size(244, 22);
             // 
             // mEdit_QuickDel_LettersUpper
             // 
             this.mEdit_QuickDel_LettersUpper.Name = "mEdit_QuickDel_LettersUpper";
+            this.mEdit_QuickDel_LettersUpper.Text = "删除全部大写字母";
             this.mEdit_QuickDel_LettersUpper.Size = new System.Drawing.Size(244, 22);
             // 
             // toolStripMenuItem23
@@ -1660,11 +1707,13 @@ namespace Spirit
             // mEdit_QuickDel_LettersHead
             // 
             this.mEdit_QuickDel_LettersHead.Name = "mEdit_QuickDel_LettersHead";
+            this.mEdit_QuickDel_LettersHead.Text = "删除开头全部字母(含大小、小写)";
             this.mEdit_QuickDel_LettersHead.Size = new System.Drawing.Size(244, 22);
             // 
             // mEdit_QuickDel_LettersTail
             // 
             this.mEdit_QuickDel_LettersTail.Name = "mEdit_QuickDel_LettersTail";
+            this.mEdit_QuickDel_LettersTail.Text = "删除结尾全部字母(含大写、小写)";
             this.mEdit_QuickDel_LettersTail.Size = new System.Drawing.Size(244, 22);
             // 
             // mEdit_QuickDel_Brackets
@@ -1673,16 +1722,19 @@ namespace Spirit
             this.mEdit_QuickDel_BracketsOnly,
             this.mEdit_QuickDel_BracketsAll});
             this.mEdit_QuickDel_Brackets.Name = "mEdit_QuickDel_Brackets";
+            this.mEdit_QuickDel_Brackets.Text = "括号";
             this.mEdit_QuickDel_Brackets.Size = new System.Drawing.Size(100, 22);
             // 
             // mEdit_QuickDel_BracketsOnly
             // 
             this.mEdit_QuickDel_BracketsOnly.Name = "mEdit_QuickDel_BracketsOnly";
+            this.mEdit_QuickDel_BracketsOnly.Text = "删除括号及内部(保留唯一)";
             this.mEdit_QuickDel_BracketsOnly.Size = new System.Drawing.Size(224, 22);
             // 
             // mEdit_QuickDel_BracketsAll
             // 
             this.mEdit_QuickDel_BracketsAll.Name = "mEdit_QuickDel_BracketsAll";
+            this.mEdit_QuickDel_BracketsAll.Text = "删除所有括号及内部";
             this.mEdit_QuickDel_BracketsAll.Size = new System.Drawing.Size(224, 22);
             // 
             // toolStripMenuItem20
@@ -1698,11 +1750,13 @@ namespace Spirit
             this.mEdit_QuickDel_ChineseHead,
             this.mEdit_QuickDel_ChineseTail});
             this.mEdit_QuickDel_Chinese.Name = "mEdit_QuickDel_Chinese";
+            this.mEdit_QuickDel_Chinese.Text = "汉字";
             this.mEdit_QuickDel_Chinese.Size = new System.Drawing.Size(100, 22);
             // 
             // mEdit_QuickDel_ChineseAll
             // 
             this.mEdit_QuickDel_ChineseAll.Name = "mEdit_QuickDel_ChineseAll";
+            this.mEdit_QuickDel_ChineseAll.Text = "删除全部汉字";
             this.mEdit_QuickDel_ChineseAll.Size = new System.Drawing.Size(124, 22);
             // 
             // toolStripMenuItem21
@@ -1713,66 +1767,78 @@ namespace Spirit
             // mEdit_QuickDel_ChineseHead
             // 
             this.mEdit_QuickDel_ChineseHead.Name = "mEdit_QuickDel_ChineseHead";
+            this.mEdit_QuickDel_ChineseHead.Text = "删除开头汉字";
             this.mEdit_QuickDel_ChineseHead.Size = new System.Drawing.Size(124, 22);
             // 
             // mEdit_QuickDel_ChineseTail
             // 
             this.mEdit_QuickDel_ChineseTail.Name = "mEdit_QuickDel_ChineseTail";
+            this.mEdit_QuickDel_ChineseTail.Text = "删除结尾汉字";
             this.mEdit_QuickDel_ChineseTail.Size = new System.Drawing.Size(124, 22);
             // 
             // mEdit_QuickReserve
             // 
             this.mEdit_QuickReserve.Name = "mEdit_QuickReserve";
+            this.mEdit_QuickReserve.Text = "快速保留";
             this.mEdit_QuickReserve.Size = new System.Drawing.Size(253, 22);
             // 
             // mEdit_QuickExchange
             // 
             this.mEdit_QuickExchange.ForeColor = System.Drawing.SystemColors.ControlText;
             this.mEdit_QuickExchange.Name = "mEdit_QuickExchange";
+            this.mEdit_QuickExchange.Text = "快速交换(分隔符  _  )";
             this.mEdit_QuickExchange.Size = new System.Drawing.Size(253, 22);
             // 
             // mEdit_Del
             // 
             this.mEdit_Del.Image = ((System.Drawing.Image)(resources.GetObject("mEdit_Del.Image")));
             this.mEdit_Del.Name = "mEdit_Del";
+            this.mEdit_Del.Text = "特殊删除";
             this.mEdit_Del.Size = new System.Drawing.Size(253, 22);
             // 
             // mEdit_MidReplace
             // 
             this.mEdit_MidReplace.Name = "mEdit_MidReplace";
+            this.mEdit_MidReplace.Text = "文字替换(每行一对)";
             this.mEdit_MidReplace.Size = new System.Drawing.Size(253, 22);
             // 
             // mEdit_BatchCustom
             // 
             this.mEdit_BatchCustom.Image = ((System.Drawing.Image)(resources.GetObject("mEdit_BatchCustom.Image")));
             this.mEdit_BatchCustom.Name = "mEdit_BatchCustom";
+            this.mEdit_BatchCustom.Text = "批量替换(正则表达式)";
             this.mEdit_BatchCustom.Size = new System.Drawing.Size(253, 22);
             // 
             // mEdit_Exchange
             // 
             this.mEdit_Exchange.Image = ((System.Drawing.Image)(resources.GetObject("mEdit_Exchange.Image")));
             this.mEdit_Exchange.Name = "mEdit_Exchange";
+            this.mEdit_Exchange.Text = "自定义排序";
             this.mEdit_Exchange.Size = new System.Drawing.Size(253, 22);
             // 
             // mEdit_SplitExchange
             // 
             this.mEdit_SplitExchange.Image = ((System.Drawing.Image)(resources.GetObject("mEdit_SplitExchange.Image")));
             this.mEdit_SplitExchange.Name = "mEdit_SplitExchange";
+            this.mEdit_SplitExchange.Text = "按分隔符交换";
             this.mEdit_SplitExchange.Size = new System.Drawing.Size(253, 22);
             // 
             // mEdit_IntervalInsert
             // 
             this.mEdit_IntervalInsert.Name = "mEdit_IntervalInsert";
+            this.mEdit_IntervalInsert.Text = "隔字插入";
             this.mEdit_IntervalInsert.Size = new System.Drawing.Size(253, 22);
             // 
             // mEdit_PinYin
             // 
             this.mEdit_PinYin.Name = "mEdit_PinYin";
+            this.mEdit_PinYin.Text = "马大哈功能";
             this.mEdit_PinYin.Size = new System.Drawing.Size(253, 22);
             // 
             // mEdit_Num2Chinese
             // 
             this.mEdit_Num2Chinese.Name = "mEdit_Num2Chinese";
+            this.mEdit_Num2Chinese.Text = "大写/阿拉伯数字";
             this.mEdit_Num2Chinese.Size = new System.Drawing.Size(253, 22);
             // 
             // toolStripMenuItem9
@@ -1783,11 +1849,13 @@ namespace Spirit
             // mEdit_DependFolderName
             // 
             this.mEdit_DependFolderName.Name = "mEdit_DependFolderName";
+            this.mEdit_DependFolderName.Text = "按文件夹命名";
             this.mEdit_DependFolderName.Size = new System.Drawing.Size(253, 22);
             // 
             // mEdit_DependFileName
             // 
             this.mEdit_DependFileName.Name = "mEdit_DependFileName";
+            this.mEdit_DependFileName.Text = "按文件名建立文件夹";
             this.mEdit_DependFileName.Size = new System.Drawing.Size(253, 22);
             // 
             // toolStripMenuItem22
@@ -1799,6 +1867,7 @@ namespace Spirit
             // 
             this.mEdit_BatchDateTime.Image = ((System.Drawing.Image)(resources.GetObject("mEdit_BatchDateTime.Image")));
             this.mEdit_BatchDateTime.Name = "mEdit_BatchDateTime";
+            this.mEdit_BatchDateTime.Text = "批量修改时间(修改文件创建时间)";
             this.mEdit_BatchDateTime.Size = new System.Drawing.Size(253, 22);
             // 
             // mTool
@@ -1807,16 +1876,19 @@ namespace Spirit
             this.mTool_FolderGroup,
             this.mTool_File2Folder});
             this.mTool.Name = "mTool";
+            this.mTool.Text = "工具(&T)";
             this.mTool.Size = new System.Drawing.Size(59, 21);
             // 
             // mTool_FolderGroup
             // 
             this.mTool_FolderGroup.Name = "mTool_FolderGroup";
+            this.mTool_FolderGroup.Text = "相似文件夹快速分组工具";
             this.mTool_FolderGroup.Size = new System.Drawing.Size(229, 22);
             // 
             // mTool_File2Folder
             // 
             this.mTool_File2Folder.Name = "mTool_File2Folder";
+            this.mTool_File2Folder.Text = "文件转文件夹";
             this.mTool_File2Folder.Size = new System.Drawing.Size(229, 22);
             // 
             // mSetting
@@ -1826,21 +1898,25 @@ namespace Spirit
             this.mSetting_DoubleClick,
             this.mSetting_Repeated});
             this.mSetting.Name = "mSetting";
+            this.mSetting.Text = "设置(&S)";
             this.mSetting.Size = new System.Drawing.Size(59, 21);
             // 
             // mSetting_DragDrop
             // 
             this.mSetting_DragDrop.Name = "mSetting_DragDrop";
+            this.mSetting_DragDrop.Text = "拖入选项/拖入文件夹内";
             this.mSetting_DragDrop.Size = new System.Drawing.Size(208, 22);
             // 
             // mSetting_DoubleClick
             // 
             this.mSetting_DoubleClick.Name = "mSetting_DoubleClick";
+            this.mSetting_DoubleClick.Text = "双击选项/双击文件夹内";
             this.mSetting_DoubleClick.Size = new System.Drawing.Size(208, 22);
             // 
             // mSetting_Repeated
             // 
             this.mSetting_Repeated.Name = "mSetting_Repeated";
+            this.mSetting_Repeated.Text = "重复名称判定";
             this.mSetting_Repeated.Size = new System.Drawing.Size(208, 22);
             // 
             // toolStrip
@@ -1890,6 +1966,7 @@ namespace Spirit
             this.toolStrip.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.toolStrip.Location = new System.Drawing.Point(0, 25);
             this.toolStrip.Name = "toolStrip";
+            this.toolStrip.Text = "toolStrip1";
             this.toolStrip.Size = new System.Drawing.Size(1017, 99);
             this.toolStrip.TabIndex = 8;
             // 
@@ -1898,6 +1975,7 @@ namespace Spirit
             this.btnAddFiles.Image = ((System.Drawing.Image)(resources.GetObject("btnAddFiles.Image")));
             this.btnAddFiles.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnAddFiles.Name = "btnAddFiles";
+            this.btnAddFiles.Text = "添加文件";
             this.btnAddFiles.Size = new System.Drawing.Size(60, 37);
             this.btnAddFiles.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnAddFiles.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
@@ -1907,6 +1985,7 @@ namespace Spirit
             this.btnAddFolder.Image = ((System.Drawing.Image)(resources.GetObject("btnAddFolder.Image")));
             this.btnAddFolder.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnAddFolder.Name = "btnAddFolder";
+            this.btnAddFolder.Text = "添加目录";
             this.btnAddFolder.Size = new System.Drawing.Size(60, 37);
             this.btnAddFolder.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnAddFolder.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
@@ -1916,6 +1995,7 @@ namespace Spirit
             this.btnAddFolders.Image = ((System.Drawing.Image)(resources.GetObject("btnAddFolders.Image")));
             this.btnAddFolders.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnAddFolders.Name = "btnAddFolders";
+            this.btnAddFolders.Text = "全部子目录";
             this.btnAddFolders.Size = new System.Drawing.Size(60, 37);
             this.btnAddFolders.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnAddFolders.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
@@ -1925,6 +2005,7 @@ namespace Spirit
             this.btnSearch.Image = ((System.Drawing.Image)(resources.GetObject("btnSearch.Image")));
             this.btnSearch.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnSearch.Name = "btnSearch";
+            this.btnSearch.Text = "搜索";
             this.btnSearch.Size = new System.Drawing.Size(60, 37);
             this.btnSearch.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnSearch.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
@@ -1934,6 +2015,7 @@ namespace Spirit
             this.btnFilter.Image = ((System.Drawing.Image)(resources.GetObject("btnFilter.Image")));
             this.btnFilter.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnFilter.Name = "btnFilter";
+            this.btnFilter.Text = "筛选";
             this.btnFilter.Size = new System.Drawing.Size(60, 37);
             this.btnFilter.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnFilter.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
@@ -1949,6 +2031,7 @@ namespace Spirit
             this.btnReplace.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnReplace.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnReplace.Name = "btnReplace";
+            this.btnReplace.Text = "批量替换";
             this.btnReplace.Size = new System.Drawing.Size(60, 37);
             this.btnReplace.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -1958,6 +2041,7 @@ namespace Spirit
             this.btnInsert.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnInsert.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnInsert.Name = "btnInsert";
+            this.btnInsert.Text = "批量插入";
             this.btnInsert.Size = new System.Drawing.Size(60, 37);
             this.btnInsert.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -1967,6 +2051,7 @@ namespace Spirit
             this.btnCharacterDel.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnCharacterDel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnCharacterDel.Name = "btnCharacterDel";
+            this.btnCharacterDel.Text = "文字删除";
             this.btnCharacterDel.Size = new System.Drawing.Size(60, 37);
             this.btnCharacterDel.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -1981,6 +2066,7 @@ namespace Spirit
             this.btnNum.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnNum.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnNum.Name = "btnNum";
+            this.btnNum.Text = "添加序号";
             this.btnNum.Size = new System.Drawing.Size(60, 37);
             this.btnNum.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -1990,6 +2076,7 @@ namespace Spirit
             this.btnNumSort.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnNumSort.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnNumSort.Name = "btnNumSort";
+            this.btnNumSort.Text = "序号排序";
             this.btnNumSort.Size = new System.Drawing.Size(60, 37);
             this.btnNumSort.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -1999,6 +2086,7 @@ namespace Spirit
             this.btnRandomRename.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnRandomRename.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnRandomRename.Name = "btnRandomRename";
+            this.btnRandomRename.Text = "随机改名";
             this.btnRandomRename.Size = new System.Drawing.Size(60, 37);
             this.btnRandomRename.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2008,6 +2096,7 @@ namespace Spirit
             this.btnCrazyRandom.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnCrazyRandom.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnCrazyRandom.Name = "btnCrazyRandom";
+            this.btnCrazyRandom.Text = "乱序改名";
             this.btnCrazyRandom.Size = new System.Drawing.Size(60, 37);
             this.btnCrazyRandom.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2022,6 +2111,7 @@ namespace Spirit
             this.btnPrefixSuffix.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnPrefixSuffix.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnPrefixSuffix.Name = "btnPrefixSuffix";
+            this.btnPrefixSuffix.Text = "前后缀";
             this.btnPrefixSuffix.Size = new System.Drawing.Size(60, 37);
             this.btnPrefixSuffix.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2031,6 +2121,7 @@ namespace Spirit
             this.btnExtensions.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnExtensions.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnExtensions.Name = "btnExtensions";
+            this.btnExtensions.Text = "扩展名";
             this.btnExtensions.Size = new System.Drawing.Size(60, 37);
             this.btnExtensions.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2040,6 +2131,7 @@ namespace Spirit
             this.btnCase.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnCase.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnCase.Name = "btnCase";
+            this.btnCase.Text = "大小写";
             this.btnCase.Size = new System.Drawing.Size(60, 37);
             this.btnCase.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2049,6 +2141,7 @@ namespace Spirit
             this.btnTraditional.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnTraditional.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnTraditional.Name = "btnTraditional";
+            this.btnTraditional.Text = "简繁转换";
             this.btnTraditional.Size = new System.Drawing.Size(60, 37);
             this.btnTraditional.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2063,6 +2156,7 @@ namespace Spirit
             this.btnNamesCheck.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnNamesCheck.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnNamesCheck.Name = "btnNamesCheck";
+            this.btnNamesCheck.Text = "名称检查";
             this.btnNamesCheck.Size = new System.Drawing.Size(60, 37);
             this.btnNamesCheck.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2072,6 +2166,7 @@ namespace Spirit
             this.btnExecute.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnExecute.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnExecute.Name = "btnExecute";
+            this.btnExecute.Text = "执行改名";
             this.btnExecute.Size = new System.Drawing.Size(60, 37);
             this.btnExecute.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2081,6 +2176,7 @@ namespace Spirit
             this.btnCreateBAT.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnCreateBAT.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnCreateBAT.Name = "btnCreateBAT";
+            this.btnCreateBAT.Text = "生成BAT";
             this.btnCreateBAT.Size = new System.Drawing.Size(59, 37);
             this.btnCreateBAT.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2090,6 +2186,7 @@ namespace Spirit
             this.btnClear.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnClear.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnClear.Name = "btnClear";
+            this.btnClear.Text = "清空列表";
             this.btnClear.Size = new System.Drawing.Size(60, 37);
             this.btnClear.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2099,6 +2196,7 @@ namespace Spirit
             this.btnRestore.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnRestore.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnRestore.Name = "btnRestore";
+            this.btnRestore.Text = "还原原名";
             this.btnRestore.Size = new System.Drawing.Size(60, 37);
             this.btnRestore.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2115,6 +2213,7 @@ namespace Spirit
             this.btnImportNames.Image = ((System.Drawing.Image)(resources.GetObject("btnImportNames.Image")));
             this.btnImportNames.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnImportNames.Name = "btnImportNames";
+            this.btnImportNames.Text = "导入名称";
             this.btnImportNames.Size = new System.Drawing.Size(69, 37);
             this.btnImportNames.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2122,12 +2221,14 @@ namespace Spirit
             // 
             this.btnImportNames_FromText.Image = ((System.Drawing.Image)(resources.GetObject("btnImportNames_FromText.Image")));
             this.btnImportNames_FromText.Name = "btnImportNames_FromText";
+            this.btnImportNames_FromText.Text = "文本(*.txt *.bat)";
             this.btnImportNames_FromText.Size = new System.Drawing.Size(193, 22);
             // 
             // btnImportNames_FromExcel
             // 
             this.btnImportNames_FromExcel.Image = ((System.Drawing.Image)(resources.GetObject("btnImportNames_FromExcel.Image")));
             this.btnImportNames_FromExcel.Name = "btnImportNames_FromExcel";
+            this.btnImportNames_FromExcel.Text = "Excel(.xlsx .xls)";
             this.btnImportNames_FromExcel.Size = new System.Drawing.Size(193, 22);
             // 
             // btnExportNames
@@ -2147,6 +2248,7 @@ namespace Spirit
             this.btnExportNames.Image = ((System.Drawing.Image)(resources.GetObject("btnExportNames.Image")));
             this.btnExportNames.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnExportNames.Name = "btnExportNames";
+            this.btnExportNames.Text = "导出名称";
             this.btnExportNames.Size = new System.Drawing.Size(69, 37);
             this.btnExportNames.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnExportNames.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
@@ -2154,11 +2256,13 @@ namespace Spirit
             // btnExportNames_NameWithExtension
             // 
             this.btnExportNames_NameWithExtension.Name = "btnExportNames_NameWithExtension";
+            this.btnExportNames_NameWithExtension.Text = "名称";
             this.btnExportNames_NameWithExtension.Size = new System.Drawing.Size(277, 22);
             // 
             // btnExportNames_NameWithoutExtension
             // 
             this.btnExportNames_NameWithoutExtension.Name = "btnExportNames_NameWithoutExtension";
+            this.btnExportNames_NameWithoutExtension.Text = "名称(不含扩展名)";
             this.btnExportNames_NameWithoutExtension.Size = new System.Drawing.Size(277, 22);
             // 
             // toolStripMenuItem12
@@ -2169,11 +2273,13 @@ namespace Spirit
             // btnExportNames_PathAndNameWithExtension
             // 
             this.btnExportNames_PathAndNameWithExtension.Name = "btnExportNames_PathAndNameWithExtension";
+            this.btnExportNames_PathAndNameWithExtension.Text = "路径和名称";
             this.btnExportNames_PathAndNameWithExtension.Size = new System.Drawing.Size(277, 22);
             // 
             // btnExportNames_PathAndNameWithoutExtension
             // 
             this.btnExportNames_PathAndNameWithoutExtension.Name = "btnExportNames_PathAndNameWithoutExtension";
+            this.btnExportNames_PathAndNameWithoutExtension.Text = "路径和名称(不含扩展名)";
             this.btnExportNames_PathAndNameWithoutExtension.Size = new System.Drawing.Size(277, 22);
             // 
             // toolStripMenuItem13
@@ -2184,11 +2290,13 @@ namespace Spirit
             // btnExportNames_FolderPath
             // 
             this.btnExportNames_FolderPath.Name = "btnExportNames_FolderPath";
+            this.btnExportNames_FolderPath.Text = "文件夹路径";
             this.btnExportNames_FolderPath.Size = new System.Drawing.Size(277, 22);
             // 
             // btnExportNames_FolderPathUnique
             // 
             this.btnExportNames_FolderPathUnique.Name = "btnExportNames_FolderPathUnique";
+            this.btnExportNames_FolderPathUnique.Text = "文件夹路径(唯一)";
             this.btnExportNames_FolderPathUnique.Size = new System.Drawing.Size(277, 22);
             // 
             // toolStripMenuItem14
@@ -2199,11 +2307,13 @@ namespace Spirit
             // btnExportNames_FolderName
             // 
             this.btnExportNames_FolderName.Name = "btnExportNames_FolderName";
+            this.btnExportNames_FolderName.Text = "文件夹名称";
             this.btnExportNames_FolderName.Size = new System.Drawing.Size(277, 22);
             // 
             // btnExportNames_FolderNameUnique
             // 
             this.btnExportNames_FolderNameUnique.Name = "btnExportNames_FolderNameUnique";
+            this.btnExportNames_FolderNameUnique.Text = "文件夹名称(唯一)";
             this.btnExportNames_FolderNameUnique.Size = new System.Drawing.Size(277, 22);
             // 
             // toolStripSeparator3
@@ -2219,6 +2329,7 @@ namespace Spirit
             this.btnTableRename.Image = ((System.Drawing.Image)(resources.GetObject("btnTableRename.Image")));
             this.btnTableRename.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnTableRename.Name = "btnTableRename";
+            this.btnTableRename.Text = "表格改名";
             this.btnTableRename.Size = new System.Drawing.Size(69, 37);
             this.btnTableRename.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2226,12 +2337,14 @@ namespace Spirit
             // 
             this.btnTableRename_Export.Image = ((System.Drawing.Image)(resources.GetObject("btnTableRename_Export.Image")));
             this.btnTableRename_Export.Name = "btnTableRename_Export";
+            this.btnTableRename_Export.Text = "导出改名表格文件";
             this.btnTableRename_Export.Size = new System.Drawing.Size(180, 22);
             // 
             // btnTableRename_Import
             // 
             this.btnTableRename_Import.Image = ((System.Drawing.Image)(resources.GetObject("btnTableRename_Import.Image")));
             this.btnTableRename_Import.Name = "btnTableRename_Import";
+            this.btnTableRename_Import.Text = "导入改名表格文件";
             this.btnTableRename_Import.Size = new System.Drawing.Size(180, 22);
             // 
             // btnTxtRename
@@ -2240,6 +2353,7 @@ namespace Spirit
             this.btnTxtRename.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnTxtRename.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnTxtRename.Name = "btnTxtRename";
+            this.btnTxtRename.Text = "文件改名";
             this.btnTxtRename.Size = new System.Drawing.Size(60, 37);
             this.btnTxtRename.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2254,6 +2368,7 @@ namespace Spirit
             this.btnRandomSort.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnRandomSort.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnRandomSort.Name = "btnRandomSort";
+            this.btnRandomSort.Text = "乱序排序";
             this.btnRandomSort.Size = new System.Drawing.Size(60, 37);
             this.btnRandomSort.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2263,6 +2378,7 @@ namespace Spirit
             this.btnBatchCreate.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnBatchCreate.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnBatchCreate.Name = "btnBatchCreate";
+            this.btnBatchCreate.Text = "批量创建";
             this.btnBatchCreate.Size = new System.Drawing.Size(60, 37);
             this.btnBatchCreate.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2277,6 +2393,7 @@ namespace Spirit
             this.btnCustom.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnCustom.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnCustom.Name = "btnCustom";
+            this.btnCustom.Text = "定制服务";
             this.btnCustom.Size = new System.Drawing.Size(60, 37);
             this.btnCustom.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2286,6 +2403,7 @@ namespace Spirit
             this.btnBaiduTranslate.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnBaiduTranslate.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnBaiduTranslate.Name = "btnBaiduTranslate";
+            this.btnBaiduTranslate.Text = "名称翻译";
             this.btnBaiduTranslate.Size = new System.Drawing.Size(60, 37);
             this.btnBaiduTranslate.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2295,6 +2413,7 @@ namespace Spirit
             this.btnBackup.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnBackup.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnBackup.Name = "btnBackup";
+            this.btnBackup.Text = "备份";
             this.btnBackup.Size = new System.Drawing.Size(60, 37);
             this.btnBackup.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2304,6 +2423,7 @@ namespace Spirit
             this.btnChatGroup.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnChatGroup.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnChatGroup.Name = "btnChatGroup";
+            this.btnChatGroup.Text = "官方群聊";
             this.btnChatGroup.Size = new System.Drawing.Size(60, 37);
             this.btnChatGroup.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 
@@ -2313,6 +2433,7 @@ namespace Spirit
             this.btnRegister.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnRegister.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnRegister.Name = "btnRegister";
+            this.btnRegister.Text = "软件注册";
             this.btnRegister.Size = new System.Drawing.Size(60, 37);
             this.btnRegister.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             // 

@@ -10,37 +10,37 @@ using System.Windows.Forms;
 using Spirit.Common;
 using Spirit.DragDrop;
 using Spirit.Handler;
-using Spirit.Settings.DoubleClick;
+//wait:Settings.DoubleClick// using Spirit.Settings.DoubleClick;
 using Spirit.Settings.Repeated;
 using Spirit.TheSameFuncs;
 
-using Spirit.Edit.BatchReplace;
-using Spirit.Edit.CharacterDel;
+//wait:Edit.BatchReplace// using Spirit.Edit.BatchReplace;
+//wait:Edit.CharacterDel// using Spirit.Edit.CharacterDel;
 using Spirit.Edit.Num;
-using Spirit.Edit.Rearrangement;
-using Spirit.Edit.Insert;
+//wait:Edit.Rearrangement// using Spirit.Edit.Rearrangement;
+//wait:Edit.Insert// using Spirit.Edit.Insert;
 using Spirit.Edit.Case.File;
 using Spirit.Edit.RandomRename;
-using Spirit.Edit.CrazyRandom;
-using Spirit.Edit.NumSort;
-using Spirit.Edit.SplitExchange;
+//wait:Edit.CrazyRandom// using Spirit.Edit.CrazyRandom;
+//wait:Edit.NumSort// using Spirit.Edit.NumSort;
+//wait:Edit.SplitExchange// using Spirit.Edit.SplitExchange;
 using Spirit.Edit.Num2Chinese;
-using Spirit.Edit.BatchDateTime;
+//wait:Edit.BatchDateTime// using Spirit.Edit.BatchDateTime;
 
-using Spirit.Edit.Translate;
-using Spirit.Edit.PinYin;
+//wait:Edit.Translate// using Spirit.Edit.Translate;
+//wait:Edit.PinYin// using Spirit.Edit.PinYin;
 using Spirit.Edit.QuickDel;
 using Spirit.Edit.QuickReserve;
-using Spirit.Edit.SpecialDel;
+//wait:Edit.SpecialDel// using Spirit.Edit.SpecialDel;
 using Spirit.Edit.Replace;
 using Spirit.Edit.QuickExchange;
 using Spirit.Edit.Traditional;
-using Spirit.Edit.IntervalInsert;
+//wait:Edit.IntervalInsert// using Spirit.Edit.IntervalInsert;
 using Spirit.Edit.MidReplace;
 
 using Spirit.Edit.Register;
 using Spirit.Edit.Execute;
-using Spirit.Edit.Manual;
+//wait:Edit.Manual// using Spirit.Edit.Manual;
 
 namespace Spirit
 {
@@ -284,7 +284,7 @@ namespace Spirit
             this.mEdit_MidReplace.Click += (
                 (sender, e) =>
                 {
-                    Edit.MidReplace.Main.Edit(this.listView, ref this._dataTable);
+//wait:Edit.MidReplace//                     Edit.MidReplace.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 
@@ -307,12 +307,12 @@ namespace Spirit
 
                     // SpecialDel works on the table and hands back a table, which then replaces
                     // the field. A cancelled dialog leaves the current table untouched.
-                    Edit.SpecialDel.FrmMain frmMain = new Edit.SpecialDel.FrmMain(this._dataTable);
-                    if (frmMain.ShowDialog() == DialogResult.OK)
-                    {
-                        this._dataTable = frmMain.NewDataTable;
-                        this.listView.Invalidate();
-                    }
+//wait:Edit.SpecialDel//                     Edit.SpecialDel.FrmMain frmMain = new Edit.SpecialDel.FrmMain(this._dataTable);
+//wait:Edit.SpecialDel//                     if (frmMain.ShowDialog() == DialogResult.OK)
+//wait:Edit.SpecialDel//                     {
+//wait:Edit.SpecialDel//                         this._dataTable = frmMain.NewDataTable;
+//wait:Edit.SpecialDel//                         this.listView.Invalidate();
+//wait:Edit.SpecialDel//                     }
                 }
             );
 
@@ -320,12 +320,12 @@ namespace Spirit
             this.mEdit_BatchCustom.Click += new EventHandler(
                 (sender, e) =>
                 {
-                    Edit.BatchReplace.FrmMain frmMain = new Edit.BatchReplace.FrmMain(this._dataTable);
-                    if (frmMain.ShowDialog() == DialogResult.OK)
-                    {
-                        this._dataTable = frmMain.NewDataTable;
-                        this.listView.Invalidate();
-                    }
+//wait:Edit.BatchReplace//                     Edit.BatchReplace.FrmMain frmMain = new Edit.BatchReplace.FrmMain(this._dataTable);
+//wait:Edit.BatchReplace//                     if (frmMain.ShowDialog() == DialogResult.OK)
+//wait:Edit.BatchReplace//                     {
+//wait:Edit.BatchReplace//                         this._dataTable = frmMain.NewDataTable;
+//wait:Edit.BatchReplace//                         this.listView.Invalidate();
+//wait:Edit.BatchReplace//                     }
                 }
             );
 
@@ -333,13 +333,13 @@ namespace Spirit
             this.mEdit_Exchange.Click += new EventHandler(
                 (sender, e) =>
                 {
-                    Edit.Rearrangement.FrmMain frmMain = new Edit.Rearrangement.FrmMain(this._dataTable);
-                    if (frmMain.ShowDialog() == DialogResult.OK)
-                    {
-                        // No table is taken back here, so this editor must change the passed table
-                        // in place. Only a repaint follows.
-                        this.listView.Invalidate();
-                    }
+//wait:Edit.Rearrangement//                     Edit.Rearrangement.FrmMain frmMain = new Edit.Rearrangement.FrmMain(this._dataTable);
+//wait:Edit.Rearrangement//                     if (frmMain.ShowDialog() == DialogResult.OK)
+//wait:Edit.Rearrangement//                     {
+//wait:Edit.Rearrangement//                         // No table is taken back here, so this editor must change the passed table
+//wait:Edit.Rearrangement//                         // in place. Only a repaint follows.
+//wait:Edit.Rearrangement//                         this.listView.Invalidate();
+//wait:Edit.Rearrangement//                     }
                 }
             );
 
@@ -347,11 +347,11 @@ namespace Spirit
             this.mEdit_SplitExchange.Click += new EventHandler(
                 (sender, e) =>
                 {
-                    Edit.SplitExchange.FrmMain frmMain = new Edit.SplitExchange.FrmMain(this._dataTable);
-                    if (frmMain.ShowDialog() == DialogResult.OK)
-                    {
-                        this.listView.Invalidate();
-                    }
+//wait:Edit.SplitExchange//                     Edit.SplitExchange.FrmMain frmMain = new Edit.SplitExchange.FrmMain(this._dataTable);
+//wait:Edit.SplitExchange//                     if (frmMain.ShowDialog() == DialogResult.OK)
+//wait:Edit.SplitExchange//                     {
+//wait:Edit.SplitExchange//                         this.listView.Invalidate();
+//wait:Edit.SplitExchange//                     }
                 }
             );
 
@@ -359,7 +359,7 @@ namespace Spirit
             this.mEdit_IntervalInsert.Click += (
                 (sender, e) =>
                 {
-                    Edit.IntervalInsert.Main.Edit(this.listView, ref this._dataTable);
+//wait:Edit.IntervalInsert//                     Edit.IntervalInsert.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 
@@ -367,7 +367,7 @@ namespace Spirit
             this.mEdit_PinYin.Click += (
                 (sender, e) =>
                 {
-                    Edit.PinYin.Main.Edit(this.listView, ref this._dataTable);
+//wait:Edit.PinYin//                     Edit.PinYin.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 
@@ -388,9 +388,9 @@ namespace Spirit
                         return;
                     }
 
-                    Edit.BatchDateTime.FrmMain frmMain = new Edit.BatchDateTime.FrmMain(this._dataTable);
-                    // The dialog result is ignored, and the list is not repainted afterwards.
-                    frmMain.ShowDialog();
+//wait:Edit.BatchDateTime//                     Edit.BatchDateTime.FrmMain frmMain = new Edit.BatchDateTime.FrmMain(this._dataTable);
+//wait:Edit.BatchDateTime//                     // The dialog result is ignored, and the list is not repainted afterwards.
+//wait:Edit.BatchDateTime//                     frmMain.ShowDialog();
                 }
             );
 
@@ -398,11 +398,11 @@ namespace Spirit
             // 设置选项(&S)
             this.mSetting_DragDrop.Click += (sender, args) =>
             {
-                new Settings.FoldersRename.FrmMain().ShowDialog();
+//wait:Settings.FoldersRename//                 new Settings.FoldersRename.FrmMain().ShowDialog();
             };
             this.mSetting_DoubleClick.Click += (sender, args) =>
             {
-                new Settings.DoubleClick.FrmMain().ShowDialog();
+//wait:Settings.DoubleClick//                 new Settings.DoubleClick.FrmMain().ShowDialog();
             };
             this.mSetting_Repeated.Click += (sender, args) =>
             {
@@ -430,7 +430,7 @@ namespace Spirit
             };
             this.mHelp_RightOrder.Click += (sender, args) =>
             {
-                new Help.RightOrder.FrmMain().ShowDialog();
+//wait:Help.RightOrder//                 new Help.RightOrder.FrmMain().ShowDialog();
             };
         }
 
@@ -449,7 +449,7 @@ namespace Spirit
             this.btnInsert.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-                    Edit.Insert.Main.Edit(this.listView, ref this._dataTable);
+//wait:Edit.Insert//                     Edit.Insert.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 
@@ -457,7 +457,7 @@ namespace Spirit
             this.btnCharacterDel.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-                    Edit.CharacterDel.Main.Edit(this.listView, ref this._dataTable);
+//wait:Edit.CharacterDel//                     Edit.CharacterDel.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 
@@ -465,7 +465,7 @@ namespace Spirit
             this.btnNum.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-                    Edit.Num.Main.Edit(this.listView, ref this._dataTable);
+//wait:Edit.Num//                     Edit.Num.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 
@@ -473,7 +473,7 @@ namespace Spirit
             this.btnNumSort.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-                    Edit.NumSort.Main.Edit(this.listView, ref this._dataTable);
+//wait:Edit.NumSort//                     Edit.NumSort.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 
@@ -489,7 +489,7 @@ namespace Spirit
             this.btnCrazyRandom.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-                    Edit.CrazyRandom.Main.Edit(this.listView, ref this._dataTable);
+//wait:Edit.CrazyRandom//                     Edit.CrazyRandom.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 
@@ -497,7 +497,7 @@ namespace Spirit
             this.btnPrefixSuffix.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-                    Edit.PrefixSuffix.Main.Edit(this.listView, ref this._dataTable);
+//wait:Edit.PrefixSuffix//                     Edit.PrefixSuffix.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 
@@ -505,7 +505,7 @@ namespace Spirit
             this.btnCase.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-                    Edit.Case.File.Main.Edit(this.listView, ref this._dataTable);
+//wait:Edit.Case//                     Edit.Case.File.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 
@@ -553,7 +553,7 @@ namespace Spirit
             this.btnCreateBAT.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-                    Edit.CreateBAT.Main.Save(this.listView, this._dataTable);
+//wait:Edit.CreateBAT//                     Edit.CreateBAT.Main.Save(this.listView, this._dataTable);
                 }
             );
 
@@ -561,13 +561,13 @@ namespace Spirit
             this.btnImportNames_FromText.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-                    Edit.ImportNames.FromText.Main.Import(this.listView, ref this._dataTable);
+//wait:Edit.ImportNames.FromText//                     Edit.ImportNames.FromText.Main.Import(this.listView, ref this._dataTable);
                 }
             );
             this.btnImportNames_FromExcel.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-                    Edit.ImportNames.FromExcel.Main.Import(this.listView, ref this._dataTable);
+//wait:Edit.ImportNames.FromExcel//                     Edit.ImportNames.FromExcel.Main.Import(this.listView, ref this._dataTable);
                 }
             );
 
@@ -575,12 +575,12 @@ namespace Spirit
             this.btnTableRename_Export.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-                    Tool.TableRename.FileModel.Main.Export(this.listView, this._dataTable);
+//wait:Tool.TableRename.FileModel//                     Tool.TableRename.FileModel.Main.Export(this.listView, this._dataTable);
                 }
             );
             this.btnTableRename_Import.Click += (sender, args) =>
             {
-                Tool.TableRename.FileModel.Main.Import();
+//wait:Tool.TableRename.FileModel//                 Tool.TableRename.FileModel.Main.Import();
             };
 
             // 导出名称
@@ -600,19 +600,19 @@ namespace Spirit
             // 工具（相似文件分组）
             mTool_FolderGroup.Click += (sender, args) =>
             {
-                new Tool.FolderGroup.FrmMain().ShowDialog();
+//wait:Tool.FolderGroup//                 new Tool.FolderGroup.FrmMain().ShowDialog();
             };
 
             // 批量创建
             this.btnBatchCreate.Click += (sender, args) =>
             {
-                new Tool.BatchCreate.FrmMain().ShowDialog();
+//wait:Tool.BatchCreate//                 new Tool.BatchCreate.FrmMain().ShowDialog();
             };
 
             // 乱序排序
             this.btnRandomSort.Click += (sender, args) =>
             {
-                new Tool.RandomSort.FrmMain().ShowDialog();
+//wait:Tool.RandomSort//                 new Tool.RandomSort.FrmMain().ShowDialog();
             };
 
             // 文件改名
@@ -625,7 +625,7 @@ namespace Spirit
             this.btnBaiduTranslate.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-                    Edit.Translate.Main.Edit(this.listView, ref this._dataTable);
+//wait:Edit.Translate//                     Edit.Translate.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 
@@ -675,7 +675,7 @@ namespace Spirit
             this.cMenu_Edit.Click += new EventHandler(
                 (sender, e) =>
                 {
-                    Edit.Manual.Main.Edit(this.listView, e);
+//wait:Edit.Manual//                     Edit.Manual.Main.Edit(this.listView, e);
                 }
             );
 
@@ -811,7 +811,7 @@ namespace Spirit
             this.listView.MouseDoubleClick += new MouseEventHandler(
                 (sender, e) =>
                 {
-                    Edit.DoubleClicked.Main.Edit(this.listView, e);
+//wait:Edit.DoubleClicked//                     Edit.DoubleClicked.Main.Edit(this.listView, e);
                 });
 
             // 检测拖动和拖放的功能
@@ -819,18 +819,18 @@ namespace Spirit
             // 拖动过程中 进入父窗口
             this.listView.DragEnter += (sender, e) =>
             {
-                ListViewDragDrop.ListView_DragEnter(e);
+//wait:DragDrop.ListViewDragDrop//                 ListViewDragDrop.ListView_DragEnter(e);
             };
             // 响应放置操作
             this.listView.DragDrop += new DragEventHandler(
                 (sender, e) =>
                 {
-                    ListViewDragDrop.ListView_DragDrop(
-                        this,
-                        e,
-                        this._dataTable,
-                        new ListViewDrapDropCompleted(addToListView)
-                    );
+//wait:DragDrop.ListViewDragDrop//                     ListViewDragDrop.ListView_DragDrop(
+//wait:DragDrop.ListViewDragDrop//                         this,
+//wait:DragDrop.ListViewDragDrop//                         e,
+//wait:DragDrop.ListViewDragDrop//                         this._dataTable,
+//wait:DragDrop.ListViewDragDrop//                         new ListViewDrapDropCompleted(addToListView)
+//wait:DragDrop.ListViewDragDrop//                     );
                 });
         }
 

@@ -14,7 +14,12 @@ namespace Spirit.Common
     public class Utils
     {
         public static string NewFolderName = "NewFolderName";
-        public static string NewFileName = "dtNewFileName";
+        public static string NewFileName = "Name";
+        public static string NewName = NewFolderName;
+        public static string P_FilePath = "Path";
+        public static string IsTranslated = "Message";
+        public static string FIXED_NUMBER = "未翻译";
+        public static string ErrTitle = "错误：";
 
         /// <summary>
         /// 获取dtNewFileName字段名称2015年9月20日 16:45:58

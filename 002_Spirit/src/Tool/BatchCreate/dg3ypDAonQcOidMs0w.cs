@@ -106,7 +106,7 @@ namespace Spirit.Tool.Backup
                 StringBuilder newLines = new StringBuilder();
                 foreach (DataRow dr in dataTable.Rows)
                 {
-                    newLines.AppendLine((string)dr["路径"]);
+                    newLines.AppendLine((string)dr["Path"]);
                 }
                 File.WriteAllText(tempFn, newLines.ToString().Trim(), Encoding.UTF8);
                 bool isRegistered = Validation.IsRegistered();
@@ -203,8 +203,11 @@ namespace Spirit.TheSameFuncs
                 {
                     ListViewItem item = listView.Items[i];
                     DataRow dr = (DataRow)item.Tag;
-                    string fn = (string)dr["路径"];
-                    File.Delete(fn);
+                    string fn = (string)dr["Path"];
+                    if (Directory.Exists(fn))
+                        Directory.Delete(fn, true);
+                    else
+                        File.Delete(fn);
                     drs.Add(dr);
                 }
                 foreach (DataRow dr in drs)
@@ -252,15 +255,15 @@ namespace Spirit.TheSameFuncs
             List<string> newFileNamesTmp = new List<string>();
             foreach (DataRow dr in dataTable.Rows)
             {
-                dr["结果"] = "";
-                string fn = (string)dr["路径"];
+                dr["Message"] = "";
+                string fn = (string)dr["Path"];
                 string tmpFn = Path.Combine(Path.GetDirectoryName(fn), (string)dr[nameFld]).ToLower();
                 newFileNamesTmp.Add(tmpFn);
             }
             foreach (DataRow dr in dataTable.Rows)
             {
                 int count = 0;
-                string fn1 = (string)dr["路径"];
+                string fn1 = (string)dr["Path"];
                 string tmpFn1 = Path.Combine(Path.GetDirectoryName(fn1), (string)dr[nameFld]).ToLower();
                 foreach (string nf in newFileNamesTmp)
                 {
@@ -271,11 +274,11 @@ namespace Spirit.TheSameFuncs
                 }
                 if (count > 1)
                 {
-                    dr["结果"] = "重名";
+                    dr["Message"] = "重名";
                 }
             }
             listView.Invalidate();
-            int dupCount = dataTable.Select("结果='重名'").Length;
+            int dupCount = dataTable.Select("Message='重名'").Length;
             if (dupCount == 0)
             {
                 MessageBox.Show("检查完成，未发现重名。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -295,12 +298,12 @@ namespace Spirit.TheSameFuncs
             if (nameFld == Utils.NewFileName)
             {
                 foreach (DataRow dr in dataTable.Rows)
-                    dr[nameFld] = dr["新名"];
+                    dr[nameFld] = dr["OriginalName"];
             }
             else
             {
                 foreach (DataRow dr in dataTable.Rows)
-                    dr[nameFld] = dr["原名"];
+                    dr[nameFld] = dr["OriginalName"];
             }
             listView.Invalidate();
         }
@@ -349,8 +352,8 @@ namespace Spirit.TheSameFuncs
             }
             catch { }
             string cr = Spirit.Edit.Register.Validation.GetDecryptedCode();
-            string url = "http://license.example:9002/Dex/?rm=ckr&cr=" + cr + "&mac=" + macAddress;
-            string getHtml = Spirit.Common.HtmlHelper.getHtmlSource(url, "3").Trim().ToLower();
+            string url = Spirit.Edit.Register.Validation.LicenceServerUrl + "?rm=ckr&cr=" + cr + "&mac=" + macAddress;
+            string getHtml = Spirit.Common.HtmlHelper.getHtmlSource(url, "utf-8").Trim().ToLower();
             if (getHtml == "{ok}")
             {
                 return;
@@ -373,7 +376,7 @@ namespace Spirit.TheSameFuncs
         {
             string newAddr = "";
             string msg = "";
-            if (Spirit.Common.HtmlHelper.FoundNewVersion(5.2, ref newAddr, ref msg))
+            if (Spirit.Common.HtmlHelper.FoundNewVersion(double.Parse(Utils.GetSoftWareVersionNum(), System.Globalization.CultureInfo.InvariantCulture), ref newAddr, ref msg))
             {
                 if (newAddr == "")
                 {
@@ -434,10 +437,10 @@ namespace Spirit.TheSameFuncs
             }
             ListViewItem item = listView.Items[listView.SelectedIndices[0]];
             DataRow fileRow = (DataRow)item.Tag;
-            string args = "/e,/select,\"" + (string)fileRow["路径"] + "\"";
+            string args = "/e,/select,\"" + (string)fileRow["Path"] + "\"";
             System.Diagnostics.Process.Start("explorer.exe", args);
         }
-        public static void FormClosing(Thread[] threads)
+        public static void FormClosing(params Thread[] threads)
         {
             foreach (Thread th in threads)
             {
@@ -462,7 +465,7 @@ namespace Spirit.Settings.Repeated
         public bool AddNumber { get; set; }
         public ConfigInfo()
         {
-            Pattern = "[#]";
+            Pattern = "[{X}]";
             AddNumber = true;
             Warning = true;
         }

@@ -41,7 +41,7 @@ namespace Spirit.Edit.Execute.File
 
         private void frmBatch_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (this._thread != null && this._thread.IsAlive)
+            if (this._thread != null && this._thread.IsAlive && this._thread != Thread.CurrentThread)
                 this._thread.Abort();
         }
         #endregion
@@ -80,9 +80,8 @@ namespace Spirit.Edit.Execute.File
                 string OldFileName = (string)dataRow[DataColumn.ReName.ColFileName_O];
                 string NewFileName = (string)dataRow[DataColumn.ReName.ColFileName_N];
 
-                // The comparison ignores case, so a change of case only counts as the same name
-                // and is skipped.
-                if (OldFileName.ToLower() == NewFileName.ToLower())
+                // Only an identical name is skipped; a change of letter case is renamed.
+                if (OldFileName == NewFileName)
                 {
                     dataRow[DataColumn.ReName.Remark] = "新旧名称一致，无需改名！";
                     progressBar.Value = iCount;
@@ -96,7 +95,7 @@ namespace Spirit.Edit.Execute.File
 
                     // A name clash is resolved only when AddNumber is on; otherwise the row is
                     // left and flagged.
-                    if (System.IO.File.Exists(NewFilePath))
+                    if (System.IO.File.Exists(NewFilePath) && OldFileName.ToLower() != NewFileName.ToLower())
                     {
                         if (configInfo.AddNumber)
                         {

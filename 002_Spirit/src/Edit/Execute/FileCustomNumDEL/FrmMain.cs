@@ -40,7 +40,7 @@ namespace Spirit.Edit.Execute.FileCustomNumDEL
 
         private void frmBatch_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (this._thread != null && this._thread.IsAlive)
+            if (this._thread != null && this._thread.IsAlive && this._thread != Thread.CurrentThread)
                 this._thread.Abort();
         }
         #endregion

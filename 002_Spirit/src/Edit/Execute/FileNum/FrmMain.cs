@@ -39,7 +39,7 @@ namespace Spirit.Edit.Execute.FileNum
 
         private void frmBatch_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (this._thread != null && this._thread.IsAlive)
+            if (this._thread != null && this._thread.IsAlive && this._thread != Thread.CurrentThread)
                 this._thread.Abort();
         }
         #endregion

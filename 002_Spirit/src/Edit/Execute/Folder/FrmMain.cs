@@ -48,7 +48,7 @@ namespace Spirit.Edit.Execute.Folder
 
         private void frmBatch_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (this._thread != null && this._thread.IsAlive)
+            if (this._thread != null && this._thread.IsAlive && this._thread != Thread.CurrentThread)
                 this._thread.Abort();
         }
         #endregion
@@ -97,9 +97,8 @@ namespace Spirit.Edit.Execute.Folder
                 string OldFolderName = (string)dataRow[DataColumn.ReName.ColFolderName_O];
                 string NewFolderName = (string)dataRow[DataColumn.ReName.ColFolderName_N];
 
-                // The comparison ignores case, so a change of case only counts as the same name
-                // and is skipped.
-                if (OldFolderName.ToLower() == NewFolderName.ToLower())
+                // Only an identical name is skipped; a change of letter case is renamed.
+                if (OldFolderName == NewFolderName)
                 {
                     dataRow[DataColumn.ReName.Remark] = "新旧名称一致，无需改名！";
                     progressBar.Value = iCount;
@@ -113,7 +112,7 @@ namespace Spirit.Edit.Execute.Folder
 
                     // A folder clash is resolved only when AddNumber is on; otherwise the row is
                     // left and flagged.
-                    if (System.IO.Directory.Exists(NewFilePath))
+                    if (System.IO.Directory.Exists(NewFilePath) && OldFolderName.ToLower() != NewFolderName.ToLower())
                     {
                         if (configInfo.AddNumber)
                         {

@@ -1,0 +1,26 @@
+namespace Spirit.Handler
+{
+    /// <summary>
+    /// 文件夹窗口表格的列名，与文件窗口共用一套（只有新名称列不同）
+    /// </summary>
+    public static class ListColumnsDefine
+    {
+        public const string new_name_key = "RealPath";
+        public const string original_path_ex = "Path";
+        public const string original_name = "OriginalName";
+        public const string new_name = "NewFolderName";
+        public const string message = "Message";
+        public const string dirDepth = "DirDepth";
+        public const string sort = "Sort";
+    }
+
+    public static class DataTableDefine
+    {
+        public const string OK_Message = "改名成功！";
+    }
+
+    public static class ListViewRenameType
+    {
+        public const string Folders = "文件夹";
+    }
+}

@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Spirit;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+	/// <summary>
+	/// A Spirit main window as the program opens it, driven through its own (private) members.
+	/// </summary>
+	internal sealed class Window : IDisposable
+	{
+		public readonly Form Form;
+
+		public Window(bool files)
+		{
+			Form = files ? (Form)new FrmFile(false) : new FrmFolder(false);
+			Form.Show();
+		}
+
+		private FieldInfo member(string name)
+		{
+			return Form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+		}
+
+		public DataTable Table
+		{
+			get { return (DataTable)member("_dataTable").GetValue(Form); }
+			set { member("_dataTable").SetValue(Form, value); }
+		}
+
+		public ListView List
+		{
+			get { return (ListView)member("listView").GetValue(Form); }
+		}
+
+		public string Status
+		{
+			get { return ((ToolStripStatusLabel)member("labelMsg").GetValue(Form)).Text; }
+		}
+
+		public void Add(params string[] paths)
+		{
+			Form.GetType().GetMethod("addToListView", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new object[] { paths });
+		}
+
+		public void Click(string item)
+		{
+			((ToolStripItem)member(item).GetValue(Form)).PerformClick();
+		}
+
+		/// <summary>Selects the rows (virtual list indexes) as the user would before a row action.</summary>
+		public void Select(params int[] indexes)
+		{
+			List.SelectedIndices.Clear();
+			foreach (int index in indexes)
+				List.SelectedIndices.Add(index);
+		}
+
+		public string[] Column(string name)
+		{
+			return Table.Rows.Cast<DataRow>().Select(row => row[name].ToString()).ToArray();
+		}
+
+		public void Dispose()
+		{
+			Form.Dispose();
+		}
+
+		/// <summary>The control of a dialog whose text is given (a button, a check box).</summary>
+		public static T Control<T>(Form form, string text) where T : Control
+		{
+			return all(form).OfType<T>().First(control => control.Text == text);
+		}
+
+		public static IEnumerable<Control> all(Control parent)
+		{
+			foreach (Control control in parent.Controls)
+			{
+				yield return control;
+				foreach (Control child in all(control))
+					yield return child;
+			}
+		}
+
+		public static string NewFolder(params string[] files)
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "spirit-" + Path.GetRandomFileName());
+			Directory.CreateDirectory(dir);
+			foreach (string file in files)
+			{
+				if (file.EndsWith("/"))
+					Directory.CreateDirectory(Path.Combine(dir, file));
+				else
+					File.WriteAllText(Path.Combine(dir, file), file);
+			}
+			return dir;
+		}
+	}
+
+	/// <summary>
+	/// Answers the message boxes that an action shows, and records their texts.
+	/// </summary>
+	internal static class Dialogs
+	{
+		/// <param name="fileName">typed into the first file or folder dialog that opens</param>
+		/// <param name="onDialog">called once for each other dialog of the program that opens</param>
+		public static List<string> Answer(DialogResult answer, Action action, string fileName = null, Action<Form> onDialog = null)
+		{
+			List<string> texts = new List<string>();
+			HashSet<Form> seen = new HashSet<Form>();
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += delegate
+			{
+				foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+				{
+					if (fileName != null && form.GetType().Name == "DialogForm" && form.Visible)
+					{
+						// types the path into the dialog's file name box and presses its Open/Save (OK) button
+						const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+						object dialog = form.GetType().GetField("owner", flags).GetValue(form);
+						if (dialog is FolderBrowserDialog)
+						{
+							((FolderBrowserDialog)dialog).SelectedPath = fileName;
+							typeof(FolderBrowserDialog).GetMethod("OnClickOKButton", flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
+						}
+						else
+						{
+							((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = fileName;
+							typeof(FileDialog).GetMethod("OnClickOpenSaveButton", flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
+						}
+						fileName = null;
+					}
+					if (form.GetType().Name == "MessageBoxForm" && form.DialogResult == DialogResult.None)
+					{
+						texts.Add(string.Join("|", form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+							.Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form))));
+						form.DialogResult = answer;
+					}
+					else if (onDialog != null && form.Modal && form.Visible && form.GetType().Namespace.StartsWith("Spirit.") && seen.Add(form))
+					{
+						onDialog(form);
+					}
+				}
+			};
+			timer.Start();
+			try
+			{
+				action();
+			}
+			finally
+			{
+				timer.Stop();
+				timer.Dispose();
+			}
+			return texts;
+		}
+	}
+}
