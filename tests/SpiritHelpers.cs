@@ -115,8 +115,7 @@ namespace Tests
 		{
 			List<string> texts = new List<string>();
 			HashSet<Form> seen = new HashSet<Form>();
-			Timer timer = new Timer { Interval = 50 };
-			timer.Tick += delegate
+			EventHandler tick = delegate
 			{
 				foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
 				{
@@ -149,15 +148,21 @@ namespace Tests
 					}
 				}
 			};
-			timer.Start();
+			// two timers: while one waits in a dialog's callback, the other answers what that opens
+			Timer[] timers = { new Timer { Interval = 50 }, new Timer { Interval = 70 } };
+			foreach (Timer timer in timers)
+			{
+				timer.Tick += tick;
+				timer.Start();
+			}
 			try
 			{
 				action();
 			}
 			finally
 			{
-				timer.Stop();
-				timer.Dispose();
+				foreach (Timer timer in timers)
+					timer.Dispose();
 			}
 			return texts;
 		}

@@ -410,16 +410,16 @@ namespace Spirit
 
             mSetting_DragDrop.Click += (sender, e) =>
             {
-//wait:Settings.FilesRename//                 Spirit.Settings.FilesRename.FrmMain frm = new Spirit.Settings.FilesRename.FrmMain();
+                Spirit.Settings.FilesRename.FrmMain frm = new Spirit.Settings.FilesRename.FrmMain();
 
-//wait:Settings.FilesRename//                 frm.ShowDialog();
+                frm.ShowDialog();
             };
 
             mSetting_DoubleClick.Click += (sender, e) =>
             {
-//wait:Settings.DoubleClick//                 Spirit.Settings.DoubleClick.FrmMain frm = new Spirit.Settings.DoubleClick.FrmMain();
+                Spirit.Settings.DoubleClick.FrmMain frm = new Spirit.Settings.DoubleClick.FrmMain();
 
-//wait:Settings.DoubleClick//                 frm.ShowDialog();
+                frm.ShowDialog();
             };
 
             mSetting_Repeated.Click += (sender, e) =>
@@ -435,6 +435,8 @@ namespace Spirit
 
             mHelp_HomePage.Click += (sender, e) => { Utils.OpenHomePage(); };
 
+            toolStripStatusLabel1.Click += (sender, e) => { Utils.OpenHomePage(); };
+
             mHelp_Register.Click += (sender, e) =>
             {
                 Spirit.Edit.Register.Main.Edit(this, _renameType);
@@ -446,9 +448,9 @@ namespace Spirit
 
             mHelp_RightOrder.Click += (sender, e) =>
             {
-//wait:Help.RightOrder//                 Spirit.Help.RightOrder.FrmMain frm = new Spirit.Help.RightOrder.FrmMain();
+                Spirit.Help.RightOrder.FrmMain frm = new Spirit.Help.RightOrder.FrmMain();
 
-//wait:Help.RightOrder//                 frm.ShowDialog();
+                frm.ShowDialog();
             };
 
             #endregion 帮助
@@ -562,7 +564,7 @@ namespace Spirit
                 cMenu_ExportNames.Enabled = listView.Items.Count == 0 ? false : true;
             };
 
-//wait:Edit.Manual//             cMenu_Edit.Click += (sender, e) => { Spirit.Edit.Manual.Main.Edit(listView, e); };
+            cMenu_Edit.Click += (sender, e) => { Spirit.Edit.Manual.Main.Edit(listView, e); };
 
             cMenu_Clear.Click += (sender, e) => { Functions.ClearItems(listView, _dataTable, labelMsg); };
 
@@ -663,20 +665,20 @@ namespace Spirit
 
             this.listView.MouseDoubleClick += (sender, e) =>
             {
-//wait:Edit.DoubleClicked//                 Spirit.Edit.DoubleClicked.Main.Edit(listView, e);
+                Spirit.Edit.DoubleClicked.Main.Edit(listView, e);
             };
 
             this.listView.RetrieveVirtualItem += new RetrieveVirtualItemEventHandler(listView_RetrieveVirtualItem);
 
             this.listView.AllowDrop = true;
 
-//wait:DragDrop.ListViewDragDrop//             this.listView.DragEnter += (sender, e) => { ListViewDragDrop.ListView_DragEnter(e); };
+            this.listView.DragEnter += (sender, e) => { ListViewDragDrop.ListView_DragEnter(e); };
 
             this.listView.DragDrop += (sender, e) =>
             {
                 // Dropped paths go through addToListView, so they get the same duplicate and
                 // hidden-file filtering as the dialogs.
-//wait:DragDrop.ListViewDragDrop//                 ListViewDragDrop.ListView_DragDrop(this, e, _dataTable, new ListViewDrapDropCompleted(addToListView));
+                ListViewDragDrop.ListView_DragDrop(this, e, _dataTable, new ListViewDrapDropCompleted(addToListView));
             };
         }
 

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using Spirit.Common;
 using Spirit.DragDrop;
 using Spirit.Handler;
-//wait:Settings.DoubleClick// using Spirit.Settings.DoubleClick;
+using Spirit.Settings.DoubleClick;
 using Spirit.Settings.Repeated;
 using Spirit.TheSameFuncs;
 
@@ -40,7 +40,7 @@ using Spirit.Edit.MidReplace;
 
 using Spirit.Edit.Register;
 using Spirit.Edit.Execute;
-//wait:Edit.Manual// using Spirit.Edit.Manual;
+using Spirit.Edit.Manual;
 
 namespace Spirit
 {
@@ -398,11 +398,11 @@ namespace Spirit
             // 设置选项(&S)
             this.mSetting_DragDrop.Click += (sender, args) =>
             {
-//wait:Settings.FoldersRename//                 new Settings.FoldersRename.FrmMain().ShowDialog();
+                new Settings.FoldersRename.FrmMain().ShowDialog();
             };
             this.mSetting_DoubleClick.Click += (sender, args) =>
             {
-//wait:Settings.DoubleClick//                 new Settings.DoubleClick.FrmMain().ShowDialog();
+                new Settings.DoubleClick.FrmMain().ShowDialog();
             };
             this.mSetting_Repeated.Click += (sender, args) =>
             {
@@ -412,6 +412,10 @@ namespace Spirit
 
             // 帮助(&H)
             this.mHelp_HomePage.Click += (sender, args) =>
+            {
+                Common.Utils.OpenHomePage();
+            };
+            this.toolStripStatusLabel1.Click += (sender, args) =>
             {
                 Common.Utils.OpenHomePage();
             };
@@ -430,7 +434,7 @@ namespace Spirit
             };
             this.mHelp_RightOrder.Click += (sender, args) =>
             {
-//wait:Help.RightOrder//                 new Help.RightOrder.FrmMain().ShowDialog();
+                new Help.RightOrder.FrmMain().ShowDialog();
             };
         }
 
@@ -675,7 +679,7 @@ namespace Spirit
             this.cMenu_Edit.Click += new EventHandler(
                 (sender, e) =>
                 {
-//wait:Edit.Manual//                     Edit.Manual.Main.Edit(this.listView, e);
+                    Edit.Manual.Main.Edit(this.listView, e);
                 }
             );
 
@@ -811,7 +815,7 @@ namespace Spirit
             this.listView.MouseDoubleClick += new MouseEventHandler(
                 (sender, e) =>
                 {
-//wait:Edit.DoubleClicked//                     Edit.DoubleClicked.Main.Edit(this.listView, e);
+                    Edit.DoubleClicked.Main.Edit(this.listView, e);
                 });
 
             // 检测拖动和拖放的功能
@@ -819,18 +823,18 @@ namespace Spirit
             // 拖动过程中 进入父窗口
             this.listView.DragEnter += (sender, e) =>
             {
-//wait:DragDrop.ListViewDragDrop//                 ListViewDragDrop.ListView_DragEnter(e);
+                ListViewDragDrop.ListView_DragEnter(e);
             };
             // 响应放置操作
             this.listView.DragDrop += new DragEventHandler(
                 (sender, e) =>
                 {
-//wait:DragDrop.ListViewDragDrop//                     ListViewDragDrop.ListView_DragDrop(
-//wait:DragDrop.ListViewDragDrop//                         this,
-//wait:DragDrop.ListViewDragDrop//                         e,
-//wait:DragDrop.ListViewDragDrop//                         this._dataTable,
-//wait:DragDrop.ListViewDragDrop//                         new ListViewDrapDropCompleted(addToListView)
-//wait:DragDrop.ListViewDragDrop//                     );
+                    ListViewDragDrop.ListView_DragDrop(
+                        this,
+                        e,
+                        this._dataTable,
+                        new ListViewDrapDropCompleted(addToListView)
+                    );
                 });
         }
 

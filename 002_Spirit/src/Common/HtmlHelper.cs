@@ -66,7 +66,7 @@ namespace Spirit.Common
         /// <returns></returns>
         public static bool FoundNewVersion(double curVersion, ref string upgradeUrl, ref string message)
         {
-            const string strCheckVersionUrl = "http://hz-paas-cloud.obs.cn-north-4.myhuaweicloud.com:80/renamefile.txt";
+            string strCheckVersionUrl = System.Configuration.ConfigurationManager.AppSettings["UpdateServer"] ?? "http://hz-paas-cloud.obs.cn-north-4.myhuaweicloud.com:80/renamefile.txt";
             try
             {
                 string content = getHtmlSource(strCheckVersionUrl, "utf-8");

@@ -32,12 +32,12 @@ namespace Spirit.Edit.DoubleClicked
                 if (configInfo.Open)
                 {
                     var columnName = Common.Utils.GetColumnName(dataRow.Table);
-                    // Only when the table's column is the new-file-name column is the file
-                    // launched with its default program; otherwise it opens in Notepad.
+                    // A file is launched with its default program; a folder is opened in the
+                    // file manager.
                     if (columnName == Common.Utils.NewFileName)
                         Process.Start(filePath);
                     else
-                        Process.Start("notepad.exe", "\"" + (string)dataRow[Common.Utils.P_FilePath] + "\"");
+                        Process.Start((string)dataRow[Common.Utils.P_FilePath]);
                 }
                 else
                     Manual.Main.Edit(listView, e);

@@ -88,11 +88,11 @@ namespace Spirit.Edit.Filter
 
             foreach (DataRow dataRow in _dataTable.Rows)
             {
-                string ext = dataRow["扩展名"].ToString();
+                string ext = dataRow["Path"].ToString();
                 // GetExtension is applied to the stored extension value, and the same call is made
                 // again in the OK handler so the two sets of keys match.
                 string extension =System.IO. Path.GetExtension(ext);
-                string fullFileName = dataRow["文件名"].ToString();
+                string fullFileName = dataRow["Path"].ToString();
 
                 if (!dic.ContainsKey(extension))
                 {
@@ -136,7 +136,7 @@ namespace Spirit.Edit.Filter
 
             foreach (DataRow dataRow in _dataTable.Rows)
             {
-                string ext = dataRow["扩展名"].ToString();
+                string ext = dataRow["Path"].ToString();
                 string extension = System.IO.Path.GetExtension(ext);
                 if (_extensions.Contains(extension))
                     NewDataTable.ImportRow(dataRow);

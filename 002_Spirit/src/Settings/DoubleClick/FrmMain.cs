@@ -1,0 +1,28 @@
+namespace Spirit.Settings.DoubleClick
+{
+    public class ConfigInfo
+    {
+        /// <summary>
+        /// 双击打开文件（文件夹），否则手动改名
+        /// </summary>
+        public bool Open { get; set; }
+    }
+
+    public static class ConfigMgr
+    {
+        public static ConfigInfo GetConfigInfo()
+        {
+            return FrmOptions.Load<ConfigInfo>();
+        }
+    }
+
+    internal class FrmMain : FrmOptions
+    {
+        public FrmMain()
+            : base("双击选项", "双击列表中的项目时", new[] { "手动改名", "打开文件（文件夹）" },
+                  ConfigMgr.GetConfigInfo().Open ? 1 : 0,
+                  selected => Save(new ConfigInfo { Open = selected == 1 }))
+        {
+        }
+    }
+}
