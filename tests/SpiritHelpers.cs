@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Spirit;
+using Xunit;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -71,6 +72,43 @@ namespace Tests
 		public void Dispose()
 		{
 			Form.Dispose();
+		}
+
+		public static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+		}
+
+		/// <summary>Opens an editor from the window, sets its fields and presses its OK button.</summary>
+		public List<string> Edit(string item, Action<Form> set, string ok = "btnOK")
+		{
+			return Dialogs.Answer(DialogResult.OK, () => Click(item), null, dialog =>
+			{
+				set(dialog);
+				Field<Button>(dialog, ok).PerformClick();
+			});
+		}
+
+		/// <summary>As Edit, for input the dialog refuses: it stays open, and is then cancelled.</summary>
+		public List<string> Refused(string item, Action<Form> set, string ok = "btnOK")
+		{
+			return Dialogs.Answer(DialogResult.OK, () => Click(item), null, dialog =>
+			{
+				set(dialog);
+				Field<Button>(dialog, ok).PerformClick();
+				Assert.Equal(DialogResult.None, dialog.DialogResult);
+				dialog.Close();
+			});
+		}
+
+		public static void Set(Form dialog, string field, string text)
+		{
+			Field<TextBox>(dialog, field).Text = text;
+		}
+
+		public static void Check(Form dialog, string field)
+		{
+			Field<ButtonBase>(dialog, field).GetType().GetProperty("Checked").SetValue(Field<ButtonBase>(dialog, field), true);
 		}
 
 		/// <summary>The control of a dialog whose text is given (a button, a check box).</summary>

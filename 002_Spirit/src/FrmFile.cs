@@ -384,7 +384,7 @@ namespace Spirit
 
 //wait:Edit.DependFileName//             mEdit_DependFileName.Click += (sender, e) => { Spirit.Edit.DependFileName.Main.Edit(listView, _dataTable); };
 
-//wait:Edit.PinYin//             mEdit_PinYin.Click += (sender, e) => { Spirit.Edit.PinYin.Main.Edit(listView, ref _dataTable); };
+            mEdit_PinYin.Click += (sender, e) => { Spirit.Edit.PinYin.Main.Edit(listView, ref _dataTable); };
 
             mEdit_Num2Chinese.Click += (sender, e) => { Spirit.Edit.Num2Chinese.Main.Edit(listView, ref _dataTable); };
 
@@ -955,7 +955,7 @@ namespace Spirit
 
         private void CharacterDelHandler(object sender, EventArgs e)
         {
-//wait:Edit.CharacterDel//             Spirit.Edit.CharacterDel.Main.Edit(listView, ref _dataTable);
+            Spirit.Edit.CharacterDel.Main.Edit(listView, ref _dataTable);
         }
 
         private void NumHandler(object sender, EventArgs e)
@@ -965,7 +965,7 @@ namespace Spirit
 
         private void NumSortHandler(object sender, EventArgs e)
         {
-//wait:Edit.NumSort//             Spirit.Edit.NumSort.Main.Edit(listView, ref _dataTable);
+            Spirit.Edit.NumSort.Main.Edit(listView, ref _dataTable);
         }
 
         private void RandomRenameHandler(object sender, EventArgs e)

@@ -15,20 +15,20 @@ using Spirit.Settings.Repeated;
 using Spirit.TheSameFuncs;
 
 //wait:Edit.BatchReplace// using Spirit.Edit.BatchReplace;
-//wait:Edit.CharacterDel// using Spirit.Edit.CharacterDel;
+using Spirit.Edit.CharacterDel;
 using Spirit.Edit.Num;
 //wait:Edit.Rearrangement// using Spirit.Edit.Rearrangement;
 //wait:Edit.Insert// using Spirit.Edit.Insert;
 using Spirit.Edit.Case.File;
 using Spirit.Edit.RandomRename;
 //wait:Edit.CrazyRandom// using Spirit.Edit.CrazyRandom;
-//wait:Edit.NumSort// using Spirit.Edit.NumSort;
+using Spirit.Edit.NumSort;
 //wait:Edit.SplitExchange// using Spirit.Edit.SplitExchange;
 using Spirit.Edit.Num2Chinese;
 //wait:Edit.BatchDateTime// using Spirit.Edit.BatchDateTime;
 
 //wait:Edit.Translate// using Spirit.Edit.Translate;
-//wait:Edit.PinYin// using Spirit.Edit.PinYin;
+using Spirit.Edit.PinYin;
 using Spirit.Edit.QuickDel;
 using Spirit.Edit.QuickReserve;
 //wait:Edit.SpecialDel// using Spirit.Edit.SpecialDel;
@@ -367,7 +367,7 @@ namespace Spirit
             this.mEdit_PinYin.Click += (
                 (sender, e) =>
                 {
-//wait:Edit.PinYin//                     Edit.PinYin.Main.Edit(this.listView, ref this._dataTable);
+                    Edit.PinYin.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 
@@ -461,7 +461,7 @@ namespace Spirit
             this.btnCharacterDel.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-//wait:Edit.CharacterDel//                     Edit.CharacterDel.Main.Edit(this.listView, ref this._dataTable);
+                    Edit.CharacterDel.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 
@@ -477,7 +477,7 @@ namespace Spirit
             this.btnNumSort.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-//wait:Edit.NumSort//                     Edit.NumSort.Main.Edit(this.listView, ref this._dataTable);
+                    Edit.NumSort.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 

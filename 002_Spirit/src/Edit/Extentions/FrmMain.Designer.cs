@@ -137,17 +137,17 @@ namespace Spirit.Edit.Extentions
             {
                 foreach (DataRow dr in dataTable.Rows)
                 {
-                    string filePath = (string)dr["文件路径"];
+                    string filePath = (string)dr[Utils.GetColumnName(dataTable)];
                     string itemNameWithoutExtension = Path.GetFileNameWithoutExtension(filePath);
                     string extension = formatExtension(config.AllNewExt);
-                    dr["文件路径"] = itemNameWithoutExtension + extension;
+                    dr[Utils.GetColumnName(dataTable)] = itemNameWithoutExtension + extension;
                 }
             }
             else
             {
                 foreach (DataRow dr in dataTable.Rows)
                 {
-                    string filePath = (string)dr["文件路径"];
+                    string filePath = (string)dr[Utils.GetColumnName(dataTable)];
 
                     string itemNameWithoutExtension = Path.GetFileNameWithoutExtension(filePath);
                     var oldExtension = formatExtension(config.OldExt);
@@ -155,7 +155,7 @@ namespace Spirit.Edit.Extentions
                     var itemExtension = Path.GetExtension(filePath);
                     if (itemExtension.ToLower() == oldExtension.ToLower())
                     {
-                        dr["文件路径"] = itemNameWithoutExtension + newExtension;
+                        dr[Utils.GetColumnName(dataTable)] = itemNameWithoutExtension + newExtension;
                     }
                 }
             }

@@ -47,7 +47,7 @@ namespace Spirit.Edit.Num2Chinese
             Control.CheckForIllegalCrossThreadCalls = false;
         }
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e) {
-            if (_thread != null && _thread.IsAlive) {
+            if (_thread != null && _thread.IsAlive && _thread != Thread.CurrentThread) {
                 // Closing the form mid-run stops the worker so it does not keep writing to the
                 // closed form's controls.
                 _thread.Abort();

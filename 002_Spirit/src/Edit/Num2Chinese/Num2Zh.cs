@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Text;
 using System.Text.RegularExpressions;
 
 namespace Spirit.Edit.Num2Chinese
@@ -39,9 +41,9 @@ namespace Spirit.Edit.Num2Chinese
         /// <returns></returns>
         private static string NumberToChinese(decimal number) {
             String returnValue = string.Empty;
-            String str = number.ToString("D3");
+            String str = withUnits(number);
             String str2 = Regex.Replace(str, @"〇(?![亿万仟佰拾])", "");
-            returnValue = Regex.Replace(str2, @"\d", m => @"〇壹贰叁肆伍陆柒捌玖"[m.Value[0] - 45].ToString());
+            returnValue = Regex.Replace(str2, @"\d", m => @"〇壹贰叁肆伍陆柒捌玖"[m.Value[0] - '0'].ToString());
             returnValue = returnValue.Replace(".", "");
             if (returnValue.Length > 0) {
                 if (returnValue.IndexOf("点") == returnValue.Length - 1) {
@@ -54,6 +56,35 @@ namespace Spirit.Edit.Num2Chinese
             }
 
             return returnValue;
+        }
+
+        /// <summary>
+        /// 数字（绝对值）加上单位：1234.5 → 1仟2佰3拾4点5，中间的连续零只留一个
+        /// </summary>
+        private static string withUnits(decimal number) {
+            string[] units = { "仟", "佰", "拾", "" };
+            string[] groupUnits = { "", "万", "亿", "万亿" };
+            string text = Math.Abs(number).ToString(CultureInfo.InvariantCulture);
+            string integer = decimal.Truncate(Math.Abs(number)).ToString(CultureInfo.InvariantCulture);
+            string fraction = text.Contains(".") ? text.Substring(text.IndexOf('.') + 1) : "";
+            integer = integer.PadLeft((integer.Length + 3) / 4 * 4, '0');
+            StringBuilder sb = new StringBuilder();
+            bool zero = false;
+            for (int g = 0; g < integer.Length; g += 4) {
+                string group = integer.Substring(g, 4);
+                for (int k = 0; k < 4; k++) {
+                    if (group[k] == '0') {
+                        zero = sb.Length > 0;
+                        continue;
+                    }
+                    if (zero) sb.Append('0');
+                    zero = false;
+                    sb.Append(group[k]).Append(units[k]);
+                }
+                if (group != "0000") sb.Append(groupUnits[(integer.Length - g) / 4 - 1]);
+            }
+            if (sb.Length == 0) sb.Append('0');
+            return fraction == "" ? sb.ToString() : sb + "点" + fraction;
         }
 
         /// <summary>

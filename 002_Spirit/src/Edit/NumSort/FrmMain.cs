@@ -69,12 +69,12 @@ namespace Spirit.Edit.NumSort
             // exists, the row lookup in getFirstNum/getLastNum throws.
             if (rbtnNameColumn.Checked)
             {
-                columnName = "名称";
+                columnName = "OriginalName";
                 if (!dataTable.Columns.Contains(columnName)) columnName = "NAME";
             }
             else
             {
-                columnName = "预览";
+                columnName = Utils.GetColumnName(dataTable);
                 if (!dataTable.Columns.Contains(columnName)) columnName = "PREVIEW";
             }
 

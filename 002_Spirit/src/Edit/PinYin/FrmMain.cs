@@ -67,7 +67,7 @@ namespace Spirit.Edit.PinYin
         {
             // Closing while a conversion runs aborts the worker; rows already converted stay
             // changed in NewDataTable, but the caller only takes it on OK.
-            if (_thread != null && _thread.IsAlive)
+            if (_thread != null && _thread.IsAlive && _thread != System.Threading.Thread.CurrentThread)
             {
                 _thread.Abort();
             }

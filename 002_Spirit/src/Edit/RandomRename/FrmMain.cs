@@ -311,7 +311,7 @@ namespace Spirit.Edit.RandomRename
                 List<string> newFiles = new List<string>();
                 foreach (DataRow dr in NewDataTable.Rows)
                 {
-                    string sPath = (string)dr["文件路径"];
+                    string sPath = (string)dr["Path"];
                     newFiles.Add(sPath.Trim().ToLower());
                 }
 
@@ -331,7 +331,7 @@ namespace Spirit.Edit.RandomRename
                 {
                     // The whole path is lower-cased before it is split, so the old name and the
                     // extension enter the new name in lower case too.
-                    string filePath = ((string)dr["文件路径"]).ToLower();
+                    string filePath = ((string)dr["Path"]).ToLower();
                     string ext = Path.GetExtension(filePath);
                     string fileName = Path.GetFileNameWithoutExtension(filePath);
                     string randomName = RandomNameLord.Random(minimun, maximum, lowerCase, upperCase, number, chinese, custom, defined);
@@ -363,11 +363,11 @@ namespace Spirit.Edit.RandomRename
                         // but without the directory. The full path is only used for the uniqueness
                         // check.
                         dr[fileTip] = newFileName;
-                        dr["修改结果"] = "";
+                        dr["Message"] = "";
                     }
                     else
                     {
-                        dr["修改结果"] = "重试次数过多，操作被取消！";
+                        dr["Message"] = "重试次数过多，操作被取消！";
                     }
 
                 }

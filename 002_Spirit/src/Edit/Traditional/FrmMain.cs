@@ -61,9 +61,9 @@ namespace Spirit.Edit.Traditional
 
                     string temp;
                     if (rbtn2Simplified.Checked)
-                        temp = Microsoft.VisualBasic.Strings.StrConv(file, Microsoft.VisualBasic.VbStrConv.SimplifiedChinese, 0);
+                        temp = ICU4N.Text.Transliterator.GetInstance("Traditional-Simplified").Transliterate(file);
                     else
-                        temp = Microsoft.VisualBasic.Strings.StrConv(file, Microsoft.VisualBasic.VbStrConv.TraditionalChinese, 0);
+                        temp = ICU4N.Text.Transliterator.GetInstance("Simplified-Traditional").Transliterate(file);
 
                     row[columnName] = temp + ext;
                 }
@@ -130,7 +130,7 @@ namespace Spirit.Edit.Traditional
 
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (_thread != null && _thread.IsAlive)
+            if (_thread != null && _thread.IsAlive && _thread != Thread.CurrentThread)
                 _thread.Abort();
         }
 
