@@ -56,6 +56,12 @@ namespace Tests
 			((ToolStripItem)member(item).GetValue(Form)).PerformClick();
 		}
 
+		/// <summary>A menu entry that the window adds by caption.</summary>
+		public void ClickMenu(string menu, string caption)
+		{
+			((ToolStripMenuItem)member(menu).GetValue(Form)).DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == caption).PerformClick();
+		}
+
 		/// <summary>Selects the rows (virtual list indexes) as the user would before a row action.</summary>
 		public void Select(params int[] indexes)
 		{
@@ -76,7 +82,12 @@ namespace Tests
 
 		public static T Field<T>(object owner, string name)
 		{
-			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+			for (Type type = owner.GetType(); ; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+				if (field != null)
+					return (T)field.GetValue(owner);
+			}
 		}
 
 		/// <summary>Opens an editor from the window, sets its fields and presses its OK button.</summary>

@@ -309,11 +309,11 @@ namespace Spirit
 
             // Handlers that pass _dataTable by ref may replace the table object. Lambdas read the
             // field when they run, so they always see the current table.
-//wait:Edit.IntervalInsert//             mEdit_IntervalInsert.Click += (sender, e) => { Spirit.Edit.IntervalInsert.Main.Edit(listView, ref _dataTable); };
+            mEdit_IntervalInsert.Click += (sender, e) => { Spirit.Edit.IntervalInsert.Main.Edit(listView, ref _dataTable); };
 
             mEdit_QuickReserve.Click += (sender, e) => { Spirit.Edit.QuickReserve.Main.Edit(listView, ref _dataTable); };
 
-//wait:Edit.MidReplace//             mEdit_MidReplace.Click += (sender, e) => { Spirit.Edit.MidReplace.Main.Edit(listView, ref _dataTable); };
+            mEdit_MidReplace.Click += (sender, e) => { Spirit.Edit.MidReplace.Main.Edit(listView, ref _dataTable); };
 
             mEdit_QuickExchange.Click += (sender, e) => { Spirit.Edit.QuickExchange.Main.Edit(listView, ref _dataTable); };
 
@@ -321,16 +321,16 @@ namespace Spirit
             {
                 if (Utils.IsEmptyListView(listView)) return;
 
-//wait:Edit.SpecialDel//                 Spirit.Edit.SpecialDel.FrmMain frm = new Spirit.Edit.SpecialDel.FrmMain(_dataTable);
+                Spirit.Edit.SpecialDel.FrmMain frm = new Spirit.Edit.SpecialDel.FrmMain(_dataTable);
 
-//wait:Edit.SpecialDel//                 if (frm.ShowDialog() == DialogResult.OK)
-//wait:Edit.SpecialDel//                 {
-//wait:Edit.SpecialDel//                     // The dialog returns a new table, and the field is switched to it. A later
-//wait:Edit.SpecialDel//                     // operation that held on to the old table would no longer see the list.
-//wait:Edit.SpecialDel//                     _dataTable = frm.NewDataTable;
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    // The dialog returns a new table, and the field is switched to it. A later
+                    // operation that held on to the old table would no longer see the list.
+                    _dataTable = frm.NewDataTable;
 
-//wait:Edit.SpecialDel//                     listView.Invalidate();
-//wait:Edit.SpecialDel//                 }
+                    listView.Invalidate();
+                }
             };
 
             mEdit_BatchCustom.Click += (sender, e) =>
@@ -387,6 +387,10 @@ namespace Spirit
             mEdit_PinYin.Click += (sender, e) => { Spirit.Edit.PinYin.Main.Edit(listView, ref _dataTable); };
 
             mEdit_Num2Chinese.Click += (sender, e) => { Spirit.Edit.Num2Chinese.Main.Edit(listView, ref _dataTable); };
+
+            mEdit.DropDownItems.Add("首字母大写", null, (sender, e) => { Spirit.Edit.FirstLetter.Main.Edit(listView, _dataTable, Spirit.Edit.FirstLetter.FirstLetterType.Upper); });
+
+            mEdit.DropDownItems.Add("首字母小写", null, (sender, e) => { Spirit.Edit.FirstLetter.Main.Edit(listView, _dataTable, Spirit.Edit.FirstLetter.FirstLetterType.Lower); });
 
             #endregion 编辑
 
@@ -950,7 +954,7 @@ namespace Spirit
 
         private void InsertHandler(object sender, EventArgs e)
         {
-//wait:Edit.Insert//             Spirit.Edit.Insert.Main.Edit(listView, ref _dataTable);
+            Spirit.Edit.Insert.Main.Edit(listView, ref _dataTable);
         }
 
         private void CharacterDelHandler(object sender, EventArgs e)
@@ -960,7 +964,7 @@ namespace Spirit
 
         private void NumHandler(object sender, EventArgs e)
         {
-//wait:Edit.Num//             Spirit.Edit.Num.Main.Edit(listView, ref _dataTable);
+            Spirit.Edit.Num.Main.Edit(listView, ref _dataTable);
         }
 
         private void NumSortHandler(object sender, EventArgs e)
@@ -975,12 +979,12 @@ namespace Spirit
 
         private void CrazyRandomHandler(object sender, EventArgs e)
         {
-//wait:Edit.CrazyRandom//             Spirit.Edit.CrazyRandom.Main.Edit(listView, ref _dataTable);
+            Spirit.Edit.CrazyRandom.Main.Edit(listView, ref _dataTable);
         }
 
         private void PrefixSuffixHandler(object sender, EventArgs e)
         {
-//wait:Edit.PrefixSuffix//             Spirit.Edit.PrefixSuffix.Main.Edit(listView, ref _dataTable);
+            Spirit.Edit.PrefixSuffix.Main.Edit(listView, ref _dataTable);
         }
 
         private void ExtentionsHandler(object sender, EventArgs e)
@@ -990,7 +994,7 @@ namespace Spirit
 
         private void CaseHandler(object sender, EventArgs e)
         {
-//wait:Edit.Case.File//             Spirit.Edit.Case.File.Main.Edit(listView, ref _dataTable);
+            Spirit.Edit.Case.File.Main.Edit(listView, ref _dataTable);
         }
 
         private void TraditionalHandler(object sender, EventArgs e)

@@ -18,10 +18,10 @@ using Spirit.TheSameFuncs;
 using Spirit.Edit.CharacterDel;
 using Spirit.Edit.Num;
 //wait:Edit.Rearrangement// using Spirit.Edit.Rearrangement;
-//wait:Edit.Insert// using Spirit.Edit.Insert;
+using Spirit.Edit.Insert;
 using Spirit.Edit.Case.File;
 using Spirit.Edit.RandomRename;
-//wait:Edit.CrazyRandom// using Spirit.Edit.CrazyRandom;
+using Spirit.Edit.CrazyRandom;
 using Spirit.Edit.NumSort;
 //wait:Edit.SplitExchange// using Spirit.Edit.SplitExchange;
 using Spirit.Edit.Num2Chinese;
@@ -31,11 +31,11 @@ using Spirit.Edit.Num2Chinese;
 using Spirit.Edit.PinYin;
 using Spirit.Edit.QuickDel;
 using Spirit.Edit.QuickReserve;
-//wait:Edit.SpecialDel// using Spirit.Edit.SpecialDel;
+using Spirit.Edit.SpecialDel;
 using Spirit.Edit.Replace;
 using Spirit.Edit.QuickExchange;
 using Spirit.Edit.Traditional;
-//wait:Edit.IntervalInsert// using Spirit.Edit.IntervalInsert;
+using Spirit.Edit.IntervalInsert;
 using Spirit.Edit.MidReplace;
 
 using Spirit.Edit.Register;
@@ -153,6 +153,8 @@ namespace Spirit
 
 
             // 编辑(&E)
+            this.mEdit.DropDownItems.Add("首字母大写", null, (sender, e) => { Edit.FirstLetter.Main.Edit(this.listView, this._dataTable, Edit.FirstLetter.FirstLetterType.Upper); });
+            this.mEdit.DropDownItems.Add("首字母小写", null, (sender, e) => { Edit.FirstLetter.Main.Edit(this.listView, this._dataTable, Edit.FirstLetter.FirstLetterType.Lower); });
             this.mEdit.DropDownOpening += new EventHandler(
                 (sender, args) =>
                 {
@@ -284,7 +286,7 @@ namespace Spirit
             this.mEdit_MidReplace.Click += (
                 (sender, e) =>
                 {
-//wait:Edit.MidReplace//                     Edit.MidReplace.Main.Edit(this.listView, ref this._dataTable);
+                    Edit.MidReplace.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 
@@ -307,12 +309,12 @@ namespace Spirit
 
                     // SpecialDel works on the table and hands back a table, which then replaces
                     // the field. A cancelled dialog leaves the current table untouched.
-//wait:Edit.SpecialDel//                     Edit.SpecialDel.FrmMain frmMain = new Edit.SpecialDel.FrmMain(this._dataTable);
-//wait:Edit.SpecialDel//                     if (frmMain.ShowDialog() == DialogResult.OK)
-//wait:Edit.SpecialDel//                     {
-//wait:Edit.SpecialDel//                         this._dataTable = frmMain.NewDataTable;
-//wait:Edit.SpecialDel//                         this.listView.Invalidate();
-//wait:Edit.SpecialDel//                     }
+                    Edit.SpecialDel.FrmMain frmMain = new Edit.SpecialDel.FrmMain(this._dataTable);
+                    if (frmMain.ShowDialog() == DialogResult.OK)
+                    {
+                        this._dataTable = frmMain.NewDataTable;
+                        this.listView.Invalidate();
+                    }
                 }
             );
 
@@ -359,7 +361,7 @@ namespace Spirit
             this.mEdit_IntervalInsert.Click += (
                 (sender, e) =>
                 {
-//wait:Edit.IntervalInsert//                     Edit.IntervalInsert.Main.Edit(this.listView, ref this._dataTable);
+                    Edit.IntervalInsert.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 
@@ -453,7 +455,7 @@ namespace Spirit
             this.btnInsert.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-//wait:Edit.Insert//                     Edit.Insert.Main.Edit(this.listView, ref this._dataTable);
+                    Edit.Insert.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 
@@ -469,7 +471,7 @@ namespace Spirit
             this.btnNum.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-//wait:Edit.Num//                     Edit.Num.Main.Edit(this.listView, ref this._dataTable);
+                    Edit.Num.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 
@@ -493,7 +495,7 @@ namespace Spirit
             this.btnCrazyRandom.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-//wait:Edit.CrazyRandom//                     Edit.CrazyRandom.Main.Edit(this.listView, ref this._dataTable);
+                    Edit.CrazyRandom.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 
@@ -501,7 +503,7 @@ namespace Spirit
             this.btnPrefixSuffix.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-//wait:Edit.PrefixSuffix//                     Edit.PrefixSuffix.Main.Edit(this.listView, ref this._dataTable);
+                    Edit.PrefixSuffix.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 
@@ -509,7 +511,7 @@ namespace Spirit
             this.btnCase.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-//wait:Edit.Case//                     Edit.Case.File.Main.Edit(this.listView, ref this._dataTable);
+                    Edit.Case.Folder.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 

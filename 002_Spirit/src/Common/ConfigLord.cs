@@ -50,5 +50,27 @@ namespace Spirit.Common
                 return "";
             }
         }
+
+        /// <summary>
+        /// 读取类型 T 的设置（JSON），没有或无法读取时用默认值
+        /// </summary>
+        public static T Load<T>() where T : new()
+        {
+            try
+            {
+                string json = GetConfig(new T().ToString());
+                if (!string.IsNullOrEmpty(json))
+                    return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(json);
+            }
+            catch
+            {
+            }
+            return new T();
+        }
+
+        public static void Save<T>(T configInfo)
+        {
+            SetConfig(configInfo.ToString(), Newtonsoft.Json.JsonConvert.SerializeObject(configInfo));
+        }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Newtonsoft.Json;
 using Spirit.Common;
 
 namespace Spirit.Settings
@@ -42,28 +41,6 @@ namespace Spirit.Settings
         {
             _save(Array.FindIndex(_options, option => option.Checked));
             DialogResult = DialogResult.OK;
-        }
-
-        /// <summary>
-        /// 读取设置，没有或无法读取时用默认值
-        /// </summary>
-        public static T Load<T>() where T : new()
-        {
-            try
-            {
-                string json = ConfigLord.GetConfig(new T().ToString());
-                if (!string.IsNullOrEmpty(json))
-                    return JsonConvert.DeserializeObject<T>(json);
-            }
-            catch
-            {
-            }
-            return new T();
-        }
-
-        public static void Save<T>(T configInfo)
-        {
-            ConfigLord.SetConfig(configInfo.ToString(), JsonConvert.SerializeObject(configInfo));
         }
     }
 }

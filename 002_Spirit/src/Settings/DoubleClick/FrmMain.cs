@@ -12,7 +12,7 @@ namespace Spirit.Settings.DoubleClick
     {
         public static ConfigInfo GetConfigInfo()
         {
-            return FrmOptions.Load<ConfigInfo>();
+            return Spirit.Common.ConfigLord.Load<ConfigInfo>();
         }
     }
 
@@ -21,7 +21,7 @@ namespace Spirit.Settings.DoubleClick
         public FrmMain()
             : base("双击选项", "双击列表中的项目时", new[] { "手动改名", "打开文件（文件夹）" },
                   ConfigMgr.GetConfigInfo().Open ? 1 : 0,
-                  selected => Save(new ConfigInfo { Open = selected == 1 }))
+                  selected => Spirit.Common.ConfigLord.Save(new ConfigInfo { Open = selected == 1 }))
         {
         }
     }

@@ -1,0 +1,118 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Spirit.Common;
+
+namespace Spirit.Edit
+{
+    /// <summary>
+    /// 改名对话框的共同部分：逐行排列的选项、确定/取消；确定时在表的副本上改新名称（文件保留扩展名）
+    /// </summary>
+    internal abstract class FrmEdit : Form
+    {
+        private readonly DataTable _dataTable;
+        private int _top = 15;
+        private Button btnOK;
+        private Button btnCancel;
+
+        public DataTable NewDataTable { get; private set; }
+
+        protected FrmEdit(DataTable dataTable, string title)
+        {
+            _dataTable = dataTable;
+            Text = title;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            StartPosition = FormStartPosition.CenterParent;
+        }
+
+        /// <summary>
+        /// 加一行：左边是说明，右边是控件
+        /// </summary>
+        protected T Add<T>(string caption, T control) where T : Control
+        {
+            if (caption != null)
+                Controls.Add(new Label { Text = caption, Location = new Point(12, _top + 3), AutoSize = true });
+            control.Location = new Point(caption == null ? 12 : 150, _top);
+            if (!(control is RadioButton || control is CheckBox))
+                control.Width = caption == null ? 398 : 260;
+            else
+                control.AutoSize = true;
+            Controls.Add(control);
+            _top = control.Bottom + 10;
+            return control;
+        }
+
+        /// <summary>
+        /// 控件加完后放上确定、取消按钮
+        /// </summary>
+        protected void AddButtons()
+        {
+            btnOK = new Button { Text = "确定", Location = new Point(254, _top + 5) };
+            btnCancel = new Button { Text = "取消", Location = new Point(335, _top + 5), DialogResult = DialogResult.Cancel };
+            btnOK.Click += btnOK_Click;
+            Controls.Add(btnOK);
+            Controls.Add(btnCancel);
+            AcceptButton = btnOK;
+            CancelButton = btnCancel;
+            ClientSize = new Size(422, btnOK.Bottom + 12);
+        }
+
+        /// <summary>
+        /// 检查输入并保存选项；返回 false 时对话框不关闭
+        /// </summary>
+        protected abstract bool Accept();
+
+        /// <summary>
+        /// 新名称（文件为不含扩展名的部分），index 为行号
+        /// </summary>
+        protected abstract string Rename(string name, int index, DataRow dataRow);
+
+        /// <summary>
+        /// 文件的扩展名，默认不变
+        /// </summary>
+        protected virtual string RenameExtension(string extension)
+        {
+            return extension;
+        }
+
+        protected static bool Refuse(string message)
+        {
+            MessageBox.Show(message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return false;
+        }
+
+        /// <summary>
+        /// 行的原名（文件为不含扩展名的部分）
+        /// </summary>
+        protected static string OriginalName(DataRow dataRow)
+        {
+            string name = (string)dataRow["OriginalName"];
+            return Utils.GetColumnName(dataRow.Table) == Utils.NewFileName ? Path.GetFileNameWithoutExtension(name) : name;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            if (!Accept())
+                return;
+            NewDataTable = _dataTable.Copy();
+            string columnName = Utils.GetColumnName(NewDataTable);
+            for (int i = 0; i < NewDataTable.Rows.Count; i++)
+            {
+                DataRow dataRow = NewDataTable.Rows[i];
+                string name = (string)dataRow[columnName];
+                string extension = "";
+                if (columnName == Utils.NewFileName)
+                {
+                    extension = Path.GetExtension(name);
+                    name = Path.GetFileNameWithoutExtension(name);
+                }
+                dataRow[columnName] = Rename(name, i, dataRow) + RenameExtension(extension);
+            }
+            DialogResult = DialogResult.OK;
+        }
+    }
+}
