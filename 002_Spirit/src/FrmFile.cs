@@ -335,54 +335,54 @@ namespace Spirit
 
             mEdit_BatchCustom.Click += (sender, e) =>
             {
-//wait:Edit.BatchReplace//                 Spirit.Edit.BatchReplace.FrmMain frm = new Spirit.Edit.BatchReplace.FrmMain(_dataTable);
+                Spirit.Edit.BatchReplace.FrmMain frm = new Spirit.Edit.BatchReplace.FrmMain(_dataTable);
 
-//wait:Edit.BatchReplace//                 if (frm.ShowDialog() == DialogResult.OK)
-//wait:Edit.BatchReplace//                 {
-//wait:Edit.BatchReplace//                     _dataTable = frm.NewDataTable;
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    _dataTable = frm.NewDataTable;
 
-//wait:Edit.BatchReplace//                     listView.Invalidate();
-//wait:Edit.BatchReplace//                 }
+                    listView.Invalidate();
+                }
             };
 
             mEdit_Exchange.Click += (sender, e) =>
             {
-//wait:Edit.Rearrangement//                 Spirit.Edit.Rearrangement.FrmMain frm = new Spirit.Edit.Rearrangement.FrmMain(_dataTable);
+                Spirit.Edit.Rearrangement.FrmMain frm = new Spirit.Edit.Rearrangement.FrmMain(_dataTable);
 
-//wait:Edit.Rearrangement//                 // No table is taken back here; this dialog changes the passed table in place, so
-//wait:Edit.Rearrangement//                 // only a redraw is needed.
-//wait:Edit.Rearrangement//                 if (frm.ShowDialog() == DialogResult.OK)
-//wait:Edit.Rearrangement//                 {
-//wait:Edit.Rearrangement//                     listView.Invalidate();
-//wait:Edit.Rearrangement//                 }
+                // No table is taken back here; this dialog changes the passed table in place, so
+                // only a redraw is needed.
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    listView.Invalidate();
+                }
             };
 
             mEdit_SplitExchange.Click += (sender, e) =>
             {
-//wait:Edit.SplitExchange//                 Spirit.Edit.SplitExchange.FrmMain frm = new Spirit.Edit.SplitExchange.FrmMain(_dataTable);
+                Spirit.Edit.SplitExchange.FrmMain frm = new Spirit.Edit.SplitExchange.FrmMain(_dataTable);
 
-//wait:Edit.SplitExchange//                 if (frm.ShowDialog() == DialogResult.OK)
-//wait:Edit.SplitExchange//                 {
-//wait:Edit.SplitExchange//                     listView.Invalidate();
-//wait:Edit.SplitExchange//                 }
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    listView.Invalidate();
+                }
             };
 
             mEdit_BatchDateTime.Click += (sender, e) =>
             {
                 if (Utils.IsEmptyListView(listView)) return;
 
-//wait:Edit.BatchDateTime//                 Spirit.Edit.BatchDateTime.FrmMain frm = new Spirit.Edit.BatchDateTime.FrmMain(_dataTable);
+                Spirit.Edit.BatchDateTime.FrmMain frm = new Spirit.Edit.BatchDateTime.FrmMain(_dataTable);
 
-//wait:Edit.BatchDateTime//                 // The result is ignored and the list is not redrawn, because this dialog acts on
-//wait:Edit.BatchDateTime//                 // the files themselves, not on the preview names.
-//wait:Edit.BatchDateTime//                 frm.ShowDialog();
+                // The result is ignored and the list is not redrawn, because this dialog acts on
+                // the files themselves, not on the preview names.
+                frm.ShowDialog();
             };
 
             // The table is passed by value, so these operations can edit rows but cannot replace
             // the table.
-//wait:Edit.DependFolderName//             mEdit_DependFolderName.Click += (sender, e) => { Spirit.Edit.DependFolderName.Main.Edit(listView, _dataTable); };
+            mEdit_DependFolderName.Click += (sender, e) => { Spirit.Edit.DependFolderName.Main.Edit(listView, _dataTable); };
 
-//wait:Edit.DependFileName//             mEdit_DependFileName.Click += (sender, e) => { Spirit.Edit.DependFileName.Main.Edit(listView, _dataTable); };
+            mEdit_DependFileName.Click += (sender, e) => { Spirit.Edit.DependFileName.Main.Edit(listView, _dataTable); };
 
             mEdit_PinYin.Click += (sender, e) => { Spirit.Edit.PinYin.Main.Edit(listView, ref _dataTable); };
 

@@ -14,18 +14,18 @@ using Spirit.Settings.DoubleClick;
 using Spirit.Settings.Repeated;
 using Spirit.TheSameFuncs;
 
-//wait:Edit.BatchReplace// using Spirit.Edit.BatchReplace;
+using Spirit.Edit.BatchReplace;
 using Spirit.Edit.CharacterDel;
 using Spirit.Edit.Num;
-//wait:Edit.Rearrangement// using Spirit.Edit.Rearrangement;
+using Spirit.Edit.Rearrangement;
 using Spirit.Edit.Insert;
 using Spirit.Edit.Case.File;
 using Spirit.Edit.RandomRename;
 using Spirit.Edit.CrazyRandom;
 using Spirit.Edit.NumSort;
-//wait:Edit.SplitExchange// using Spirit.Edit.SplitExchange;
+using Spirit.Edit.SplitExchange;
 using Spirit.Edit.Num2Chinese;
-//wait:Edit.BatchDateTime// using Spirit.Edit.BatchDateTime;
+using Spirit.Edit.BatchDateTime;
 
 //wait:Edit.Translate// using Spirit.Edit.Translate;
 using Spirit.Edit.PinYin;
@@ -322,12 +322,12 @@ namespace Spirit
             this.mEdit_BatchCustom.Click += new EventHandler(
                 (sender, e) =>
                 {
-//wait:Edit.BatchReplace//                     Edit.BatchReplace.FrmMain frmMain = new Edit.BatchReplace.FrmMain(this._dataTable);
-//wait:Edit.BatchReplace//                     if (frmMain.ShowDialog() == DialogResult.OK)
-//wait:Edit.BatchReplace//                     {
-//wait:Edit.BatchReplace//                         this._dataTable = frmMain.NewDataTable;
-//wait:Edit.BatchReplace//                         this.listView.Invalidate();
-//wait:Edit.BatchReplace//                     }
+                    Edit.BatchReplace.FrmMain frmMain = new Edit.BatchReplace.FrmMain(this._dataTable);
+                    if (frmMain.ShowDialog() == DialogResult.OK)
+                    {
+                        this._dataTable = frmMain.NewDataTable;
+                        this.listView.Invalidate();
+                    }
                 }
             );
 
@@ -335,13 +335,13 @@ namespace Spirit
             this.mEdit_Exchange.Click += new EventHandler(
                 (sender, e) =>
                 {
-//wait:Edit.Rearrangement//                     Edit.Rearrangement.FrmMain frmMain = new Edit.Rearrangement.FrmMain(this._dataTable);
-//wait:Edit.Rearrangement//                     if (frmMain.ShowDialog() == DialogResult.OK)
-//wait:Edit.Rearrangement//                     {
-//wait:Edit.Rearrangement//                         // No table is taken back here, so this editor must change the passed table
-//wait:Edit.Rearrangement//                         // in place. Only a repaint follows.
-//wait:Edit.Rearrangement//                         this.listView.Invalidate();
-//wait:Edit.Rearrangement//                     }
+                    Edit.Rearrangement.FrmMain frmMain = new Edit.Rearrangement.FrmMain(this._dataTable);
+                    if (frmMain.ShowDialog() == DialogResult.OK)
+                    {
+                        // No table is taken back here, so this editor must change the passed table
+                        // in place. Only a repaint follows.
+                        this.listView.Invalidate();
+                    }
                 }
             );
 
@@ -349,11 +349,11 @@ namespace Spirit
             this.mEdit_SplitExchange.Click += new EventHandler(
                 (sender, e) =>
                 {
-//wait:Edit.SplitExchange//                     Edit.SplitExchange.FrmMain frmMain = new Edit.SplitExchange.FrmMain(this._dataTable);
-//wait:Edit.SplitExchange//                     if (frmMain.ShowDialog() == DialogResult.OK)
-//wait:Edit.SplitExchange//                     {
-//wait:Edit.SplitExchange//                         this.listView.Invalidate();
-//wait:Edit.SplitExchange//                     }
+                    Edit.SplitExchange.FrmMain frmMain = new Edit.SplitExchange.FrmMain(this._dataTable);
+                    if (frmMain.ShowDialog() == DialogResult.OK)
+                    {
+                        this.listView.Invalidate();
+                    }
                 }
             );
 
@@ -390,9 +390,9 @@ namespace Spirit
                         return;
                     }
 
-//wait:Edit.BatchDateTime//                     Edit.BatchDateTime.FrmMain frmMain = new Edit.BatchDateTime.FrmMain(this._dataTable);
-//wait:Edit.BatchDateTime//                     // The dialog result is ignored, and the list is not repainted afterwards.
-//wait:Edit.BatchDateTime//                     frmMain.ShowDialog();
+                    Edit.BatchDateTime.FrmMain frmMain = new Edit.BatchDateTime.FrmMain(this._dataTable);
+                    // The dialog result is ignored, and the list is not repainted afterwards.
+                    frmMain.ShowDialog();
                 }
             );
 

@@ -8,20 +8,16 @@ using Spirit.Common;
 namespace Spirit.Edit
 {
     /// <summary>
-    /// 改名对话框的共同部分：逐行排列的选项、确定/取消；确定时在表的副本上改新名称（文件保留扩展名）
+    /// 对话框的共同部分：逐行排列的选项、确定/取消；确定时先检查输入（Accept），再执行（Apply）
     /// </summary>
-    internal abstract class FrmEdit : Form
+    internal abstract class FrmDialog : Form
     {
-        private readonly DataTable _dataTable;
         private int _top = 15;
         private Button btnOK;
         private Button btnCancel;
 
-        public DataTable NewDataTable { get; private set; }
-
-        protected FrmEdit(DataTable dataTable, string title)
+        protected FrmDialog(string title)
         {
-            _dataTable = dataTable;
             Text = title;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
@@ -66,6 +62,42 @@ namespace Spirit.Edit
         /// </summary>
         protected abstract bool Accept();
 
+        protected virtual void Apply()
+        {
+        }
+
+        protected static bool Refuse(string message)
+        {
+            MessageBox.Show(message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return false;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            if (!Accept())
+                return;
+            Apply();
+            DialogResult = DialogResult.OK;
+        }
+    }
+
+    /// <summary>
+    /// 改名对话框：确定时在表的副本（inPlace 时在原表）上逐行改新名称，文件保留扩展名
+    /// </summary>
+    internal abstract class FrmEdit : FrmDialog
+    {
+        private readonly DataTable _dataTable;
+        private readonly bool _inPlace;
+
+        public DataTable NewDataTable { get; private set; }
+
+        protected FrmEdit(DataTable dataTable, string title, bool inPlace = false)
+            : base(title)
+        {
+            _dataTable = dataTable;
+            _inPlace = inPlace;
+        }
+
         /// <summary>
         /// 新名称（文件为不含扩展名的部分），index 为行号
         /// </summary>
@@ -79,12 +111,6 @@ namespace Spirit.Edit
             return extension;
         }
 
-        protected static bool Refuse(string message)
-        {
-            MessageBox.Show(message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            return false;
-        }
-
         /// <summary>
         /// 行的原名（文件为不含扩展名的部分）
         /// </summary>
@@ -94,11 +120,9 @@ namespace Spirit.Edit
             return Utils.GetColumnName(dataRow.Table) == Utils.NewFileName ? Path.GetFileNameWithoutExtension(name) : name;
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
+        protected override void Apply()
         {
-            if (!Accept())
-                return;
-            NewDataTable = _dataTable.Copy();
+            NewDataTable = _inPlace ? _dataTable : _dataTable.Copy();
             string columnName = Utils.GetColumnName(NewDataTable);
             for (int i = 0; i < NewDataTable.Rows.Count; i++)
             {
@@ -112,7 +136,6 @@ namespace Spirit.Edit
                 }
                 dataRow[columnName] = Rename(name, i, dataRow) + RenameExtension(extension);
             }
-            DialogResult = DialogResult.OK;
         }
     }
 }

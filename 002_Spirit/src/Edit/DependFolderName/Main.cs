@@ -47,7 +47,7 @@ namespace Spirit.Edit.DependFolderName
             Dictionary<string, List<DataRow>> list = new Dictionary<string, List<DataRow>>();
             foreach (DataRow dataRow in dataTable.Rows)
             {
-                string fn = (string)dataRow["文件名"];
+                string fn = (string)dataRow["Path"];
                 string filePath = System.IO.Path.GetDirectoryName(fn);
                 if (!list.ContainsKey(filePath))
                     list.Add(filePath, new List<DataRow>());
@@ -66,7 +66,7 @@ namespace Spirit.Edit.DependFolderName
             var dicName = new Dictionary<string, int>();
             foreach (DataRow dataRow in dataRows)
             {
-                string fn = (string)dataRow["文件名"];
+                string fn = (string)dataRow["Path"];
                 string fileName = System.IO.Path.GetFileNameWithoutExtension(fn);
                 string extName = System.IO.Path.GetExtension(fn);
 
@@ -105,7 +105,7 @@ namespace Spirit.Edit.DependFolderName
             string dir = System.IO.Path.GetDirectoryName(fn);
             // Stripping the colon lets the drive letter be used as the top-level folder name.
             dir = dir.Replace(":", "");
-            var arrs = dir.Split(new char[] { '\\' }, StringSplitOptions.RemoveEmptyEntries);
+            var arrs = dir.Split(new char[] { '\\', System.IO.Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries);
             if (level > arrs.Length)
                 return "";
 
