@@ -504,7 +504,7 @@ namespace Spirit
 
             btnBackup.Click += (sender, e) => { Spirit.Tool.Backup.Main.Launch(_dataTable); };
 
-//wait:Edit.CreateBAT//             btnCreateBAT.Click += (sender, e) => { Spirit.Edit.CreateBAT.Main.Save(listView, _dataTable); };
+            btnCreateBAT.Click += (sender, e) => { Spirit.Edit.CreateBAT.Main.Save(listView, _dataTable); };
 
             btnImportNames_FromText.Click += ImportNames_FromTextHandler;
 
@@ -530,9 +530,9 @@ namespace Spirit
 
 //wait:Tool.RandomSort//             btnRandomSort.Click += (sender, e) => { new Spirit.Tool.RandomSort.FrmMain().ShowDialog(); };
 
-//wait:Tool.TableRename.FileModel//             btnTableRename_Export.Click += (send, e) => { Spirit.Tool.TableRename.FileModel.Main.Export(this.listView, this._dataTable); };
+            btnTableRename_Export.Click += (send, e) => { Spirit.Tool.TableRename.FileModel.Main.Export(this.listView, this._dataTable); };
 
-//wait:Tool.TableRename.FileModel//             btnTableRename_Import.Click += (sender, e) => { Spirit.Tool.TableRename.FileModel.Main.Import(); };
+            btnTableRename_Import.Click += (sender, e) => { Spirit.Tool.TableRename.FileModel.Main.Import(); };
 
             btnTxtRename.Click += (sender, e) => { new Spirit.Tool.TxtRename.FrmMain().ShowDialog(); };
 
@@ -571,6 +571,10 @@ namespace Spirit
             cMenu_Edit.Click += (sender, e) => { Spirit.Edit.Manual.Main.Edit(listView, e); };
 
             cMenu_Clear.Click += (sender, e) => { Functions.ClearItems(listView, _dataTable, labelMsg); };
+
+            cMenu_ImportNames.DropDownItems.Add("文本(*.txt *.bat)", null, ImportNames_FromTextHandler);
+
+            cMenu_ImportNames.DropDownItems.Add("Excel(.xlsx .xls)", null, ImportNames_FromExcelHandler);
 
             cMenu_Restore.Click += (sender, e) => { Functions.RestoreOriginalNames(listView, _dataTable); };
 
@@ -1026,12 +1030,12 @@ namespace Spirit
 
         private void ImportNames_FromTextHandler(object sender, EventArgs e)
         {
-//wait:Edit.ImportNames.FromText//             Spirit.Edit.ImportNames.FromText.Main.Import(listView, ref _dataTable);
+            Spirit.Edit.ImportNames.FromText.Main.Import(listView, ref _dataTable);
         }
 
         private void ImportNames_FromExcelHandler(object sender, EventArgs e)
         {
-//wait:Edit.ImportNames.FromExcel//             Spirit.Edit.ImportNames.FromExcel.Main.Import(listView, ref _dataTable);
+            Spirit.Edit.ImportNames.FromExcel.Main.Import(listView, ref _dataTable);
         }
 
         #endregion 导入文件名

@@ -559,7 +559,7 @@ namespace Spirit
             this.btnCreateBAT.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-//wait:Edit.CreateBAT//                     Edit.CreateBAT.Main.Save(this.listView, this._dataTable);
+                    Edit.CreateBAT.Main.Save(this.listView, this._dataTable);
                 }
             );
 
@@ -567,13 +567,13 @@ namespace Spirit
             this.btnImportNames_FromText.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-//wait:Edit.ImportNames.FromText//                     Edit.ImportNames.FromText.Main.Import(this.listView, ref this._dataTable);
+                    Edit.ImportNames.FromText.Main.Import(this.listView, ref this._dataTable);
                 }
             );
             this.btnImportNames_FromExcel.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-//wait:Edit.ImportNames.FromExcel//                     Edit.ImportNames.FromExcel.Main.Import(this.listView, ref this._dataTable);
+                    Edit.ImportNames.FromExcel.Main.Import(this.listView, ref this._dataTable);
                 }
             );
 
@@ -581,12 +581,12 @@ namespace Spirit
             this.btnTableRename_Export.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-//wait:Tool.TableRename.FileModel//                     Tool.TableRename.FileModel.Main.Export(this.listView, this._dataTable);
+                    Tool.TableRename.FileModel.Main.Export(this.listView, this._dataTable);
                 }
             );
             this.btnTableRename_Import.Click += (sender, args) =>
             {
-//wait:Tool.TableRename.FileModel//                 Tool.TableRename.FileModel.Main.Import();
+                Tool.TableRename.FileModel.Main.Import();
             };
 
             // 导出名称
@@ -686,6 +686,8 @@ namespace Spirit
             );
 
             // 清空列表
+            this.cMenu_ImportNames.DropDownItems.Add("文本(*.txt *.bat)", null, (sender, e) => { Edit.ImportNames.FromText.Main.Import(this.listView, ref this._dataTable); });
+            this.cMenu_ImportNames.DropDownItems.Add("Excel(.xlsx .xls)", null, (sender, e) => { Edit.ImportNames.FromExcel.Main.Import(this.listView, ref this._dataTable); });
             this.cMenu_Clear.Click += new EventHandler(
                 (sender, e) =>
                 {

@@ -51,9 +51,9 @@ namespace Spirit.Edit.ExportNames
             for (int j = 1; j <= dt.Rows.Count; j++)
             {
                 DataRow row = dt.Rows[j - 1];
-                // Data rows start on sheet row 0: j = 1 writes row 0, so CreateExcel writes no
-                // header row.
-                NPOI.SS.UserModel.IRow dataRow = sheet.CreateRow(j - 1);
+                // Row 0 holds the header written by createCoumns, so table row j - 1 goes to sheet
+                // row j.
+                NPOI.SS.UserModel.IRow dataRow = sheet.CreateRow(j);
                 foreach (DataColumn dc in dt.Columns)
                 {
                     var col = dc.Ordinal;
@@ -74,6 +74,7 @@ namespace Spirit.Edit.ExportNames
             // A table without a name gets a sheet called "Sheet".
             NPOI.SS.UserModel.ISheet sheet = string.IsNullOrEmpty(dt.TableName) ? wk.CreateSheet("Sheet") : wk.CreateSheet(dt.TableName);
 
+            createCoumns(sheet, dt);
             createRows(sheet, dt);
             // Only the first column is auto-sized. SaveAsExcel builds a single-column table.
             sheet.AutoSizeColumn(0);
@@ -334,8 +335,8 @@ namespace Spirit.Edit.ExportNames
             foreach (DataRow dr in dataTable.Rows)
             {
                 // Both columns must hold strings; a DBNull value throws here.
-                string path = (string)dr["文件目录绝对路径"];
-                string name = (string)dr["文件名"];
+                string path = (string)dr["Path"];
+                string name = (string)dr["OriginalName"];
                 // Only the last extension is removed: "a.tar.gz" becomes "a.tar".
                 string nameWithoutExtention = Path.GetFileNameWithoutExtension(name);
                 string pathItem = "";
@@ -391,8 +392,8 @@ namespace Spirit.Edit.ExportNames
             List<string> FolderNames = new List<string>();
             foreach (DataRow dr in dataTable.Rows)
             {
-                string path = (string)dr["文件目录绝对路径"];
-                string folderName = (string)dr["文件目录名"];
+                string path = (string)dr["Path"];
+                string folderName = (string)dr["OriginalName"];
                 string pathItem = "";
                 switch (folderNameType)
                 {

@@ -11,7 +11,7 @@ namespace Spirit.Edit.Register
         /// </summary>
         public static void Edit(Form form, RenameType renameType)
         {
-            using (FrmMain frmMain = new FrmMain())
+            using (FrmRegister frmMain = new FrmRegister())
             {
                 if (frmMain.ShowDialog(form) != DialogResult.OK)
                     return;
@@ -29,12 +29,12 @@ namespace Spirit.Edit.Register
         }
     }
 
-    public class FrmMain : Form
+    public class FrmRegister : Form
     {
         private TextBox txtMachineCode;
         private TextBox txtCode;
 
-        public FrmMain()
+        public FrmRegister()
         {
             Label labelMachineCode = new Label { Text = "机器码：", Location = new Point(12, 18), AutoSize = true };
             txtMachineCode = new TextBox { Location = new Point(90, 15), Width = 280, ReadOnly = true, Text = Validation.GetMachineCode() };

@@ -5,33 +5,35 @@ using NPOI.SS.UserModel;
 namespace Spirit.Tool.BatchCreate
 {
     /// <summary>
-    /// 读取Excel第一个工作表中【名称】列（没有该表头时取第一列）的各行
+    /// 读取Excel（.xls、.xlsx）的第一个工作表：第一行为列标题，各列按标题命名，空单元格为空字符串
     /// </summary>
     public class ExcelImport
     {
         public static DataTable GetDataTable(string path)
         {
             DataTable dataTable = new DataTable();
-            dataTable.Columns.Add("名称");
             using (FileStream fs = File.OpenRead(path))
             {
                 ISheet sheet = WorkbookFactory.Create(fs).GetSheetAt(0);
                 IRow header = sheet.GetRow(0);
                 if (header == null)
                     return dataTable;
-                int index = header.FirstCellNum;
-                foreach (ICell cell in header.Cells)
+                for (int j = 0; j < header.LastCellNum; j++)
                 {
-                    if (cell.ToString().Trim() == "名称")
-                        index = cell.ColumnIndex;
+                    ICell cell = header.GetCell(j);
+                    string name = cell == null ? "" : cell.ToString().Trim();
+                    dataTable.Columns.Add(name == "" || dataTable.Columns.Contains(name) ? "列" + (j + 1) : name);
                 }
-                // 有【名称】表头时第一行是表头，否则第一行就是数据
-                int first = header.GetCell(index) != null && header.GetCell(index).ToString().Trim() == "名称" ? 1 : 0;
-                for (int i = first; i <= sheet.LastRowNum; i++)
+                for (int i = 1; i <= sheet.LastRowNum; i++)
                 {
                     IRow row = sheet.GetRow(i);
-                    ICell cell = row == null ? null : row.GetCell(index);
-                    dataTable.Rows.Add(cell == null ? "" : cell.ToString());
+                    DataRow dataRow = dataTable.NewRow();
+                    for (int j = 0; j < dataTable.Columns.Count; j++)
+                    {
+                        ICell cell = row == null ? null : row.GetCell(j);
+                        dataRow[j] = cell == null ? "" : cell.ToString();
+                    }
+                    dataTable.Rows.Add(dataRow);
                 }
             }
             return dataTable;

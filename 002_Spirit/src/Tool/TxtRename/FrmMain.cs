@@ -293,7 +293,7 @@ namespace Spirit.Tool.TxtRename
         }
 
         //获取文档信息
-        private static List<string> GetNames(string fn, System.Text.Encoding encoding)
+        internal static List<string> GetNames(string fn, System.Text.Encoding encoding)
         {
             var names = new List<string>();
             // This throws if the file is missing or unreadable. Callers rely on the surrounding

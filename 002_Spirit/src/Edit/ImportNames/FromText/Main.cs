@@ -12,7 +12,7 @@ namespace Spirit.Edit.ImportNames.FromText
     /// </summary>
     public class Main
     {
-        public static void Import(ListView listView, ref DataTable dataTable)
+        public static void Import(ListView listView, ref DataTable dataTable, List<string> names = null)
         {
             try
             {
@@ -23,9 +23,9 @@ namespace Spirit.Edit.ImportNames.FromText
                 // The column name decides the mode: the file-name column means file entries,
                 // anything else is treated as folders.
                 if (oldColumnName == Common.Utils.NewFileName)
-                    importFileModel(listView, ref dataTable);
+                    importFileModel(listView, ref dataTable, names);
                 else
-                    importFolderModel(listView, ref dataTable);
+                    importFolderModel(listView, ref dataTable, names);
             }
             catch (Exception error)
             {
@@ -33,13 +33,17 @@ namespace Spirit.Edit.ImportNames.FromText
             }
         }
 
-        private static void importFileModel(ListView listView, ref DataTable dataTable)
+        private static void importFileModel(ListView listView, ref DataTable dataTable, List<string> names)
         {
-            FileModel.FrmMain frmMain = new FileModel.FrmMain();
-            if (frmMain.ShowDialog() != DialogResult.OK)
-                return;
-
-            List<string> nameList = frmMain.Names;    // 新文件名列表
+            // Names given by the caller (the Excel import) are used without the dialog.
+            List<string> nameList = names;    // 新文件名列表
+            if (nameList == null)
+            {
+                FileModel.FrmMain frmMain = new FileModel.FrmMain();
+                if (frmMain.ShowDialog() != DialogResult.OK)
+                    return;
+                nameList = frmMain.Names;
+            }
 
             int count = 0;
             for (int i = 0; i < dataTable.Rows.Count; i++)
@@ -53,15 +57,15 @@ namespace Spirit.Edit.ImportNames.FromText
                 count++;
 
                 string newName = nameList[i];  // 新文件名
-                string oldName = (string)dataRow["fileName"];   // 旧文件名
+                string oldName = (string)dataRow[Common.Utils.NewFileName];   // 旧文件名
                 string oldExtension = Path.GetExtension(oldName);   // 旧文件扩展名
                 string newExtension = Path.GetExtension(newName);   // 新文件扩展名
                 // Only an empty extension keeps the old one: "report" on "a.txt" gives
                 // "report.txt", but "report.md" replaces it.
                 if (newExtension == "")
-                    dataRow["fileName"] = newName + oldExtension;   // 若新文件扩展名为空时，追加旧文件扩展名
+                    dataRow[Common.Utils.NewFileName] = newName + oldExtension;   // 若新文件扩展名为空时，追加旧文件扩展名
                 else
-                    dataRow["fileName"] = newName;  // 新文件扩展名存在时，不改变文件扩展名
+                    dataRow[Common.Utils.NewFileName] = newName;  // 新文件扩展名存在时，不改变文件扩展名
             }
 
             // Rows are edited in the table only, so the view is repainted to show them.
@@ -70,13 +74,16 @@ namespace Spirit.Edit.ImportNames.FromText
             MessageBox.Show("　　共修改" + count.ToString() + "个文件名。", Common.Vars.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        private static void importFolderModel(ListView listView, ref DataTable dataTable)
+        private static void importFolderModel(ListView listView, ref DataTable dataTable, List<string> names)
         {
-            FolderModel.FrmMain frmMain = new FolderModel.FrmMain();
-            if (frmMain.ShowDialog() != DialogResult.OK)
-                return;
-
-            List<string> nameList = frmMain.Names;    // 新文件夹名列表
+            List<string> nameList = names;    // 新文件夹名列表
+            if (nameList == null)
+            {
+                FolderModel.FrmMain frmMain = new FolderModel.FrmMain();
+                if (frmMain.ShowDialog() != DialogResult.OK)
+                    return;
+                nameList = frmMain.Names;
+            }
 
             int count = 0;
             for (int i = 0; i < dataTable.Rows.Count; i++)
@@ -88,7 +95,7 @@ namespace Spirit.Edit.ImportNames.FromText
                 count++;
 
                 string newName = nameList[i];  // 新文件夹名
-                dataRow["folderName"] = newName;
+                dataRow[Common.Utils.NewFolderName] = newName;
             }
 
             listView.Invalidate();

@@ -1,10 +1,8 @@
-using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic.Devices;
 using Newtonsoft.Json;
-using NPOI.SS.UserModel;
 using Spirit.Common;
 using Spirit.Edit.Register;
-using Spirit.Tool.TableRename.BAT;
+using Spirit.Tool.TxtRename.BAT;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
@@ -20,7 +18,7 @@ using System.Windows.Forms;
 namespace Spirit.Tool.TableRename.FileModel
 {
     /// <summary>
-    /// Renames files or folders listed in an .xls sheet, or writes the same renames to a .bat file.
+    /// Renames files or folders listed in an .xls or .xlsx sheet, or writes the same renames to a .bat file.
     /// The isFileModel flag only picks which settings type is loaded and saved, so file mode and
     /// folder mode keep separate settings.
     /// </summary>
@@ -79,7 +77,7 @@ namespace Spirit.Tool.TableRename.FileModel
         private void btnExcelFileName_Click(object sender, EventArgs e)
         {
             OpenFileDialog dlg = new OpenFileDialog();
-            dlg.Filter = "Excel文件|*.xls|所有文件|*.*";
+            dlg.Filter = "Excel文件|*.xls;*.xlsx|所有文件|*.*";
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 txtExcelFileName.Text = dlg.FileName;
@@ -189,7 +187,7 @@ namespace Spirit.Tool.TableRename.FileModel
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
-        private static string escapeBatchArgument(string value)
+        internal static string escapeBatchArgument(string value)
         {
             if (string.IsNullOrEmpty(value))
             {
@@ -230,7 +228,7 @@ namespace Spirit.Tool.TableRename.FileModel
                 // path, or that matches an existing item, throws. That row is logged as failed and
                 // the loop goes on.
                 var computer = new Computer();
-                var dt = ExcelImport.GetDataTable(txtExcelFileName.Text.Trim());
+                var dt = Spirit.Tool.BatchCreate.ExcelImport.GetDataTable(txtExcelFileName.Text.Trim());
                 var commands = getRenameCommands(dt, txtDefaultPath.Text.Trim());
                 pBar.Minimum = 0;
                 // With zero rows Maximum is 0, the loop never runs, and the summary shows 0 and 0.
@@ -326,7 +324,7 @@ namespace Spirit.Tool.TableRename.FileModel
                 this.Cursor = Cursors.WaitCursor;
 
                 var computer = new Computer();
-                var dt = ExcelImport.GetDataTable(txtExcelFileName.Text.Trim());
+                var dt = Spirit.Tool.BatchCreate.ExcelImport.GetDataTable(txtExcelFileName.Text.Trim());
                 var commands = getBatchRenameCommands(dt, txtDefaultPath.Text.Trim(), _withFullPath);
                 var sb = new StringBuilder();
                 var format = "ren \"{0}\" \"{1}\"";
@@ -509,12 +507,11 @@ namespace Spirit.Tool.TableRename.FileModel
                 MessageBox.Show("旧名称清单文件不存在", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
-            // The comparison ignores case, so ".XLS" passes, while ".xlsx" is rejected even though
-            // the dialog also offers all files.
+            // The comparison ignores case, so ".XLS" and ".XLSX" pass as well.
             string ext = System.IO.Path.GetExtension(excelFile).ToLower().Trim();
-            if (ext != ".xls")
+            if (ext != ".xls" && ext != ".xlsx")
             {
-                MessageBox.Show("旧名称清单文件不是xls类型的", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("旧名称清单文件不是xls或xlsx类型的", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
 
@@ -703,7 +700,7 @@ namespace Spirit.Tool.TableRename.FileModel
             label8.Name = "label8";
             label8.Size = new Size(248, 17);
             label8.TabIndex = 88;
-            label8.Text = "清单为xls文件，包含“文件名”和“新文件名”列";
+            label8.Text = "清单为xls或xlsx文件，包含“文件名”和“新文件名”列";
             // 
             // label3
             // 
