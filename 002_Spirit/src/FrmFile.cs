@@ -929,21 +929,21 @@ namespace Spirit
         {
             // The search window is modeless and may act on the table while the main form stays
             // usable. Its ListChanged event resizes the virtual list so removed rows disappear.
-//wait:Edit.Search//             Spirit.Edit.Search.FrmMain frm = Spirit.Edit.Search.FrmMain.CreateInstance(_dataTable);
+            Spirit.Edit.Search.FrmMain frm = Spirit.Edit.Search.FrmMain.CreateInstance(_dataTable);
 
-//wait:Edit.Search//             // VirtualListSize is reset before the redraw so the list never asks for an index
-//wait:Edit.Search//             // beyond the new row count.
-//wait:Edit.Search//             frm.ListChanged += () =>
-//wait:Edit.Search//             {
-//wait:Edit.Search//                 listView.VirtualListSize = _dataTable.Rows.Count;
-//wait:Edit.Search//                 listView.Invalidate();
+            // VirtualListSize is reset before the redraw so the list never asks for an index
+            // beyond the new row count.
+            frm.ListChanged += () =>
+            {
+                listView.VirtualListSize = _dataTable.Rows.Count;
+                listView.Invalidate();
 
-//wait:Edit.Search//                 this.labelMsg.Text = _dataTable.Rows.Count.ToString() + " 项";
-//wait:Edit.Search//             };
+                this.labelMsg.Text = _dataTable.Rows.Count.ToString() + " 项";
+            };
 
-//wait:Edit.Search//             frm.Show();
+            frm.Show();
 
-//wait:Edit.Search//             frm.BringToFront();
+            frm.BringToFront();
         }
 
         private void FilterHandler(object sender, EventArgs e)
@@ -1066,7 +1066,7 @@ namespace Spirit
 
         private void BaiduTranslateHandler(object sender, EventArgs e)
         {
-//wait:Edit.Translate//             Spirit.Edit.Translate.Main.Edit(listView, ref _dataTable);
+            Spirit.Edit.Translate.Main.Edit(listView, ref _dataTable);
         }
 
         #endregion 工具栏

@@ -27,7 +27,7 @@ using Spirit.Edit.SplitExchange;
 using Spirit.Edit.Num2Chinese;
 using Spirit.Edit.BatchDateTime;
 
-//wait:Edit.Translate// using Spirit.Edit.Translate;
+using Spirit.Edit.Translate;
 using Spirit.Edit.PinYin;
 using Spirit.Edit.QuickDel;
 using Spirit.Edit.QuickReserve;
@@ -631,7 +631,7 @@ namespace Spirit
             this.btnBaiduTranslate.Click += new System.EventHandler(
                 (sender, e) =>
                 {
-//wait:Edit.Translate//                     Edit.Translate.Main.Edit(this.listView, ref this._dataTable);
+                    Edit.Translate.Main.Edit(this.listView, ref this._dataTable);
                 }
             );
 

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-namespace Spirit.Edit.TranslatePlus
+namespace Spirit.Edit.Translate
 {
     partial class FrmMain
     {

@@ -7,7 +7,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace Spirit.Edit.TranslatePlus
+namespace Spirit.Edit.Translate
 {
     public partial class FrmMain : Form
     {
@@ -38,7 +38,7 @@ namespace Spirit.Edit.TranslatePlus
 
         private void frmBatch_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (_thread != null && _thread.IsAlive)
+            if (_thread != null && _thread.IsAlive && _thread != Thread.CurrentThread)
                 _thread.Abort();
         }
 
@@ -143,7 +143,7 @@ namespace Spirit.Edit.TranslatePlus
             var dic = new Dictionary<string, string>();
             foreach (DataRow row in dataTable.Rows)
             {
-                var fpt = (string)row[Spirit.Common.Utils.NewFileName];
+                var fpt = (string)row[Spirit.Common.Utils.GetColumnName(dataTable)];
                 var file = Path.GetFileNameWithoutExtension(fpt);
                 // Names that differ only by extension share one key, so they are translated once.
                 if (!dic.ContainsKey(file))

@@ -3,7 +3,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 
-namespace Spirit.Edit.TranslatePlus
+namespace Spirit.Edit.Translate
 {
     public class Log
     {

@@ -3,7 +3,7 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 
-namespace Spirit.Edit.TranslatePlus
+namespace Spirit.Edit.Translate
 {
     class Main
     {
@@ -26,13 +26,15 @@ namespace Spirit.Edit.TranslatePlus
 
                 foreach (DataRow row in form.NewDataTable.Rows)
                 {
-                    // Picks the name column the same way the worker does, so the lookup matches
-                    // the result file it wrote.
+                    // Picks the name column the same way the worker does, and reads the name
+                    // before translation from the caller's row, so the lookup matches the result
+                    // file the worker wrote.
+                    DataRow original = dataTable.Rows[form.NewDataTable.Rows.IndexOf(row)];
                     string loadPath;
                     if (columnName1 == Utils.NewFileName)
-                        loadPath = Path.GetFileNameWithoutExtension((string)row[Utils.NewFileName]);
+                        loadPath = Path.GetFileNameWithoutExtension((string)original[Utils.NewFileName]);
                     else
-                        loadPath = Path.GetFileNameWithoutExtension((string)row[Utils.NewName]);
+                        loadPath = Path.GetFileNameWithoutExtension((string)original[Utils.NewName]);
 
                     var file = Path.Combine(lib_path, loadPath + ".txt");
                     if (File.Exists(file))

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-namespace Spirit.Edit.TranslatePlus
+namespace Spirit.Edit.Translate
 {
 
     /// <summary>
