@@ -398,14 +398,14 @@ namespace Spirit
 
             mTool_FolderGroup.Click += (sender, e) =>
             {
-//wait:Tool.FolderGroup//                 Spirit.Tool.FolderGroup.FrmMain frm = new Spirit.Tool.FolderGroup.FrmMain();
+                Spirit.Tool.FolderGroup.FrmMain frm = new Spirit.Tool.FolderGroup.FrmMain();
 
-//wait:Tool.FolderGroup//                 frm.ShowDialog();
+                frm.ShowDialog();
             };
 
             mTool_File2Folder.Click += (sender, e) =>
             {
-//wait:Tool.File2Folder//                 Spirit.Tool.File2Folder.Main.Create(listView, ref _dataTable);
+                Spirit.Tool.File2Folder.Main.Create(listView, ref _dataTable);
             };
 
             #endregion 工具
@@ -526,9 +526,9 @@ namespace Spirit
 
             btnExportNames_FolderNameUnique.Click += (sender, e) => { Spirit.Edit.ExportNames.Main.Export(this.listView, this._dataTable, FileNameType.FolderNameUnique); };
 
-//wait:Tool.BatchCreate//             btnBatchCreate.Click += (sender, e) => { new Spirit.Tool.BatchCreate.FrmMain().ShowDialog(); };
+            btnBatchCreate.Click += (sender, e) => { new Spirit.Tool.BatchCreate.FrmMain().ShowDialog(); };
 
-//wait:Tool.RandomSort//             btnRandomSort.Click += (sender, e) => { new Spirit.Tool.RandomSort.FrmMain().ShowDialog(); };
+            btnRandomSort.Click += (sender, e) => { new Spirit.Tool.RandomSort.FrmMain().ShowDialog(); };
 
             btnTableRename_Export.Click += (send, e) => { Spirit.Tool.TableRename.FileModel.Main.Export(this.listView, this._dataTable); };
 

@@ -606,19 +606,19 @@ namespace Spirit
             // 工具（相似文件分组）
             mTool_FolderGroup.Click += (sender, args) =>
             {
-//wait:Tool.FolderGroup//                 new Tool.FolderGroup.FrmMain().ShowDialog();
+                new Tool.FolderGroup.FrmMain().ShowDialog();
             };
 
             // 批量创建
             this.btnBatchCreate.Click += (sender, args) =>
             {
-//wait:Tool.BatchCreate//                 new Tool.BatchCreate.FrmMain().ShowDialog();
+                new Tool.BatchCreate.FrmMain().ShowDialog();
             };
 
             // 乱序排序
             this.btnRandomSort.Click += (sender, args) =>
             {
-//wait:Tool.RandomSort//                 new Tool.RandomSort.FrmMain().ShowDialog();
+                new Tool.RandomSort.FrmMain().ShowDialog();
             };
 
             // 文件改名

@@ -99,7 +99,7 @@ namespace Spirit.Tool.Backup
                 string exeFn = Path.Combine(toolPath, "Backup.exe");
                 if (!File.Exists(jobXmlFn) || !File.Exists(exeFn))
                 {
-                    MessageBox.Show("请先将备份工具的相关内容放置于：", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show("请先将备份工具的相关内容放置于：" + toolPath, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
                 string tempFn = Path.GetTempFileName();
@@ -110,8 +110,8 @@ namespace Spirit.Tool.Backup
                 }
                 File.WriteAllText(tempFn, newLines.ToString().Trim(), Encoding.UTF8);
                 bool isRegistered = Validation.IsRegistered();
-                string arguments = "\"" + tempFn + "\"|" + isRegistered.ToString() + "\"";
-                Process.Start(jobXmlFn, arguments);
+                string arguments = "\"" + tempFn + "|" + isRegistered.ToString() + "\"";
+                Process.Start(exeFn, arguments);
             }
             catch (Exception ex)
             {
