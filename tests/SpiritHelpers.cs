@@ -190,6 +190,8 @@ namespace Tests
 						texts.Add(string.Join("|", form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
 							.Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form))));
 						form.DialogResult = answer;
+						// a box shown by a worker thread runs its own message loop; this wakes it
+						form.BeginInvoke(new Action(() => { }));
 					}
 					else if (onDialog != null && form.Modal && form.Visible && form.GetType().Namespace.StartsWith("Spirit.") && seen.Add(form))
 					{

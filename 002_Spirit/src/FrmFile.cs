@@ -408,6 +408,14 @@ namespace Spirit
                 Spirit.Tool.File2Folder.Main.Create(listView, ref _dataTable);
             };
 
+            mTool.DropDownItems.Add("总库已有检查", null, (sender, e) => { Spirit.CustomTool.DuplicateChecking.Main.Edit(listView, _dataTable, labelMsg); });
+
+            mTool.DropDownItems.Add("添加随机数配置", null, (sender, e) => { new Spirit.CustomTool.RandomAppend.FrmMain(listView, _dataTable).ShowDialog(); });
+
+            mTool.DropDownItems.Add("PPT快速删除指定页", null, (sender, e) => { new Spirit.CustomTool.PDFDeletePages.FrmMain(_dataTable).ShowDialog(); });
+
+            mTool.DropDownItems.Add("PPT快速删除母版图片", null, (sender, e) => { new Spirit.CustomTool.PdfDeleteMasterImage.FrmMain(_dataTable).ShowDialog(); });
+
             #endregion 工具
 
             #region 设置

@@ -61,7 +61,7 @@ namespace Spirit.CustomTool.DuplicateChecking
                 {
                     
                     DataRow row = dataTable.Rows[i];
-                    string src_name = System.IO.Path.GetFileNameWithoutExtension(row["文件全名"].ToString().Trim());
+                    string src_name = System.IO.Path.GetFileNameWithoutExtension(row["Path"].ToString().Trim());
                     src_name =  src_name.ToLower().Trim();
                     foreach (string str in exist_list)
                     {
@@ -69,7 +69,7 @@ namespace Spirit.CustomTool.DuplicateChecking
                         // even if it holds several codes.
                         if (src_name.Contains(str))
                         {
-                            row["文件说明"] = "【总库已有】" + str;
+                            row["Message"] = "【总库已有】" + str;
                             exist++;
                             break;
                         }     

@@ -38,7 +38,7 @@ namespace Spirit.CustomTool.PDFDeletePages
         /// </summary>
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (_thread != null)
+            if (_thread != null && _thread != Thread.CurrentThread)
                 _thread.Abort();
         }
 
@@ -68,7 +68,7 @@ namespace Spirit.CustomTool.PDFDeletePages
                     proBar.Value = proBar.Value + 1;
 
                     //获取文件名称
-                    string str_src_file = dr["文件全名"].ToString();
+                    string str_src_file = dr["Path"].ToString();
                     string str_extension = System.IO.Path.GetExtension(str_src_file).ToLower().Trim();
                     // Rows whose extension is neither .ppt nor .pptx are passed over without a
                     // message.

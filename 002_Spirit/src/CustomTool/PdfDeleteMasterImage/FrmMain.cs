@@ -32,7 +32,7 @@ namespace Spirit.CustomTool.PdfDeleteMasterImage
         /// </summary>
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (_thread != null)
+            if (_thread != null && _thread != Thread.CurrentThread)
                 _thread.Abort();
         }
 
@@ -57,7 +57,7 @@ namespace Spirit.CustomTool.PdfDeleteMasterImage
                     proBar.Value = proBar.Value + 1;
 
                     //获取文件名称
-                    string str_src_file = dr["文件全名"].ToString();
+                    string str_src_file = dr["Path"].ToString();
                     string str_extension = System.IO.Path.GetExtension(str_src_file).ToLower().Trim();
                     // Only .ppt and .pptx rows are handled; the others still move the progress
                     // bar.

@@ -12,7 +12,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     [ComImport]
     [TypeIdentifier]
     [Guid("91493475-5A91-11CF-8700-00AA0060263B")]
-    [DefaultMember("Item")]
     public interface Shapes : System.Collections.IEnumerable
     {
         /// <summary>
@@ -30,5 +29,13 @@ namespace Microsoft.Office.Interop.PowerPoint
         [return: MarshalAs(UnmanagedType.Interface)]
         Placeholders Placeholders { get; }
 
+        [DispId(2)]
+        int Count { get; }
+
+        /// <summary>
+        /// 1-based, as every PowerPoint collection.
+        /// </summary>
+        [DispId(0)]
+        Shape this[[In][MarshalAs(UnmanagedType.Struct)] object Index] { [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -1,0 +1,48 @@
+using System.Collections;
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    /// <summary>
+    /// The PowerPoint program. new Application() creates the class named by CoClass (here the
+    /// stand-in in stubs/PowerPoint, as there is no COM on this machine).
+    /// </summary>
+    [ComImport]
+    [Guid("6A7D2B1E-0F3C-4C55-9E1A-5B2C8D4E7F10")]
+    [CoClass(typeof(ApplicationClass))]
+    public interface Application
+    {
+        Presentations Presentations { get; }
+
+        void Quit();
+    }
+
+    /// <summary>
+    /// Base of the PowerPoint collections.
+    /// </summary>
+    public interface Collection : IEnumerable
+    {
+        int Count { get; }
+    }
+
+    public interface Presentation : _Presentation
+    {
+    }
+
+    public interface Slide
+    {
+        void Delete();
+    }
+
+    public interface Master
+    {
+        Shapes Shapes { get; }
+    }
+
+    public enum PpSaveAsFileType
+    {
+        ppSaveAsPresentation = 1,
+        ppSaveAsDefault = 11,
+        ppSaveAsOpenXMLPresentation = 24
+    }
+}
