@@ -78,6 +78,9 @@ namespace Tests
 		public void Dispose()
 		{
 			Form.Dispose();
+			// Finalizers of the dialogs the test opened run now, not while the next test draws.
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 		}
 
 		public static T Field<T>(object owner, string name)
@@ -185,7 +188,8 @@ namespace Tests
 						}
 						fileName = null;
 					}
-					if (form.GetType().Name == "MessageBoxForm" && form.DialogResult == DialogResult.None)
+					// only once it shows: showing resets the result, so an earlier answer would be lost
+					if (form.GetType().Name == "MessageBoxForm" && form.Visible && form.DialogResult == DialogResult.None)
 					{
 						texts.Add(string.Join("|", form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
 							.Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form))));

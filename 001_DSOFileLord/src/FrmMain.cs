@@ -19,9 +19,9 @@ namespace DSOFileLord
 
 		private DataGridView dataGridView1;
 
-		// FrmAddFiles and FrmBackup set their DialogResult from their worker thread. Under Mono that
-		// runs their FormClosing there, which aborts the worker before the dialog is closed, so this
-		// timer closes a dialog whose result is set from the window's own thread.
+		// FrmAddFiles and FrmBackup set their DialogResult from their worker thread. Under Mono the
+		// modal loop notices that only on its next message, so this timer keeps messages coming and
+		// closes a dialog whose result is set from the window's own thread.
 		private Timer timerWake;
 
 		private Form _workDialog;

@@ -39,7 +39,7 @@ namespace DSOFileLord.Works
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FrmAddFiles_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			if (_thread != null && _thread.IsAlive)
+			if (_thread != null && _thread.IsAlive && _thread != Thread.CurrentThread)
 			{
 				_thread.Abort();
 			}

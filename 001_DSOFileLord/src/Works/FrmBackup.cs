@@ -35,7 +35,7 @@ namespace DSOFileLord.Works
 		{
 			// Aborting stops the loop part-way, so the rows after that point keep their old backup
 			// name and error text.
-			if (_thread != null && _thread.IsAlive)
+			if (_thread != null && _thread.IsAlive && _thread != Thread.CurrentThread)
 			{
 				_thread.Abort();
 			}

@@ -91,6 +91,22 @@ namespace Spirit.Edit
 
         public DataTable NewDataTable { get; private set; }
 
+        /// <summary>
+        /// Main.Edit of the editors: nothing opens on an empty list; on OK the caller's table
+        /// becomes the dialog's NewDataTable.
+        /// </summary>
+        internal static void Edit(ListView listView, ref DataTable dataTable, Func<DataTable, FrmEdit> create)
+        {
+            if (Utils.IsEmptyListView(listView))
+                return;
+            FrmEdit frmEdit = create(dataTable);
+            if (frmEdit.ShowDialog() == DialogResult.OK)
+            {
+                dataTable = frmEdit.NewDataTable;
+                listView.Invalidate();
+            }
+        }
+
         protected FrmEdit(DataTable dataTable, string title, bool inPlace = false)
             : base(title)
         {

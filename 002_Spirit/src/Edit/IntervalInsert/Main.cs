@@ -9,14 +9,7 @@ namespace Spirit.Edit.IntervalInsert
     {
         public static void Edit(ListView listView, ref DataTable dataTable)
         {
-            if (Utils.IsEmptyListView(listView))
-                return;
-            FrmMain frmMain = new FrmMain(dataTable);
-            if (frmMain.ShowDialog() == DialogResult.OK)
-            {
-                dataTable = frmMain.NewDataTable;
-                listView.Invalidate();
-            }
+            FrmEdit.Edit(listView, ref dataTable, table => new FrmMain(table));
         }
     }
 
