@@ -45,9 +45,9 @@ namespace Spirit.Edit
         /// <summary>
         /// 控件加完后放上确定、取消按钮
         /// </summary>
-        protected void AddButtons()
+        protected void AddButtons(string okText = "确定")
         {
-            btnOK = new Button { Text = "确定", Location = new Point(254, _top + 5) };
+            btnOK = new Button { Text = okText, Location = new Point(254, _top + 5) };
             btnCancel = new Button { Text = "取消", Location = new Point(335, _top + 5), DialogResult = DialogResult.Cancel };
             btnOK.Click += btnOK_Click;
             Controls.Add(btnOK);
@@ -97,12 +97,17 @@ namespace Spirit.Edit
         /// </summary>
         internal static void Edit(ListView listView, ref DataTable dataTable, Func<DataTable, FrmEdit> create)
         {
+            Edit(listView, ref dataTable, create, frmEdit => frmEdit.NewDataTable);
+        }
+
+        internal static void Edit<T>(ListView listView, ref DataTable dataTable, Func<DataTable, T> create, Func<T, DataTable> newDataTable) where T : Form
+        {
             if (Utils.IsEmptyListView(listView))
                 return;
-            FrmEdit frmEdit = create(dataTable);
-            if (frmEdit.ShowDialog() == DialogResult.OK)
+            T form = create(dataTable);
+            if (form.ShowDialog() == DialogResult.OK)
             {
-                dataTable = frmEdit.NewDataTable;
+                dataTable = newDataTable(form);
                 listView.Invalidate();
             }
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using Spirit.Common;
 
@@ -34,25 +33,15 @@ namespace Spirit.Edit.Manual
         }
     }
 
-    public class FrmMain : Form
+    internal class FrmMain : FrmDialog
     {
         private TextBox txtName;
 
         public FrmMain(string name)
+            : base("手动改名")
         {
-            txtName = new TextBox { Text = name, Location = new Point(12, 15), Width = 360 };
-            Button btnOK = new Button { Text = "确定", Location = new Point(216, 48) };
-            Button btnCancel = new Button { Text = "取消", Location = new Point(297, 48), DialogResult = DialogResult.Cancel };
-            btnOK.Click += btnOK_Click;
-            Controls.AddRange(new Control[] { txtName, btnOK, btnCancel });
-            AcceptButton = btnOK;
-            CancelButton = btnCancel;
-            ClientSize = new Size(385, 85);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            Text = "手动改名";
+            txtName = Add(null, new TextBox { Text = name });
+            AddButtons();
         }
 
         public string NewName
@@ -60,14 +49,11 @@ namespace Spirit.Edit.Manual
             get { return txtName.Text.Trim(); }
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
+        protected override bool Accept()
         {
             if (NewName == "" || !Utils.IsValidFileName(NewName))
-            {
-                MessageBox.Show("名称不能为空，也不能含有下列字符：\\ / : * ? \" < > |", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            DialogResult = DialogResult.OK;
+                return Refuse("名称不能为空，也不能含有下列字符：\\ / : * ? \" < > |");
+            return true;
         }
     }
 }

@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.Windows.Forms;
 using Spirit.Common;
 
@@ -29,33 +28,26 @@ namespace Spirit.Edit.Register
         }
     }
 
-    public class FrmRegister : Form
+    internal class FrmRegister : FrmDialog
     {
-        private TextBox txtMachineCode;
         private TextBox txtCode;
 
         public FrmRegister()
+            : base("软件注册")
         {
-            Label labelMachineCode = new Label { Text = "机器码：", Location = new Point(12, 18), AutoSize = true };
-            txtMachineCode = new TextBox { Location = new Point(90, 15), Width = 280, ReadOnly = true, Text = Validation.GetMachineCode() };
-            Label labelCode = new Label { Text = "注册码：", Location = new Point(12, 52), AutoSize = true };
-            txtCode = new TextBox { Location = new Point(90, 49), Width = 280, Text = Validation.GetDecryptedCode() };
-            Button btnOK = new Button { Text = "注册", Location = new Point(214, 85), DialogResult = DialogResult.OK };
-            Button btnCancel = new Button { Text = "取消", Location = new Point(295, 85), DialogResult = DialogResult.Cancel };
-            Controls.AddRange(new Control[] { labelMachineCode, txtMachineCode, labelCode, txtCode, btnOK, btnCancel });
-            AcceptButton = btnOK;
-            CancelButton = btnCancel;
-            ClientSize = new Size(385, 122);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            Text = "软件注册";
+            Add("机器码：", new TextBox { ReadOnly = true, Text = Validation.GetMachineCode() });
+            txtCode = Add("注册码：", new TextBox { Text = Validation.GetDecryptedCode() });
+            AddButtons("注册");
         }
 
         public string Code
         {
             get { return txtCode.Text; }
+        }
+
+        protected override bool Accept()
+        {
+            return true;
         }
     }
 }
