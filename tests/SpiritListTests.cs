@@ -91,9 +91,9 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ManualRenameRefusesABadName()
+		public void ManualRenameTakesTheSelectedRowAndRefusesABadName()
 		{
-			string dir = Window.NewFolder("a.txt");
+			string dir = Window.NewFolder("a.txt", "b.txt");
 			using (Window window = new Window(true))
 			{
 				window.Add(Path.Combine(dir, "a.txt"));
@@ -111,6 +111,18 @@ namespace Tests
 				Assert.True(stayedOpen);
 				Assert.Contains(texts, t => t.Contains("不能含有"));
 				Assert.Equal("c.txt", window.Table.Rows[0]["Name"]);
+
+				// clicked with the mouse, the menu item hands on a MouseEventArgs placed in the item, outside every row
+				window.Add(Path.Combine(dir, "b.txt"));
+				window.Select(1);
+				MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 5, window.List.Height - 5, 0);
+				Dialogs.Answer(DialogResult.OK, () => typeof(ToolStripItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(Window.Field<ToolStripItem>(window.Form, "cMenu_Edit"), new object[] { click }), null, dialog =>
+				{
+					Window.all(dialog).OfType<TextBox>().Single().Text = "d.txt";
+					Window.Control<Button>(dialog, "确定").PerformClick();
+				});
+				Assert.Equal(new[] { "c.txt", "d.txt" }, window.Column("Name"));
 			}
 		}
 

@@ -14,10 +14,11 @@ namespace Spirit.Edit.Manual
         {
             MouseEventArgs mouse = e as MouseEventArgs;
             ListViewItem listViewItem = null;
-            if (mouse != null)
-                listViewItem = listView.GetItemAt(mouse.X, mouse.Y);
-            else if (listView.SelectedIndices.Count > 0)
+            // 所选行优先：鼠标点击菜单项时传来的位置在菜单项内，不在列表内；双击前该行已被选中
+            if (listView.SelectedIndices.Count > 0)
                 listViewItem = listView.Items[listView.SelectedIndices[0]];
+            else if (mouse != null)
+                listViewItem = listView.GetItemAt(mouse.X, mouse.Y);
             if (listViewItem == null)
                 return;
 
