@@ -84,6 +84,30 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ImportedFolderListIsExecutedInListOrder()
+		{
+			// row 3 is the parent of the last row, so it must be renamed after it; unregistered, rows 12 to 3 are renamed
+			string[] names = { "f0", "f1", "f2", "p", "f4", "f5", "f6", "f7", "f8", "f9", "f10", "f11", "p/c" };
+			string dir = Window.NewFolder(names.Select(n => n + "/").ToArray());
+			string listFile = Path.Combine(dir, "list.txt");
+			using (Window window = new Window(false))
+			{
+				window.Add(names.Select(n => Path.Combine(dir, n)).ToArray());
+				Dialogs.Answer(DialogResult.OK, () => window.Click("mFile_ExportList"), listFile);
+			}
+			using (Window window = new Window(false))
+			{
+				Dialogs.Answer(DialogResult.OK, () => window.Click("mFile_ImportList"), listFile);
+				foreach (System.Data.DataRow row in window.Table.Rows)
+					row["NewFolderName"] = "n-" + row["OriginalName"];
+				Dialogs.Answer(DialogResult.OK, () => window.Click("btnExecute"));
+				Assert.Equal(names.Select(n => "n-" + Path.GetFileName(n)), window.Column("NewFolderName"));
+				Assert.Equal(Enumerable.Repeat("改名成功！", 10), window.Column("Message").Skip(3));
+				Assert.True(Directory.Exists(Path.Combine(dir, "n-p", "n-c")));
+			}
+		}
+
+		[Fact]
 		public void RowActionsRemoveDeleteRestoreCheckAndClear()
 		{
 			string dir = Window.NewFolder("a.txt", "b.txt", "c.txt", "d.txt");

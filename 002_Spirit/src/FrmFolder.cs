@@ -136,6 +136,12 @@ namespace Spirit
                 (sender, e) =>
                 {
                     Functions.ImportList(this, ref this._dataTable, this.listView, this.labelMsg);
+                    // JSON gives Sort (null when exported) a string type; the rows go back into this
+                    // window's columns, so Execute sorts on int as for folders added by hand.
+                    System.Data.DataTable imported = this._dataTable;
+                    this.initDataTable();
+                    foreach (System.Data.DataRow dataRow in imported.Rows)
+                        this._dataTable.ImportRow(dataRow);
                 });
 
             // 导出列表
