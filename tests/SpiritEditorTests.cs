@@ -83,6 +83,10 @@ namespace Tests
 				string[] names = window.Column("Name");
 				Assert.All(names, n => Assert.Matches("^[0-9]{6}\\.txt$", n));
 				Assert.Equal(3, names.Distinct().Count());
+				// the saved pattern comes back when the dialog is opened again
+				window.Edit("btnRandomRename", d => { Window.Check(d, "rPattern"); Window.Set(d, "txtPattern", "R_{随机数}_{原文件名}"); });
+				window.Edit("btnRandomRename", d => { });
+				Assert.All(window.Column("Name"), n => Assert.Matches("^R_[0-9]{6}_[abc]\\.txt$", n));
 			}
 		}
 

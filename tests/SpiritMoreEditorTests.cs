@@ -75,6 +75,9 @@ namespace Tests
 			string dir = Window.NewFolder("p/", "p/q/", "p/q/a.txt", "p/q/A.jpg", "p/q/b.txt", "p/r/", "p/r/c.txt");
 			using (Window window = open(true, dir, "p/q/a.txt", "p/q/A.jpg", "p/q/b.txt", "p/r/c.txt"))
 			{
+				Spirit.Common.ConfigLord.SetConfig("Spirit.Edit.DependFolderName.ConfigInfo", "");
+				window.Edit("mEdit_DependFolderName", d => { });
+				Assert.Equal(new[] { "q_1.txt", "q_1.jpg", "q_2.txt", "r_1.txt" }, window.Column("Name"));
 				window.Edit("mEdit_DependFolderName", d => Window.Set(d, "txtPattern", "[ParentN-2Name]-[ParentN-1Name]-[Number][ExtentionName]"));
 				Assert.Equal(new[] { "p-q-1.txt", "p-q-1.jpg", "p-q-2.txt", "p-r-1.txt" }, window.Column("Name"));
 			}

@@ -5,7 +5,7 @@ namespace Spirit.Edit.DependFolderName
 {
     internal class ConfigInfo
     {
-        public string Pattern { get; set; } = "[ParentN-1Name]_[Number]";
+        public string Pattern { get; set; } = "[ParentN-1Name]_[Number][ExtentionName]";
     }
 
     /// <summary>

@@ -150,6 +150,12 @@ namespace Spirit.Edit.RandomRename
                     break;
             }
 
+            // The three texts saved by btnOK_Click come back; before anything was saved they are
+            // empty, and the boxes keep the designer's texts.
+            if (configInfo.NewNameAndRandom != "") txtNewNameAndRandom.Text = configInfo.NewNameAndRandom;
+            if (configInfo.RandomAndNewName != "") txtRandomAndNewName.Text = configInfo.RandomAndNewName;
+            if (configInfo.Pattern != "") txtPattern.Text = configInfo.Pattern;
+
             // Only the text box belonging to the selected style can be edited. This mirrors
             // NameStyle_CheckedChanged for the state loaded from the settings.
             txtNewNameAndRandom.Enabled = rNewNameAndRandom.Checked;
