@@ -28,11 +28,16 @@ namespace Tests
 
 				window.Click("btnSearch");
 				Assert.Same(search, Application.OpenForms.Cast<Form>().Single(f => f.GetType() == typeof(Spirit.Edit.Search.FrmMain)));
+				// an edit replaces the window's table; the open search window works on the new one
+				window.Edit("btnPrefixSuffix", d => { Window.Set(d, "txtPrefix", "S_"); Window.Set(d, "txtSuffix", ""); });
+				Window.Set(search, "txtKeyword", "^other");
+				Window.Control<Button>(search, "搜索并添加").PerformClick();
+				Assert.Equal(new[] { "S_report1.txt", "S_a.txt", "S_report2.md", "other.txt" }, window.Column("Name"));
 				Window.Field<CheckBox>(search, "chbRegexMatch").Checked = false;
 				Window.Set(search, "txtKeyword", "REPORT");
 				Window.Control<Button>(search, "移出列表").PerformClick();
-				Assert.Equal(new[] { "a.txt" }, window.Column("OriginalName"));
-				Assert.Equal("1 项", window.Status);
+				Assert.Equal(new[] { "a.txt", "other.txt" }, window.Column("OriginalName"));
+				Assert.Equal("2 项", window.Status);
 				search.Close();
 			}
 		}

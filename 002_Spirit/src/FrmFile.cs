@@ -938,6 +938,8 @@ namespace Spirit
             // The search window is modeless and may act on the table while the main form stays
             // usable. Its ListChanged event resizes the virtual list so removed rows disappear.
             Spirit.Edit.Search.FrmMain frm = Spirit.Edit.Search.FrmMain.CreateInstance(_dataTable);
+            // Edit tools replace _dataTable, so the window asks for the current one at each action.
+            frm.CurrentTable = () => _dataTable;
 
             // VirtualListSize is reset before the redraw so the list never asks for an index
             // beyond the new row count.

@@ -24,6 +24,11 @@ namespace Spirit.Edit.Search
         public event Action ListChanged;
 
         /// <summary>
+        /// 主窗口当前的表：编辑工具会换掉主窗口的表，所以每次搜索或移出时再取
+        /// </summary>
+        public Func<DataTable> CurrentTable;
+
+        /// <summary>
         /// 返回已打开的搜索窗口（没有时新建），并让它作用于当前的表
         /// </summary>
         public static FrmMain CreateInstance(DataTable dataTable)
@@ -33,6 +38,7 @@ namespace Spirit.Edit.Search
             _instance._dataTable = dataTable;
             // The caller subscribes again each time, so earlier handlers are dropped.
             _instance.ListChanged = null;
+            _instance.CurrentTable = null;
             return _instance;
         }
 
@@ -95,6 +101,7 @@ namespace Spirit.Edit.Search
             try
             {
                 saveConfig();
+                _dataTable = CurrentTable?.Invoke() ?? _dataTable;
                 HashSet<string> listed = new HashSet<string>();
                 foreach (DataRow row in _dataTable.Rows)
                     listed.Add((string)row["RealPath"]);
@@ -131,6 +138,7 @@ namespace Spirit.Edit.Search
             try
             {
                 saveConfig();
+                _dataTable = CurrentTable?.Invoke() ?? _dataTable;
                 foreach (DataRow row in _dataTable.Select())
                 {
                     if (isMatch((string)row["OriginalName"]))
