@@ -169,7 +169,17 @@ namespace Tests
 			HashSet<Form> seen = new HashSet<Form>();
 			EventHandler tick = delegate
 			{
-				foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+				List<Form> forms;
+				try
+				{
+					forms = Application.OpenForms.Cast<Form>().ToList();
+				}
+				catch (InvalidOperationException)
+				{
+					// a worker thread opened or closed a form meanwhile; the next tick looks again
+					return;
+				}
+				foreach (Form form in forms)
 				{
 					if (fileName != null && form.GetType().Name == "DialogForm" && form.Visible)
 					{
