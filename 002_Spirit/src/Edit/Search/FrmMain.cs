@@ -15,7 +15,6 @@ namespace Spirit.Edit.Search
     public class FrmMain : Form
     {
         private static FrmMain _instance;
-        private DataTable _dataTable;
         private TextBox txtKeyword;
         private CheckBox chbRegexMatch;
         private CheckBox chbAutoSearch;
@@ -24,7 +23,7 @@ namespace Spirit.Edit.Search
         public event Action ListChanged;
 
         /// <summary>
-        /// 主窗口当前的表：编辑工具会换掉主窗口的表，所以每次搜索或移出时再取
+        /// 要作用的表，每次搜索或移出时再取（编辑工具会换掉主窗口的表，主窗口可换成取它当前的表）
         /// </summary>
         public Func<DataTable> CurrentTable;
 
@@ -35,10 +34,9 @@ namespace Spirit.Edit.Search
         {
             if (_instance == null || _instance.IsDisposed)
                 _instance = new FrmMain();
-            _instance._dataTable = dataTable;
             // The caller subscribes again each time, so earlier handlers are dropped.
             _instance.ListChanged = null;
-            _instance.CurrentTable = null;
+            _instance.CurrentTable = () => dataTable;
             return _instance;
         }
 
@@ -101,9 +99,9 @@ namespace Spirit.Edit.Search
             try
             {
                 saveConfig();
-                _dataTable = CurrentTable?.Invoke() ?? _dataTable;
+                DataTable dataTable = CurrentTable();
                 HashSet<string> listed = new HashSet<string>();
-                foreach (DataRow row in _dataTable.Rows)
+                foreach (DataRow row in dataTable.Rows)
                     listed.Add((string)row["RealPath"]);
                 foreach (string folder in lstPaths.Items)
                 {
@@ -112,13 +110,13 @@ namespace Spirit.Edit.Search
                         string fileName = Path.GetFileName(path);
                         if (!isMatch(fileName) || listed.Contains(path.ToLower()) || (new FileInfo(path).Attributes & FileAttributes.Hidden) == FileAttributes.Hidden)
                             continue;
-                        DataRow dataRow = _dataTable.NewRow();
+                        DataRow dataRow = dataTable.NewRow();
                         dataRow["RealPath"] = path.ToLower();
                         dataRow["Path"] = path;
                         dataRow["OriginalName"] = fileName;
                         dataRow["Name"] = fileName;
                         dataRow["Message"] = "";
-                        _dataTable.Rows.Add(dataRow);
+                        dataTable.Rows.Add(dataRow);
                         listed.Add(path.ToLower());
                     }
                 }
@@ -138,11 +136,11 @@ namespace Spirit.Edit.Search
             try
             {
                 saveConfig();
-                _dataTable = CurrentTable?.Invoke() ?? _dataTable;
-                foreach (DataRow row in _dataTable.Select())
+                DataTable dataTable = CurrentTable();
+                foreach (DataRow row in dataTable.Select())
                 {
                     if (isMatch((string)row["OriginalName"]))
-                        _dataTable.Rows.Remove(row);
+                        dataTable.Rows.Remove(row);
                 }
                 ListChanged?.Invoke();
             }
