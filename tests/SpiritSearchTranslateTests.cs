@@ -42,11 +42,6 @@ namespace Tests
 			}
 		}
 
-		private static void translate(Window window)
-		{
-			window.Click("btnBaiduTranslate");
-		}
-
 		[Fact]
 		public void TranslateNamesAgainstTheStandIn()
 		{

@@ -76,22 +76,17 @@ namespace DSOFile
 			}
 		}
 
-		public void Save()
-		{
-			foreach (CustomProperty property in CustomProperties.items)
-			{
-				if (Syscall.setxattr(_fileName, Prefix + property.Name, Encoding.UTF8.GetBytes(property.value.ToString())) != 0)
-				{
-					throw new IOException(Stdlib.strerror(Stdlib.GetLastError()));
-				}
-			}
-		}
-
 		public void Close(bool SaveBeforeClose)
 		{
 			if (SaveBeforeClose)
 			{
-				Save();
+				foreach (CustomProperty property in CustomProperties.items)
+				{
+					if (Syscall.setxattr(_fileName, Prefix + property.Name, Encoding.UTF8.GetBytes(property.value.ToString())) != 0)
+					{
+						throw new IOException(Stdlib.strerror(Stdlib.GetLastError()));
+					}
+				}
 			}
 			_fileName = null;
 		}

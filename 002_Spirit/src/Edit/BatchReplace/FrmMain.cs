@@ -6,12 +6,6 @@ using Spirit.Common;
 
 namespace Spirit.Edit.BatchReplace
 {
-    internal class ConfigInfo
-    {
-        public string Patterns { get; set; } = "";
-        public string Replacements { get; set; } = "";
-    }
-
     /// <summary>
     /// 批量替换（正则表达式）：第 N 行的表达式替换为第 N 行的文字，逐行依次替换
     /// </summary>

@@ -3,11 +3,6 @@ using Spirit.Common;
 
 namespace Spirit.Edit.DependFolderName
 {
-    internal class ConfigInfo
-    {
-        public string Pattern { get; set; } = "[ParentN-1Name]_[Number][ExtentionName]";
-    }
-
     /// <summary>
     /// 按文件夹命名：输入命名格式
     /// </summary>

@@ -89,7 +89,7 @@ namespace Spirit.Edit.Filter
             foreach (DataRow dataRow in _dataTable.Rows)
             {
                 string ext = dataRow["Path"].ToString();
-                // GetExtension is applied to the stored extension value, and the same call is made
+                // GetExtension is applied to the row's path, and the same call is made
                 // again in the OK handler so the two sets of keys match.
                 string extension =System.IO. Path.GetExtension(ext);
                 string fullFileName = dataRow["Path"].ToString();

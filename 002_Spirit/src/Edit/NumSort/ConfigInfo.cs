@@ -5,11 +5,17 @@ namespace Spirit.Edit.NumSort
         /// <summary>
         /// 按名称列（否则按预览列）
         /// </summary>
-        public bool NameColumn { get; set; } = true;
+        public bool NameColumn { get; set; }
         public bool PreviewColumn { get; set; }
-        public bool HeadAsc { get; set; } = true;
+        public bool HeadAsc { get; set; }
         public bool HeadDesc { get; set; }
         public bool TailAsc { get; set; }
         public bool TailDesc { get; set; }
+
+        public ConfigInfo()
+        {
+            NameColumn = true;
+            HeadAsc = true;
+        }
     }
 }

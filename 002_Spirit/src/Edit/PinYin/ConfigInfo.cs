@@ -2,7 +2,7 @@ namespace Spirit.Edit.PinYin
 {
     public class ConfigInfo
     {
-        public bool AllLower { get; set; } = true;
+        public bool AllLower { get; set; }
         public bool AllUpper { get; set; }
         public bool CamelStyle { get; set; }
         public bool FirstLower { get; set; }
@@ -11,5 +11,10 @@ namespace Spirit.Edit.PinYin
         /// 名词间加空格
         /// </summary>
         public bool SeparateWithSpace { get; set; }
+
+        public ConfigInfo()
+        {
+            AllLower = true;
+        }
     }
 }

@@ -4,12 +4,6 @@ using Spirit.Common;
 
 namespace Spirit.Edit.PrefixSuffix
 {
-    internal class ConfigInfo
-    {
-        public string Prefix { get; set; } = "";
-        public string Suffix { get; set; } = "";
-    }
-
     /// <summary>
     /// 前后缀：名称前加前缀、后加后缀（文件的后缀加在扩展名前）
     /// </summary>

@@ -4,14 +4,6 @@ using Spirit.Common;
 
 namespace Spirit.Edit.SpecialDel
 {
-    internal class ConfigInfo
-    {
-        /// <summary>
-        /// 要删除的字符，默认为半角、全角的标点和符号
-        /// </summary>
-        public string Characters { get; set; } = "!\"#$%&'()*+,-./:;<=>?@[\\]^_`{|}~！＂＃＄％＆＇（）＊＋，－．／：；＜＝＞？＠［＼］＾＿｀｛｜｝～、。·‘’“”《》〈〉【】〔〕「」『』…—￥";
-    }
-
     /// <summary>
     /// 特殊删除：删去名称中出现的所有指定字符
     /// </summary>

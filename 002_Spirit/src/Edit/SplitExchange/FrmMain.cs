@@ -4,13 +4,6 @@ using Spirit.Common;
 
 namespace Spirit.Edit.SplitExchange
 {
-    internal class ConfigInfo
-    {
-        public string Separator { get; set; } = "_";
-        public int Part1 { get; set; } = 1;
-        public int Part2 { get; set; } = 2;
-    }
-
     /// <summary>
     /// 按分隔符交换：名称按分隔符分成几段，第 N 段与第 M 段交换（在原表上）；段数不够的名称不变
     /// </summary>

@@ -9,15 +9,6 @@ using Newtonsoft.Json;
 namespace Spirit.Edit.Translate
 {
     /// <summary>
-    /// 一条翻译结果：原文和译文
-    /// </summary>
-    public class Trans_result
-    {
-        public string src { get; set; }
-        public string dst { get; set; }
-    }
-
-    /// <summary>
     /// 百度通用翻译（英译中）。各名称的译文存为 Folder 中的“名称.txt”文件
     /// </summary>
     public static class BaiduFanYi

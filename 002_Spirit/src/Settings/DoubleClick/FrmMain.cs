@@ -1,21 +1,5 @@
 namespace Spirit.Settings.DoubleClick
 {
-    public class ConfigInfo
-    {
-        /// <summary>
-        /// 双击打开文件（文件夹），否则手动改名
-        /// </summary>
-        public bool Open { get; set; }
-    }
-
-    public static class ConfigMgr
-    {
-        public static ConfigInfo GetConfigInfo()
-        {
-            return Spirit.Common.ConfigLord.Load<ConfigInfo>();
-        }
-    }
-
     internal class FrmMain : FrmOptions
     {
         public FrmMain()

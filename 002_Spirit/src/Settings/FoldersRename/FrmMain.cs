@@ -1,25 +1,5 @@
 namespace Spirit.Settings.FoldersRename
 {
-    public class ConfigInfo
-    {
-        /// <summary>
-        /// 添加拖入的文件夹本身
-        /// </summary>
-        public bool SelectedDirectory { get; set; } = true;
-        /// <summary>
-        /// 否则只添加其子文件夹（否则添加其下全部文件夹）
-        /// </summary>
-        public bool TopDirectory { get; set; } = true;
-    }
-
-    public static class ConfigMgr
-    {
-        public static ConfigInfo GetConfigInfo()
-        {
-            return Spirit.Common.ConfigLord.Load<ConfigInfo>();
-        }
-    }
-
     internal class FrmMain : FrmOptions
     {
         public FrmMain()

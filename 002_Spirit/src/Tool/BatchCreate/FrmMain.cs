@@ -5,13 +5,6 @@ using Spirit.Edit;
 
 namespace Spirit.Tool.BatchCreate
 {
-    internal class ConfigInfo
-    {
-        public string NamesFileName { get; set; } = "";
-        public string TargetPath { get; set; } = "";
-        public string LogFileName { get; set; } = "";
-    }
-
     /// <summary>
     /// 批量创建：按名称清单（.txt 或带【名称】列的 .xlsx）在所选文件夹下逐个创建文件夹，并记入日志
     /// </summary>

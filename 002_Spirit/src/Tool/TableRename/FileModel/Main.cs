@@ -40,21 +40,4 @@ namespace Spirit.Tool.TableRename.FileModel
             new FrmRename().ShowDialog();
         }
     }
-
-    public class ImportConfigInfo
-    {
-        public string ExcelFileName { get; set; } = "";
-        public string DefaultPath { get; set; } = "";
-        public string LogFileName { get; set; } = "";
-    }
-}
-
-namespace Spirit.Tool.TableRename.FolderModel
-{
-    public class ImportConfigInfo
-    {
-        public string ExcelFileName { get; set; } = "";
-        public string DefaultPath { get; set; } = "";
-        public string LogFileName { get; set; } = "";
-    }
 }

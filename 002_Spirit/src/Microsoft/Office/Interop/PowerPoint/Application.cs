@@ -41,8 +41,6 @@ namespace Microsoft.Office.Interop.PowerPoint
 
     public enum PpSaveAsFileType
     {
-        ppSaveAsPresentation = 1,
-        ppSaveAsDefault = 11,
-        ppSaveAsOpenXMLPresentation = 24
+        ppSaveAsDefault = 11
     }
 }

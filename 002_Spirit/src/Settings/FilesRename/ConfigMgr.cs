@@ -1,0 +1,10 @@
+namespace Spirit.Settings.FilesRename
+{
+    public static class ConfigMgr
+    {
+        public static ConfigInfo GetConfigInfo()
+        {
+            return Spirit.Common.ConfigLord.Load<ConfigInfo>();
+        }
+    }
+}
