@@ -25,7 +25,12 @@ namespace Tests
 		{
 			using (Window window = open(true, "abc.txt"))
 			{
-				window.Refused("btnInsert", d => Window.Set(d, "txtIndex", "-1"));
+				window.Refused("btnInsert", d =>
+				{
+					// a caption wider than the label column does not cover its box
+					Assert.True(Window.Control<Label>(d, "插入位置（第几个字符后）：").Right < Window.Field<TextBox>(d, "txtIndex").Left);
+					Window.Set(d, "txtIndex", "-1");
+				});
 				window.Edit("btnInsert", d => { Window.Check(d, "rbtnFront"); Window.Set(d, "txtIndex", "1"); Window.Set(d, "txtText", "X"); });
 				Assert.Equal(new[] { "aXbc.txt" }, names(window));
 				window.Edit("btnInsert", d => { Window.Check(d, "rbtnBack"); Window.Set(d, "txtIndex", "9"); Window.Set(d, "txtText", "Y"); });

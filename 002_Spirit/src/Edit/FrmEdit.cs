@@ -26,15 +26,20 @@ namespace Spirit.Edit
         }
 
         /// <summary>
-        /// 加一行：左边是说明，右边是控件
+        /// 加一行：左边是说明，右边是控件；说明比左栏宽时控件右移（右端不变），不盖住说明
         /// </summary>
         protected T Add<T>(string caption, T control) where T : Control
         {
+            int left = caption == null ? 12 : 150;
             if (caption != null)
-                Controls.Add(new Label { Text = caption, Location = new Point(12, _top + 3), AutoSize = true });
-            control.Location = new Point(caption == null ? 12 : 150, _top);
+            {
+                Label label = new Label { Text = caption, Location = new Point(12, _top + 3), AutoSize = true };
+                Controls.Add(label);
+                left = Math.Max(left, label.Right + 6);
+            }
+            control.Location = new Point(left, _top);
             if (!(control is RadioButton || control is CheckBox))
-                control.Width = caption == null ? 398 : 260;
+                control.Width = 410 - left;
             else
                 control.AutoSize = true;
             Controls.Add(control);
