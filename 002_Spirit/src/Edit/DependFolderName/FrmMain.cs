@@ -16,7 +16,7 @@ namespace Spirit.Edit.DependFolderName
             Add(null, new Label
             {
                 Text = "[Number] 序号（每个文件夹从1开始）  [FileName] 原文件名  [ExtentionName] 扩展名\n[ParentN-1Name] 上一级文件夹名 … [ParentN-10Name] 上十级文件夹名",
-                Height = 40
+                Height = 60
             });
             txtPattern = Add("命名格式：", new TextBox { Text = ConfigLord.Load<ConfigInfo>().Pattern });
             AddButtons();
