@@ -51,6 +51,35 @@ namespace Tests
 			}
 		}
 
+		/// <summary>
+		/// Presses 删除 and waits for the dialog's worker, answering the message box it shows, without drawing on
+		/// this thread meanwhile: the worker draws the dialog itself, and Mono's drawing does not survive two threads.
+		/// </summary>
+		private static void deleteAlone(Form dialog, System.Collections.Generic.List<string> texts)
+		{
+			Window.Field<Button>(dialog, "btnDelete").PerformClick();
+			System.Threading.Thread worker = Window.Field<System.Threading.Thread>(dialog, "_thread");
+			while (!worker.Join(50))
+			{
+				Form box;
+				try
+				{
+					box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible && f.DialogResult == DialogResult.None);
+				}
+				catch (InvalidOperationException)
+				{
+					continue;
+				}
+				if (box != null)
+				{
+					texts.Add(string.Join("|", box.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+						.Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box))));
+					box.DialogResult = DialogResult.OK;
+					box.BeginInvoke(new Action(() => { }));
+				}
+			}
+		}
+
 		[Fact]
 		public void DuplicateCheckMarksFilesWhoseCodeIsListed()
 		{
@@ -99,10 +128,11 @@ namespace Tests
 			using (Window window = new Window(true))
 			{
 				window.Add(pptx);
-				var texts = Dialogs.Answer(DialogResult.OK, () => window.ClickMenu("mTool", "PPT快速删除指定页"), null, dialog =>
+				var texts = new System.Collections.Generic.List<string>();
+				Dialogs.Answer(DialogResult.OK, () => window.ClickMenu("mTool", "PPT快速删除指定页"), null, dialog =>
 				{
 					Window.Set(dialog, "txtPages", "1，-1");
-					Window.Field<Button>(dialog, "btnDelete").PerformClick();
+					deleteAlone(dialog, texts);
 				});
 				Assert.Contains(texts, t => t.Contains("完成"));
 				Assert.Equal(new[] { "rId3", "rId5" }, part(pptx, "ppt/presentation.xml").Descendants(XName.Get("sldId", P)).Select(e => (string)e.Attribute(XName.Get("id", R))));
@@ -110,22 +140,18 @@ namespace Tests
 				Assert.Null(part(pptx, "ppt/slides/slide3.xml"));
 				Assert.Equal(2, part(pptx, "[Content_Types].xml").Root.Elements().Count());
 
-				Dialogs.Answer(DialogResult.OK, () => window.ClickMenu("mTool", "PPT快速删除母版图片"), null, dialog => Window.Field<Button>(dialog, "btnDelete").PerformClick());
+				Dialogs.Answer(DialogResult.OK, () => window.ClickMenu("mTool", "PPT快速删除母版图片"), null, dialog => deleteAlone(dialog, texts));
 				XElement tree = part(pptx, "ppt/slideMasters/slideMaster1.xml").Descendants(XName.Get("spTree", P)).Single();
 				Assert.Equal(new[] { "nvGrpSpPr", "sp", "sp" }, tree.Elements().Select(e => e.Name.LocalName));
 			}
 			using (Window window = new Window(true))
 			{
 				window.Add(Path.Combine(dir, "old.ppt"));
-				var texts = Dialogs.Answer(DialogResult.OK, () => window.ClickMenu("mTool", "PPT快速删除母版图片"), null, dialog =>
+				var texts = new System.Collections.Generic.List<string>();
+				Dialogs.Answer(DialogResult.OK, () => window.ClickMenu("mTool", "PPT快速删除母版图片"), null, dialog =>
 				{
-					Window.Field<Button>(dialog, "btnDelete").PerformClick();
 					// the worker reports the refusal, and the dialog stays open
-					for (int i = 0; i < 100 && Window.Field<System.Threading.Thread>(dialog, "_thread").IsAlive; i++)
-					{
-						Application.DoEvents();
-						System.Threading.Thread.Sleep(50);
-					}
+					deleteAlone(dialog, texts);
 					dialog.Close();
 				});
 				Assert.Contains(texts, t => t.Contains(".pptx"));
