@@ -61,22 +61,8 @@ namespace Tests
 			System.Threading.Thread worker = Window.Field<System.Threading.Thread>(dialog, "_thread");
 			while (!worker.Join(50))
 			{
-				Form box;
-				try
-				{
-					box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible && f.DialogResult == DialogResult.None);
-				}
-				catch (InvalidOperationException)
-				{
-					continue;
-				}
-				if (box != null)
-				{
-					texts.Add(string.Join("|", box.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-						.Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box))));
-					box.DialogResult = DialogResult.OK;
-					box.BeginInvoke(new Action(() => { }));
-				}
+				foreach (Form form in Dialogs.OpenForms() ?? new System.Collections.Generic.List<Form>())
+					Dialogs.AnswerBox(form, DialogResult.OK, texts);
 			}
 		}
 

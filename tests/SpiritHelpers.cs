@@ -169,16 +169,9 @@ namespace Tests
 			HashSet<Form> seen = new HashSet<Form>();
 			EventHandler tick = delegate
 			{
-				List<Form> forms;
-				try
-				{
-					forms = Application.OpenForms.Cast<Form>().ToList();
-				}
-				catch (InvalidOperationException)
-				{
-					// a worker thread opened or closed a form meanwhile; the next tick looks again
+				List<Form> forms = OpenForms();
+				if (forms == null)
 					return;
-				}
 				foreach (Form form in forms)
 				{
 					if (fileName != null && form.GetType().Name == "DialogForm" && form.Visible)
@@ -198,16 +191,7 @@ namespace Tests
 						}
 						fileName = null;
 					}
-					// only once it shows: showing resets the result, so an earlier answer would be lost
-					if (form.GetType().Name == "MessageBoxForm" && form.Visible && form.DialogResult == DialogResult.None)
-					{
-						texts.Add(string.Join("|", form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-							.Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form))));
-						form.DialogResult = answer;
-						// a box shown by a worker thread runs its own message loop; this wakes it
-						form.BeginInvoke(new Action(() => { }));
-					}
-					else if (onDialog != null && form.Modal && form.Visible && form.GetType().Namespace.StartsWith("Spirit.") && seen.Add(form))
+					if (!AnswerBox(form, answer, texts) && onDialog != null && form.Modal && form.Visible && form.GetType().Namespace.StartsWith("Spirit.") && seen.Add(form))
 					{
 						onDialog(form);
 					}
@@ -230,6 +214,33 @@ namespace Tests
 					timer.Dispose();
 			}
 			return texts;
+		}
+
+		/// <summary>The open forms, or null when a worker thread opened or closed one meanwhile (look again later).</summary>
+		public static List<Form> OpenForms()
+		{
+			try
+			{
+				return Application.OpenForms.Cast<Form>().ToList();
+			}
+			catch (InvalidOperationException)
+			{
+				return null;
+			}
+		}
+
+		/// <summary>Answers the form if it is a message box that shows, adding its texts; false for any other form.</summary>
+		public static bool AnswerBox(Form form, DialogResult answer, List<string> texts)
+		{
+			// only once it shows: showing resets the result, so an earlier answer would be lost
+			if (form.GetType().Name != "MessageBoxForm" || !form.Visible || form.DialogResult != DialogResult.None)
+				return false;
+			texts.Add(string.Join("|", form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+				.Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form))));
+			form.DialogResult = answer;
+			// a box shown by a worker thread runs its own message loop; this wakes it
+			form.BeginInvoke(new Action(() => { }));
+			return true;
 		}
 	}
 }
