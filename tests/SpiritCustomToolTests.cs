@@ -82,6 +82,17 @@ namespace Tests
 				Assert.Equal(new[] { "【总库已有】" + code, "" }, window.Column("Message"));
 				Assert.Contains(texts, t => t.Contains("1项已存在"));
 			}
+			// a library whose first row is empty, the codes starting lower
+			var book = new NPOI.XSSF.UserModel.XSSFWorkbook();
+			book.CreateSheet().CreateRow(2).CreateCell(0).SetCellValue(code + ".doc");
+			using (FileStream file = File.Create(Path.Combine(dir, "lower.xlsx")))
+				book.Write(file);
+			using (Window window = new Window(true))
+			{
+				window.Add(Path.Combine(dir, "x_" + code + ".txt"));
+				Dialogs.Answer(DialogResult.OK, () => window.ClickMenu("mTool", "总库已有检查"), Path.Combine(dir, "lower.xlsx"));
+				Assert.Equal(new[] { "【总库已有】" + code }, window.Column("Message"));
+			}
 		}
 
 		[Fact]
@@ -102,6 +113,26 @@ namespace Tests
 				Assert.Matches("^a[xyz]{2}\\.txt$", names[0]);
 				Assert.Matches("^b[xyz]{2}\\.md$", names[1]);
 				Assert.NotEqual(names[0][1], names[0][2]);
+			}
+			// names that trim to one base clash: a token is appended even when all are in the name;
+			// a required token that is also a random one is not drawn twice
+			foreach (string[] tokens in new[] { new[] { "1", "x", "" }, new[] { "2", "x\ny", "x" } })
+			{
+				using (Window window = new Window(true))
+				{
+					window.Add(Path.Combine(dir, "a1.txt"), Path.Combine(Window.NewFolder("a2.txt"), "a2.txt"));
+					Dialogs.Answer(DialogResult.OK, () => window.ClickMenu("mTool", "添加随机数配置"), null, dialog =>
+					{
+						Window.Set(dialog, "txtCount", tokens[0]);
+						Window.Field<TextBox>(dialog, "txtRandom").Lines = tokens[1].Split('\n');
+						Window.Field<TextBox>(dialog, "txtNecessary").Lines = tokens[2].Split('\n');
+						Window.Field<Button>(dialog, "btnOK").PerformClick();
+					});
+					string[] names = window.Column("Name");
+					Assert.Matches(tokens[0] == "1" ? "^ax\\.txt$" : "^a(xy|yx)\\.txt$", names[0]);
+					Assert.Matches(tokens[0] == "1" ? "^axx\\.txt$" : "^a(xy|yx)[xy]?\\.txt$", names[1]);
+					Assert.NotEqual(names[0], names[1]);
+				}
 			}
 		}
 

@@ -32,6 +32,9 @@ namespace Tests
 				Assert.Equal(new[] { "xbc.x.txt", "Abc.txt" }, window.Column("Name"));
 				window.Edit("btnReplace", d => { Window.Set(d, "txtFind", "^[a-zA-Z]+"); Window.Set(d, "txtReplace", "1"); Window.Check(d, "chbRegex"); });
 				Assert.Equal(new[] { "1.x.txt", "1.txt" }, window.Column("Name"));
+				// an invalid pattern is reported and the dialog stays open
+				Assert.NotEmpty(window.Refused("btnReplace", d => { Window.Set(d, "txtFind", "a("); Window.Check(d, "chbRegex"); }));
+				Assert.Equal(new[] { "1.x.txt", "1.txt" }, window.Column("Name"));
 			}
 			using (Window window = folders("v1.txt"))
 			{

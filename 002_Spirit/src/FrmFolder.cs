@@ -889,10 +889,10 @@ namespace Spirit
         }
 
         /// <summary>
-        /// The lookbehind and lookahead only match when the whole string starts and ends with "%"
-        /// and has at least one character between them. The match value excludes those outer
-        /// percent signs, so "%DesktopDirectory%" yields the inner value DesktopDirectory. Null or
-        /// empty input returns "" before the regex runs.
+        /// Only matches when the whole string starts and ends with "%" and has at least one
+        /// character between them; the group holds the inner value, so "%DesktopDirectory%"
+        /// becomes the desktop folder and any other "%name%" stays as it is. Null or empty input
+        /// returns "" before the regex runs.
         /// </summary>
         public static string Replace(string oldStr)
         {
@@ -902,15 +902,15 @@ namespace Spirit
             }
 
             string newStr
-                = Regex.Replace(oldStr, "(?<=(^%))(.+)(?=(%$))", (Match match) =>
+                = Regex.Replace(oldStr, "^%(.+)%$", (Match match) =>
                 {
-                    if (match.Value == "DesktopDirectory")
+                    if (match.Groups[1].Value == "DesktopDirectory")
                     {
                         return Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
                     }
                     else
                     {
-                        return "%" + match.Value + "%";
+                        return match.Value;
                     }
                 });
             return newStr;

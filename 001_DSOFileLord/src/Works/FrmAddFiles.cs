@@ -84,20 +84,19 @@ namespace DSOFileLord.Works
 					{
 						continue;
 					}
-					string backupName = NameMgr.GetBackupName(text);
 					dataRow = _dataTable.NewRow();
 					dataRow["原始文件名"] = text.Trim();
 					dataRow["小写文件名"] = text.ToLower().Trim();
 					dataRow["文件名"] = Path.GetFileName(text);
-					dataRow["修改后文件名"] = backupName;
 					dataRow["修改后文件路径"] = text;
 					dataRow["错误信息"] = "";
-					list.Add(text.ToLower());
+					list.Add(text.ToLower().Trim());
+					dataRow["修改后文件名"] = NameMgr.GetBackupName(text);
 				}
 				catch (Exception ex)
 				{
-					// If the failure comes before NewRow, dataRow is still null and this line
-					// throws instead of recording the error.
+					// The row exists before the backup name is read, so a failure there is
+					// recorded on it.
 					dataRow["修改后文件名"] = "";
 					dataRow["错误信息"] = ex.Message;
 				}

@@ -192,7 +192,7 @@ namespace Spirit.Common
             {
                 return "";
             }
-            string sql = Regex.Replace(strSql, @"['| |from|[and] .*or.*=.*|--+|/\*| #+ |select|insert|update|delete|'] ..? ", delegate (Match match)
+            string sql = Regex.Replace(strSql, @"'|--+|/\*|#+|\b(from|and|or|select|insert|update|delete)\b", delegate (Match match)
             {
                 if (match.Value == "'")
                 {

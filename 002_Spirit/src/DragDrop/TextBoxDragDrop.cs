@@ -71,8 +71,8 @@ namespace Spirit.DragDrop
                     }
                 }
 
-                // 2. 带存档属性
-                if ((File.GetAttributes(path) & FileAttributes.Archive) == FileAttributes.Archive)
+                // 2. 文件
+                if (File.Exists(path))
                 {
                     // 2.1 文本框：不能接收文档
                     if (!_isFile)

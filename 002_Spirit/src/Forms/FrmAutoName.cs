@@ -248,9 +248,8 @@ namespace Spirit.Forms
             }
             catch (Exception e)
             {
-                // Hides the abort raised by FormClosing, which is recognized only by its message
-                // text.
-                if (e.Message != "线程正在中止。")
+                // Hides the abort raised by FormClosing.
+                if (!(e is ThreadAbortException))
                     MessageBox.Show(e.Message, "系统提醒", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             finally

@@ -19,7 +19,7 @@ namespace Spirit.CustomTool.DuplicateChecking
             if (string.IsNullOrEmpty(path) || !File.Exists(path))
                 return null;
 
-            string fn = System.IO.Path.GetFileName(path);
+            string fn = System.IO.Path.GetFileName(path).ToLower();
 
             using (FileStream fs = File.OpenRead(path))
             {
@@ -39,9 +39,9 @@ namespace Spirit.CustomTool.DuplicateChecking
 
                 //首行
                 IRow firstRow = sheet.GetRow(0);
-                // Row 0 is read but only used for its cell count; it is still loaded as data, so
-                // any header text appears as a file name.
-                int cellCount = firstRow.LastCellNum;
+                // Row 0 is read but only used for its cell count (none when it is empty); it is
+                // still loaded as data, so any header text appears as a file name.
+                int cellCount = firstRow?.LastCellNum ?? 0;
 
                 dt.Columns.Add("文件全名");
 

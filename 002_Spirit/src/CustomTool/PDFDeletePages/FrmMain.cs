@@ -52,7 +52,7 @@ namespace Spirit.CustomTool.PDFDeletePages
             {
                 foreach (Control control in this.Controls)
                     control.Enabled = false;
-                this.Cursor = Cursors.Default;
+                this.Cursor = Cursors.WaitCursor;
                 proBar.Enabled = true;
 
                 //检查条件

@@ -46,7 +46,7 @@ namespace Spirit.CustomTool.PdfDeleteMasterImage
             {
                 foreach (Control control in this.Controls)
                     control.Enabled = false;
-                this.Cursor = Cursors.Default;
+                this.Cursor = Cursors.WaitCursor;
                 proBar.Enabled = true;
 
                 proBar.Minimum = 0;

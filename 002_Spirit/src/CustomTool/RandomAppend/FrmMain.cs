@@ -144,15 +144,15 @@ namespace Spirit.CustomTool.RandomAppend
                 {
                     string name = dataRow[columnName].ToString().ToLower();
                     // A name already taken (compared case-insensitively) gets one more random
-                    // token appended until it is unique. Tokens already in the name are skipped,
-                    // so this loop relies on a token being left that is not yet in the name.
+                    // token appended until it is unique. Tokens already in the name are skipped
+                    // while a token is left that is not yet in the name.
                     while (nameList.Contains(name))
                     {
                         int index = random.Next(0, configInfo.Randoms.Count);
                         string append = configInfo.Randoms[index];
 
                         // 新名称中含有指定的追加字符串
-                        if (name.Contains(append))
+                        if (name.Contains(append.ToLower()) && configInfo.Randoms.Exists(r => !name.Contains(r.ToLower())))
                             continue;
 
                         // 重新生成新名称 -- 追加随机数
@@ -212,7 +212,7 @@ namespace Spirit.CustomTool.RandomAppend
             {
                 int n = _randomA.Next(0, randoms.Count);
                 string val = randoms[n];
-                if (!appendStrList.Contains(val))
+                if (!appendStrList.Contains(val) && !necessaries.Contains(val))
                     appendStrList.Add(val);
             }
 
@@ -222,8 +222,6 @@ namespace Spirit.CustomTool.RandomAppend
             // 4. 打乱顺序
             List<string> newAppendList = new List<string>();
             // Shuffles by picking random entries until all count distinct values are placed.
-            // Required tokens repeated in the random list would leave fewer than count distinct
-            // entries.
             while (newAppendList.Count != count)
             {
                 int n = _randomA.Next(0, appendStrList.Count);
@@ -286,9 +284,9 @@ namespace Spirit.CustomTool.RandomAppend
                 configInfo.Necessaries.Add(str.Trim());
             }
 
-            // There must be at least Count tokens in total across both lists, or random_new_name
+            // There must be at least Count distinct tokens across both lists, or random_new_name
             // could not fill the name.
-            if (configInfo.Randoms.Count + configInfo.Necessaries.Count < configInfo.Count)
+            if (configInfo.Randoms.FindAll(r => !configInfo.Necessaries.Contains(r)).Count + configInfo.Necessaries.Count < configInfo.Count)
             {
                 MessageBox.Show("随机数个数不能小于：前两项数据的和。", "错误", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;

@@ -17,7 +17,7 @@ namespace Spirit.Edit.DependFolderName
             {
                 if (Utils.IsEmptyListView(listView)) return;
 
-                FrmMain frmMain = new FrmMain();
+                using FrmMain frmMain = new FrmMain();
                 if (frmMain.ShowDialog() != DialogResult.OK) return;
 
                 listView.FindForm().Cursor = Cursors.WaitCursor;

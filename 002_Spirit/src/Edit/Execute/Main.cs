@@ -24,7 +24,7 @@ namespace Spirit.Edit.Execute
             string analyzeType = Utils.GetColumnName(dataTable);
             if (analyzeType == Utils.NewFileName)
             {
-                FileNum.FrmMain frmMain = new FileNum.FrmMain(dataTable);
+                using FileNum.FrmMain frmMain = new FileNum.FrmMain(dataTable);
                 if (frmMain.ShowDialog() == DialogResult.OK)
                 {
                     listView.Invalidate();
@@ -38,7 +38,7 @@ namespace Spirit.Edit.Execute
             string analyzeType = Utils.GetColumnName(dataTable);
             if (analyzeType == Utils.NewFileName)
             {
-                FileCustomNumDEL.FrmMain frmMain = new FileCustomNumDEL.FrmMain(dataTable);
+                using FileCustomNumDEL.FrmMain frmMain = new FileCustomNumDEL.FrmMain(dataTable);
                 if (frmMain.ShowDialog() == DialogResult.OK)
                 {
                     listView.Invalidate();
@@ -55,7 +55,7 @@ namespace Spirit.Edit.Execute
             string analyzeType = Utils.GetColumnName(dataTable);
             if (analyzeType == Utils.NewFileName)
             {
-                File.FrmMain frmMain = new File.FrmMain(dataTable);
+                using File.FrmMain frmMain = new File.FrmMain(dataTable);
                 if (frmMain.ShowDialog() == DialogResult.OK)
                 {
                     listView.Invalidate();
@@ -63,7 +63,7 @@ namespace Spirit.Edit.Execute
             }
             else
             {
-                Folder.FrmMain frmMain = new Folder.FrmMain(dataTable);
+                using Folder.FrmMain frmMain = new Folder.FrmMain(dataTable);
                 if (frmMain.ShowDialog() == DialogResult.OK)
                 {
                     // The folder form returns a rebuilt table, so the caller's reference is

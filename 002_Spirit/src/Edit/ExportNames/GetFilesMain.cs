@@ -302,7 +302,7 @@ namespace Spirit.Edit.ExportNames
         public static void Export(ListView listView, DataTable dataTable, FileNameType fileNameType)
         {
             if (Utils.IsEmptyListView(listView)) return;
-            FrmFileType frmFileType = new FrmFileType();
+            using FrmFileType frmFileType = new FrmFileType();
             // Names are built only after a format is chosen. Cancelling either dialog writes
             // nothing.
             if (frmFileType.ShowDialog() != DialogResult.OK) return;
@@ -316,7 +316,7 @@ namespace Spirit.Edit.ExportNames
         public static void Export(ListView listView, DataTable dataTable, FolderNameType folderNameType)
         {
             if (Utils.IsEmptyListView(listView)) return;
-            FrmFileType frmFileType = new FrmFileType();
+            using FrmFileType frmFileType = new FrmFileType();
             if (frmFileType.ShowDialog() != DialogResult.OK) return;
             var fileNamesText = FolderNameHelper.BuildNames(dataTable, folderNameType);
             if (frmFileType.IsExcel)

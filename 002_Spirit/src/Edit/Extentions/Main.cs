@@ -12,7 +12,7 @@ namespace Spirit.Edit.Extentions
         {
             if (Utils.IsEmptyListView(listView)) return;
 
-            FrmMain frm = new FrmMain(dataTable);
+            using FrmMain frm = new FrmMain(dataTable);
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 dataTable = frm.NewDataTable;

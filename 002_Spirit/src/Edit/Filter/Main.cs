@@ -17,7 +17,7 @@ namespace Spirit.Edit.Filter
         {
             if (Utils.IsEmptyListView(listView)) return;
 
-            FrmMain frm= new FrmMain(dataTable);
+            using FrmMain frm= new FrmMain(dataTable);
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 dataTable = frm.NewDataTable;

@@ -14,7 +14,7 @@ namespace Spirit.Edit.Num2Chinese
             if (Utils.IsEmptyListView(listView)) {
                 return;
             }
-            FrmMain form = new FrmMain(dataTable);
+            using FrmMain form = new FrmMain(dataTable);
             if (form.ShowDialog() == DialogResult.OK) {
                 dataTable = form.NewDataTable;
                 listView.Invalidate();

@@ -79,8 +79,9 @@ namespace Spirit.Edit.PinYin
             if (!saveConfig())
                 return;
 
-            // A new worker is started on every OK click; the previous reference is overwritten and
-            // only the latest one is aborted on close.
+            // A second OK while a worker still runs starts nothing.
+            if (_thread != null && _thread.IsAlive)
+                return;
             _thread = new System.Threading.Thread(workService);
             _thread.Start();
         }

@@ -13,7 +13,7 @@ namespace Spirit.Edit.QuickReserve
 		{
 			if (!Utils.IsEmptyListView(listView))
 			{
-				FrmMain frmMain = new FrmMain(dataTable);
+				using FrmMain frmMain = new FrmMain(dataTable);
 				if (frmMain.ShowDialog() == DialogResult.OK)
 				{
 					dataTable = frmMain.NewDataTable;

@@ -16,7 +16,7 @@ namespace Spirit.Edit.RandomRename
             {
                 return;
             }
-            FrmMain frame = new FrmMain(dataTable);
+            using FrmMain frame = new FrmMain(dataTable);
             if (frame.ShowDialog() == DialogResult.OK)
             {
                 dataTable = frame.NewDataTable;

@@ -92,7 +92,18 @@ namespace Spirit.Edit.Replace
             {
                 NewDataTable.ImportRow(dataRow);
             }
-            if (rename_process(NewDataTable))
+            bool result;
+            try
+            {
+                result = rename_process(NewDataTable);
+            }
+            catch (ArgumentException ex)
+            {
+                // An invalid find pattern is reported and the dialog stays open.
+                MessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (result)
             {
                 // Set only on success. On a modal dialog this closes it, and Main then takes
                 // NewDataTable.

@@ -17,7 +17,7 @@ namespace Spirit.Edit.Translate
         /// count.
         /// </summary>
         private volatile int _flag = int.MaxValue;
-        private Thread _thread = null;
+        private List<Thread> _threads = new List<Thread>();
         private DataTable _dataTable;
         public DataTable NewDataTable { get; set; }
 
@@ -38,8 +38,9 @@ namespace Spirit.Edit.Translate
 
         private void frmBatch_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (_thread != null && _thread.IsAlive && _thread != Thread.CurrentThread)
-                _thread.Abort();
+            foreach (Thread thread in _threads)
+                if (thread.IsAlive && thread != Thread.CurrentThread)
+                    thread.Abort();
         }
 
         private void workService(object obj)
@@ -75,14 +76,16 @@ namespace Spirit.Edit.Translate
             // and not requested again.
             foreach (string str in dic.Keys)
             {
-                string resultFile = Path.Combine(target_path, str);
+                string resultFile = Path.Combine(target_path, str + ".txt");
                 if (File.Exists(resultFile))
                     continue;
 
                 sb.AppendLine(str);
 
                 temp_count++;
-                progressBar.Value += 1;
+                // Several workers add to the bar, so each step is taken under the lock.
+                lock (_objLock)
+                    progressBar.Value += 1;
                 // Sends the names in batches of App_Count lines (8 if the setting is missing or
                 // not a number). For example, 20 names with a count of 8 go out as 8, 8 and then 4
                 // after the loop.
@@ -174,10 +177,10 @@ namespace Spirit.Edit.Translate
             this._flag = list.Count;
             for (int i = 0; i < list.Count; i++)
             {
-                // Only the last thread started is kept in _thread, so closing the form aborts only
-                // that one.
-                this._thread = new Thread(new ParameterizedThreadStart(workService));
-                this._thread.Start(list[i]);
+                // Every thread started is kept in _threads, so closing the form aborts them all.
+                Thread thread = new Thread(new ParameterizedThreadStart(workService));
+                this._threads.Add(thread);
+                thread.Start(list[i]);
             }
         }
 

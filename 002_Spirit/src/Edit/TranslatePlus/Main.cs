@@ -16,7 +16,7 @@ namespace Spirit.Edit.Translate
             if (Utils.IsEmptyListView(listView))
                 return;
 
-            var form = new FrmMain(dataTable);
+            using var form = new FrmMain(dataTable);
 
             var lib_path = Path.Combine(Application.StartupPath, BaiduFanYi.Folder);
 

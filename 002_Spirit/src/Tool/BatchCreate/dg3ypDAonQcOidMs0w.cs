@@ -196,9 +196,9 @@ namespace Spirit.TheSameFuncs
             {
                 return;
             }
+            List<DataRow> drs = new List<DataRow>();
             try
             {
-                List<DataRow> drs = new List<DataRow>();
                 foreach (int i in listView.SelectedIndices)
                 {
                     ListViewItem item = listView.Items[i];
@@ -210,14 +210,15 @@ namespace Spirit.TheSameFuncs
                         File.Delete(fn);
                     drs.Add(dr);
                 }
-                foreach (DataRow dr in drs)
-                {
-                    dataTable.Rows.Remove(dr);
-                }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+            // Rows of the items deleted before a failure leave the list too.
+            foreach (DataRow dr in drs)
+            {
+                dataTable.Rows.Remove(dr);
             }
             listView.VirtualListSize = dataTable.Rows.Count;
             listView.Invalidate();

@@ -20,7 +20,7 @@ namespace Spirit.Tool.TableRename
             // Reads the first sheet into a table with fixed columns, matching headers by exact
             // trimmed text.
             if (string.IsNullOrEmpty(path) || !File.Exists(path)) throw new Exception("[GetDataTable] " + Path.GetFileName(path) + "file not exists" + "！");
-            string fileName = Path.GetFileName(path);
+            string fileName = Path.GetFileName(path).ToLower();
             using (FileStream fs = File.OpenRead(path))
             {
                 //根据文件后缀名初始化表格
@@ -48,8 +48,8 @@ namespace Spirit.Tool.TableRename
                 int index_old_name = -1, index_new_name = -1, index_ps = -1;
                 for (int j = row_header.FirstCellNum; j < cellCount; j++)
                 {
-                    // A missing header cell or a non-text header throws here.
-                    string x = row_header.GetCell(j).StringCellValue.Trim();
+                    // A missing header cell reads as empty, a numeric header as its text.
+                    string x = (row_header.GetCell(j)?.ToString() ?? "").Trim();
                     if (x == "参考名")
                     {
                         index_old_name = j;

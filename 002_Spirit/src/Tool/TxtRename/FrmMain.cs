@@ -207,9 +207,8 @@ namespace Spirit.Tool.TxtRename
                 if (of.ShowDialog() != DialogResult.OK) return;
                 foreach (Control c in Controls) c.Enabled = false;
                 Cursor = Cursors.WaitCursor;
-                // Leading backslashes are removed from the default path too, matching the trimming
-                // applied to each entry.
-                var defaultPath = txtDefaultPath.Text.Trim().TrimStart('\\');
+                // The default path keeps its leading backslashes, so a network share stays rooted.
+                var defaultPath = txtDefaultPath.Text.Trim();
                 var fnName = txtOldNamesFileName.Text.Trim();
                 var fnNewName = txtNewNamesFileName.Text.Trim();
                 var encoding = getEncoding();
@@ -432,7 +431,7 @@ namespace Spirit.Tool.TxtRename
                 // latest execution.
                 if (File.Exists(logFile)) File.Delete(logFile);   
 
-                var defaultPath = txtDefaultPath.Text.Trim().TrimStart('\\');
+                var defaultPath = txtDefaultPath.Text.Trim();
                 var newName = txtNewNamesFileName.Text.Trim();
                 var oldName = txtOldNamesFileName.Text.Trim();
                 var encoding = getEncoding();

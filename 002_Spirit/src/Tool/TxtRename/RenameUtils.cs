@@ -17,12 +17,14 @@ namespace Spirit.Tool.TxtRename
     {
         private static Computer computer = new Computer();
         /// <summary>
-        /// Each entry is renamed in two steps through a fresh GUID name, so swapping names within
-        /// one folder (a to b, b to a) does not collide with an item not yet renamed.
+        /// Each entry is renamed in two steps through a fresh GUID name: every entry first goes to
+        /// its GUID name, then each to its new name, so swapping names within one folder (a to b,
+        /// b to a) does not collide with an item not yet renamed.
         /// </summary>
         public static void RenameExecute(Dictionary<string,string> dic)
         {
             int n = 0;
+            List<KeyValuePair<string, string>> temps = new List<KeyValuePair<string, string>>();
             // Checked once before the loop; an unregistered copy stops after the tenth entry, in
             // dictionary enumeration order.
             bool isReg = Validation.IsRegistered();
@@ -37,17 +39,24 @@ namespace Spirit.Tool.TxtRename
                     // The GUID item sits in the same parent folder as the original, so its path is
                     // rebuilt from the parent.
                     string tempPath = Path.Combine(Path.GetDirectoryName(path), tempName);
-                    computer.FileSystem.RenameDirectory(tempPath, dic[path]);
+                    temps.Add(new KeyValuePair<string, string>(tempPath, dic[path]));
                 }
                 else
                 {
                     computer.FileSystem.RenameFile(path, tempName);
                     string tempPath = Path.Combine(Path.GetDirectoryName(path), tempName);
-                    computer.FileSystem.RenameFile(tempPath, dic[path]);
+                    temps.Add(new KeyValuePair<string, string>(tempPath, dic[path]));
                 }
                 // n counts attempted entries, so with ten or more keys exactly ten are processed
                 // when unregistered.
                 if (!isReg && n == 10) break;
+            }
+            foreach (KeyValuePair<string, string> temp in temps)
+            {
+                if (Directory.Exists(temp.Key))
+                    computer.FileSystem.RenameDirectory(temp.Key, temp.Value);
+                else
+                    computer.FileSystem.RenameFile(temp.Key, temp.Value);
             }
         }
         private static bool IsDirectory(string path)
@@ -64,9 +73,9 @@ namespace Spirit.Tool.TxtRename
         public static Dictionary<string, string> GetExcelRenameDic(string excel_fn,string path)
         {
             if(!File.Exists(excel_fn)) throw new Exception("文件不存在："+excel_fn);
-            // Example: " D:\photos\ " becomes "D:\photos", so Path.Combine does not see stray
-            // spaces or a trailing backslash.
-            path = path.Trim().TrimEnd('\\');
+            // Example: " D:\photos\ " becomes "D:\photos\", so Path.Combine does not see stray
+            // spaces; a drive root such as "D:\" keeps its backslash.
+            path = path.Trim();
             Dictionary<string, string> dic = new Dictionary<string, string>();
             DataTable dt = ExcelImport.GetDataTable(excel_fn);
             if(!dt.Columns.Contains("参考名"))

@@ -104,8 +104,9 @@ namespace Spirit.Edit.Execute.FileCustomNumDEL
 
         /// <summary>
         /// Drops one trailing "(digits)" group from the base name, then numbers again on a clash.
-        /// "report(12).txt" becomes "report.txt"; if that exists, it tries "report(1).txt",
-        /// "report(2).txt", and so on. The extension is kept.
+        /// "report(12).txt" becomes "report.txt"; if another file has that name, it tries
+        /// "report(1).txt", "report(2).txt", and so on. The file's own name is never a clash.
+        /// The extension is kept.
         /// </summary>
         private static string getNewName(string path)
         {
@@ -117,7 +118,7 @@ namespace Spirit.Edit.Execute.FileCustomNumDEL
 
             string tmpPath = Path.Combine(directory, newFileName + extenstion);
             int iCount = 1;
-            while (System.IO.File.Exists(tmpPath))
+            while (System.IO.File.Exists(tmpPath) && tmpPath.ToLower() != path.ToLower())
             {
                 tmpPath = Path.Combine(directory, newFileName + "(" + iCount++ + ")" + extenstion);
             }
