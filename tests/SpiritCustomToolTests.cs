@@ -52,18 +52,16 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Presses 删除 and waits for the dialog's worker, answering the message box it shows, without drawing on
-		/// this thread meanwhile: the worker draws the dialog itself, and Mono's drawing does not survive two threads.
+		/// Presses 删除 and handles the dialog's messages until its worker has ended and the dialog has taken back
+		/// its controls (after the message box the worker asked it to show, which the other timer answers).
 		/// </summary>
-		private static void deleteAlone(Form dialog, System.Collections.Generic.List<string> texts)
+		private static void delete(Form dialog)
 		{
-			Window.Field<Button>(dialog, "btnDelete").PerformClick();
+			Button button = Window.Field<Button>(dialog, "btnDelete");
+			button.PerformClick();
 			System.Threading.Thread worker = Window.Field<System.Threading.Thread>(dialog, "_thread");
-			while (!worker.Join(50))
-			{
-				foreach (Form form in Dialogs.OpenForms() ?? new System.Collections.Generic.List<Form>())
-					Dialogs.AnswerBox(form, DialogResult.OK, texts);
-			}
+			while (worker.IsAlive || !button.Enabled)
+				Application.DoEvents();
 		}
 
 		[Fact]
@@ -145,11 +143,10 @@ namespace Tests
 			using (Window window = new Window(true))
 			{
 				window.Add(pptx);
-				var texts = new System.Collections.Generic.List<string>();
-				Dialogs.Answer(DialogResult.OK, () => window.ClickMenu("mTool", "PPT快速删除指定页"), null, dialog =>
+				var texts = Dialogs.Answer(DialogResult.OK, () => window.ClickMenu("mTool", "PPT快速删除指定页"), null, dialog =>
 				{
 					Window.Set(dialog, "txtPages", "1，-1");
-					deleteAlone(dialog, texts);
+					delete(dialog);
 				});
 				Assert.Contains(texts, t => t.Contains("完成"));
 				Assert.Equal(new[] { "rId3", "rId5" }, part(pptx, "ppt/presentation.xml").Descendants(XName.Get("sldId", P)).Select(e => (string)e.Attribute(XName.Get("id", R))));
@@ -157,18 +154,17 @@ namespace Tests
 				Assert.Null(part(pptx, "ppt/slides/slide3.xml"));
 				Assert.Equal(2, part(pptx, "[Content_Types].xml").Root.Elements().Count());
 
-				Dialogs.Answer(DialogResult.OK, () => window.ClickMenu("mTool", "PPT快速删除母版图片"), null, dialog => deleteAlone(dialog, texts));
+				Dialogs.Answer(DialogResult.OK, () => window.ClickMenu("mTool", "PPT快速删除母版图片"), null, delete);
 				XElement tree = part(pptx, "ppt/slideMasters/slideMaster1.xml").Descendants(XName.Get("spTree", P)).Single();
 				Assert.Equal(new[] { "nvGrpSpPr", "sp", "sp" }, tree.Elements().Select(e => e.Name.LocalName));
 			}
 			using (Window window = new Window(true))
 			{
 				window.Add(Path.Combine(dir, "old.ppt"));
-				var texts = new System.Collections.Generic.List<string>();
-				Dialogs.Answer(DialogResult.OK, () => window.ClickMenu("mTool", "PPT快速删除母版图片"), null, dialog =>
+				var texts = Dialogs.Answer(DialogResult.OK, () => window.ClickMenu("mTool", "PPT快速删除母版图片"), null, dialog =>
 				{
 					// the worker reports the refusal, and the dialog stays open
-					deleteAlone(dialog, texts);
+					delete(dialog);
 					dialog.Close();
 				});
 				Assert.Contains(texts, t => t.Contains(".pptx"));

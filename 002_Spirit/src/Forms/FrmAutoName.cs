@@ -13,6 +13,7 @@ namespace Spirit.Forms
     {
 
         private Thread _thread;
+        private SynchronizationContext _context;
         private Random _random;
         private char[] _letters;
         private List<string> endlist;
@@ -60,7 +61,6 @@ namespace Spirit.Forms
             this.lvPaths.MultiSelect = true;
             this.lvPaths.HideSelection = false;
             this.lvPaths.FullRowSelect = true;
-            // Lets workService update the list and progress bar from its own thread.
             Control.CheckForIllegalCrossThreadCalls = false;
             this.FormClosing += this.FrmFoldersUpper_FormClosing;
         }
@@ -193,43 +193,48 @@ namespace Spirit.Forms
                 return;
             }
 
+            this._context = SynchronizationContext.Current;
             this._thread = new Thread(new ThreadStart(this.workService));
             this._thread.Start();
         }
 
 
         /// <summary>
-        /// Runs on the worker thread started by btnExecute_Click. Control access from here relies
-        /// on CheckForIllegalCrossThreadCalls being turned off in the Load handler.
+        /// Runs on the worker thread started by btnExecute_Click. The list, the progress bar and
+        /// the other controls are read and changed on the form's own thread through its
+        /// SynchronizationContext.
         /// </summary>
         private void workService()
         {
             try
             {
+                ListViewItem[] items = null;
+                _context.Send(delegate
+                {
+                    // Every control is disabled, so the list cannot change during the run. The
+                    // progress bar is then enabled again.
+                    foreach (Control ctrl in this.Controls)
+                        ctrl.Enabled = false;
+                    progressBar.Enabled = true;
 
-                // Every control is disabled, so the list cannot change during the run. The
-                // progress bar is then enabled again.
-                foreach (Control ctrl in this.Controls)
-                    ctrl.Enabled = false;
-                progressBar.Enabled = true;
+                    this.progressBar.Value = 0;
+                    this.progressBar.Minimum = 0;
+                    this.progressBar.Maximum = this.lvPaths.Items.Count;
+                    items = this.lvPaths.Items.Cast<ListViewItem>().ToArray();
+                }, null);
 
-                this.progressBar.Value = 0;
-                this.progressBar.Minimum = 0;
-                this.progressBar.Maximum = this.lvPaths.Items.Count;
-
-
-                foreach (ListViewItem item in this.lvPaths.Items)
+                foreach (ListViewItem item in items)
                 {
                     var path = (string)item.Tag;
                     // The bar advances before each folder is processed. With 4 folders it reads 1,
                     // 2, 3 and 4 as each one starts.
-                    this.progressBar.Value++;
+                    _context.Send(delegate { this.progressBar.Value++; }, null);
 
                     // A missing folder ends the whole run. Folders earlier in the list stay
                     // renamed.
                     if (Directory.Exists(path) == false)
                     {
-                        MessageBox.Show("文件夹不存在：" + path, "系统提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        _context.Post(delegate { MessageBox.Show("文件夹不存在：" + path, "系统提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }, null);
                         return;
                     }
 
@@ -238,25 +243,28 @@ namespace Spirit.Forms
                     // the run.
                     if (parentPath == null)
                     {
-                        MessageBox.Show("获取父目录失败", "系统提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        _context.Post(delegate { MessageBox.Show("获取父目录失败", "系统提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }, null);
                         return;
                     }
                     doWork(path);
 
                 }
-                MessageBox.Show("操作完成", "系统提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                _context.Post(delegate { MessageBox.Show("操作完成", "系统提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }, null);
             }
             catch (Exception e)
             {
                 // Hides the abort raised by FormClosing.
                 if (!(e is ThreadAbortException))
-                    MessageBox.Show(e.Message, "系统提醒", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    _context.Post(delegate { MessageBox.Show(e.Message, "系统提醒", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }, null);
             }
             finally
             {
                 // Runs on early returns too, so the form is never left disabled.
-                foreach (Control ctrl in this.Controls)
-                    ctrl.Enabled = true;
+                _context.Post(delegate
+                {
+                    foreach (Control ctrl in this.Controls)
+                        ctrl.Enabled = true;
+                }, null);
             }
         }
 

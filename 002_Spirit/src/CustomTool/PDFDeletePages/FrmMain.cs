@@ -11,6 +11,7 @@ namespace Spirit.CustomTool.PDFDeletePages
     public class FrmMain : Form
     {
         Thread _thread;
+        SynchronizationContext _context;
         private System.Data.DataTable _dataTable;
 
         private System.ComponentModel.IContainer components;
@@ -27,7 +28,6 @@ namespace Spirit.CustomTool.PDFDeletePages
 
             InitializeComponent();
 
-            // Needed because workService updates controls from a background thread.
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMain_FormClosing);
         }
@@ -43,29 +43,33 @@ namespace Spirit.CustomTool.PDFDeletePages
         }
 
         /// <summary>
-        /// Runs on the worker thread started by btnDelete_Click and touches controls directly,
-        /// which works only because cross-thread checks are turned off in the constructor.
+        /// Runs on the worker thread started by btnDelete_Click; the controls are read and changed
+        /// on the form's own thread through its SynchronizationContext.
         /// </summary>
         private void workService()
         {
             try
             {
-                foreach (Control control in this.Controls)
-                    control.Enabled = false;
-                this.Cursor = Cursors.WaitCursor;
-                proBar.Enabled = true;
+                string str_pages = null;
+                _context.Send(delegate
+                {
+                    foreach (Control control in this.Controls)
+                        control.Enabled = false;
+                    this.Cursor = Cursors.WaitCursor;
+                    proBar.Enabled = true;
 
-                //检查条件
-                string str_pages = txtPages.Text.Trim();
+                    //检查条件
+                    str_pages = txtPages.Text.Trim();
 
-                proBar.Minimum = 0;
-                proBar.Maximum = _dataTable.Rows.Count;
-                proBar.Value = 0;
+                    proBar.Minimum = 0;
+                    proBar.Maximum = _dataTable.Rows.Count;
+                    proBar.Value = 0;
+                }, null);
                 foreach (DataRow dr in _dataTable.Rows)
                 {
                     // The bar advances before the file is processed, so it reaches Maximum when
                     // the last row starts.
-                    proBar.Value = proBar.Value + 1;
+                    _context.Send(delegate { proBar.Value = proBar.Value + 1; }, null);
 
                     //获取文件名称
                     string str_src_file = dr["Path"].ToString();
@@ -82,21 +86,26 @@ namespace Spirit.CustomTool.PDFDeletePages
 
 
 
-                MessageBox.Show("完成。", "文件名精灵", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                _context.Post(delegate
+                {
+                    MessageBox.Show("完成。", "文件名精灵", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                //关闭页面
-                DialogResult = DialogResult.OK;
-               
+                    //关闭页面
+                    DialogResult = DialogResult.OK;
+                }, null);
             }
             catch (Exception ee)
             {
-                MessageBox.Show(ee.Message, "文件名精灵", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                _context.Post(delegate { MessageBox.Show(ee.Message, "文件名精灵", MessageBoxButtons.OK, MessageBoxIcon.Warning); }, null);
             }
             finally
             {
-                foreach (Control control in this.Controls)
-                    control.Enabled = true;
-                this.Cursor = Cursors.Default;
+                _context.Post(delegate
+                {
+                    foreach (Control control in this.Controls)
+                        control.Enabled = true;
+                    this.Cursor = Cursors.Default;
+                }, null);
             }
         }
 
@@ -203,6 +212,7 @@ namespace Spirit.CustomTool.PDFDeletePages
         /// </summary>
         private void btnDelete_Click(object sender, EventArgs e)
         {
+            _context = SynchronizationContext.Current;
             _thread = new Thread(new ThreadStart(workService));
             _thread.Start();
 

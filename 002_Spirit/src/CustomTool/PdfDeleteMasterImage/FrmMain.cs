@@ -10,6 +10,7 @@ namespace Spirit.CustomTool.PdfDeleteMasterImage
     public class FrmMain : Form
     {
         Thread _thread;
+        SynchronizationContext _context;
         private System.Data.DataTable _dataTable;
 
         private System.ComponentModel.IContainer components;
@@ -37,24 +38,27 @@ namespace Spirit.CustomTool.PdfDeleteMasterImage
         }
 
         /// <summary>
-        /// Runs on the worker thread and updates controls directly, relying on the cross-thread
-        /// check being turned off in the constructor.
+        /// Runs on the worker thread; the controls are changed on the form's own thread through
+        /// its SynchronizationContext.
         /// </summary>
         private void workService()
         {
             try
             {
-                foreach (Control control in this.Controls)
-                    control.Enabled = false;
-                this.Cursor = Cursors.WaitCursor;
-                proBar.Enabled = true;
+                _context.Send(delegate
+                {
+                    foreach (Control control in this.Controls)
+                        control.Enabled = false;
+                    this.Cursor = Cursors.WaitCursor;
+                    proBar.Enabled = true;
 
-                proBar.Minimum = 0;
-                proBar.Maximum = _dataTable.Rows.Count;
-                proBar.Value = 0;
+                    proBar.Minimum = 0;
+                    proBar.Maximum = _dataTable.Rows.Count;
+                    proBar.Value = 0;
+                }, null);
                 foreach (DataRow dr in _dataTable.Rows)
                 {
-                    proBar.Value = proBar.Value + 1;
+                    _context.Send(delegate { proBar.Value = proBar.Value + 1; }, null);
 
                     //获取文件名称
                     string str_src_file = dr["Path"].ToString();
@@ -71,21 +75,26 @@ namespace Spirit.CustomTool.PdfDeleteMasterImage
 
 
 
-                MessageBox.Show("完成。", "文件名精灵", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                _context.Post(delegate
+                {
+                    MessageBox.Show("完成。", "文件名精灵", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                //关闭页面
-                DialogResult = DialogResult.OK;
-               
+                    //关闭页面
+                    DialogResult = DialogResult.OK;
+                }, null);
             }
             catch (Exception ee)
             {
-                MessageBox.Show(ee.Message, "文件名精灵", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                _context.Post(delegate { MessageBox.Show(ee.Message, "文件名精灵", MessageBoxButtons.OK, MessageBoxIcon.Warning); }, null);
             }
             finally
             {
-                foreach (Control control in this.Controls)
-                    control.Enabled = true;
-                this.Cursor = Cursors.Default;
+                _context.Post(delegate
+                {
+                    foreach (Control control in this.Controls)
+                        control.Enabled = true;
+                    this.Cursor = Cursors.Default;
+                }, null);
             }
         }
 
@@ -130,6 +139,7 @@ namespace Spirit.CustomTool.PdfDeleteMasterImage
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
+            _context = SynchronizationContext.Current;
             _thread = new Thread(new ThreadStart(workService));
             _thread.Start();
 

@@ -17,6 +17,7 @@ namespace Spirit.Edit.Num2Chinese
     public class FrmMain : Form
     {
         private Thread _thread;
+        private SynchronizationContext _context;
 
         public DataTable NewDataTable { get; private set; }
 
@@ -42,8 +43,8 @@ namespace Spirit.Edit.Num2Chinese
             rbtnSimple.Checked = configInfo.Simple;
             rbtnChinese.Checked = configInfo.Chinese;
             FormClosing += FrmMain_FormClosing;
-            // The worker thread sets control properties directly. This turns off the cross-thread
-            // check that would otherwise throw.
+            // The worker thread changes control properties on the form's own thread through its
+            // SynchronizationContext.
             Control.CheckForIllegalCrossThreadCalls = false;
         }
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e) {
@@ -59,31 +60,34 @@ namespace Spirit.Edit.Num2Chinese
                 return;
             }
             // The work runs off the UI thread so the dialog can keep painting the progress bar.
+            _context = SynchronizationContext.Current;
             _thread = new Thread(workService);
             _thread.Start();
         }
         private void workService() {
             try {
-                // Every control is disabled so a run cannot be started twice or cancelled partway
-                // through.
-                foreach (Control item in Controls) {
-                    item.Enabled = false;
-                }
-                // The loop above also disabled the progress bar, so it is re-enabled to stay
-                // visible.
-                progressBar1.Enabled = true;
-                progressBar1.Minimum = 0;
-                // The bar has one step per row. An empty table gives a Maximum of 0, and the loop
-                // then does nothing.
-                progressBar1.Maximum = NewDataTable.Rows.Count;
-                progressBar1.Value = 0;
-                Cursor = Cursors.WaitCursor;
+                _context.Send(delegate {
+                    // Every control is disabled so a run cannot be started twice or cancelled
+                    // partway through.
+                    foreach (Control item in Controls) {
+                        item.Enabled = false;
+                    }
+                    // The loop above also disabled the progress bar, so it is re-enabled to stay
+                    // visible.
+                    progressBar1.Enabled = true;
+                    progressBar1.Minimum = 0;
+                    // The bar has one step per row. An empty table gives a Maximum of 0, and the
+                    // loop then does nothing.
+                    progressBar1.Maximum = NewDataTable.Rows.Count;
+                    progressBar1.Value = 0;
+                    Cursor = Cursors.WaitCursor;
+                }, null);
 
                 // This reads back the config just stored by saveConfig, not the radio buttons.
                 ConfigInfo configInfo = getConfigInfo();
                 string columnName = Utils.GetColumnName(NewDataTable);
                 foreach (DataRow item in NewDataTable.Rows) {
-                    progressBar1.Value++;
+                    _context.Send(delegate { progressBar1.Value++; }, null);
                     string nameWithExtension = (string)item[columnName];
                     string name = nameWithExtension;
                     string extension = "";
@@ -102,18 +106,20 @@ namespace Spirit.Edit.Num2Chinese
                 // A brief pause lets the full bar be seen before the dialog closes.
                 Thread.Sleep(500);
 
-                DialogResult = DialogResult.OK; 
+                _context.Post(delegate { DialogResult = DialogResult.OK; }, null);
             }
             catch (Exception ex) {
                 // After a failure, rows converted so far stay changed in NewDataTable.
                 // DialogResult is left unset, so the caller does not take the table.
-                MessageBox.Show(ex.Message, "重命名", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                _context.Post(delegate { MessageBox.Show(ex.Message, "重命名", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }, null);
             }
             finally {
-                foreach (Control item in Controls) {
-                    item.Enabled = true;
-                }
-                Cursor = Cursors.Default;
+                _context.Post(delegate {
+                    foreach (Control item in Controls) {
+                        item.Enabled = true;
+                    }
+                    Cursor = Cursors.Default;
+                }, null);
             }
         }
 

@@ -9,6 +9,7 @@ namespace Spirit.Edit.PinYin
     public class FrmMain : Form
     {
         System.Threading.Thread _thread;
+        System.Threading.SynchronizationContext _context;
         private DataTable _dataTable;
         /// <summary>
         /// 新的数据
@@ -58,8 +59,8 @@ namespace Spirit.Edit.PinYin
             chbSeparateWithSpace.Checked = config.SeparateWithSpace;
             this.FormClosing += new FormClosingEventHandler(FrmMain_FormClosing);
 
-            // Cross-thread checks are turned off because workService runs on a worker thread and
-            // still writes to controls, the cursor and DialogResult directly.
+            // workService runs on a worker thread and changes controls, the cursor and
+            // DialogResult on the form's own thread through its SynchronizationContext.
             Control.CheckForIllegalCrossThreadCalls = false;
         }
 
@@ -82,6 +83,7 @@ namespace Spirit.Edit.PinYin
             // A second OK while a worker still runs starts nothing.
             if (_thread != null && _thread.IsAlive)
                 return;
+            _context = System.Threading.SynchronizationContext.Current;
             _thread = new System.Threading.Thread(workService);
             _thread.Start();
         }
@@ -93,17 +95,20 @@ namespace Spirit.Edit.PinYin
 
                 // Disabling every control keeps the options and buttons from being used mid-run;
                 // the progress bar is then re-enabled so it still shows progress.
-                foreach (Control control in this.Controls)
+                _context.Send(delegate
                 {
-                    control.Enabled = false;
-                }
-                progressBar1.Enabled = true;
-                progressBar1.Minimum = 0;
-                // Maximum equals the row count and each row adds one before it is converted, so
-                // the bar reaches Maximum exactly on the last row.
-                progressBar1.Maximum = this.NewDataTable.Rows.Count;
-                progressBar1.Value = 0;
-                this.Cursor = Cursors.WaitCursor;
+                    foreach (Control control in this.Controls)
+                    {
+                        control.Enabled = false;
+                    }
+                    progressBar1.Enabled = true;
+                    progressBar1.Minimum = 0;
+                    // Maximum equals the row count and each row adds one before it is converted, so
+                    // the bar reaches Maximum exactly on the last row.
+                    progressBar1.Maximum = this.NewDataTable.Rows.Count;
+                    progressBar1.Value = 0;
+                    this.Cursor = Cursors.WaitCursor;
+                }, null);
 
                 //获得配置备用
                 ConfigInfo config = getConfigInfo();
@@ -115,7 +120,7 @@ namespace Spirit.Edit.PinYin
                 PY py = new PY(config.SeparateWithSpace);
                 foreach (DataRow dataRow in this.NewDataTable.Rows)
                 {
-                    progressBar1.Value += 1;
+                    _context.Send(delegate { progressBar1.Value += 1; }, null);
                     // The cast throws on a DBNull cell; the catch below shows the message and the
                     // dialog stays open.
                     string oldStr = (string)dataRow[columnName];
@@ -150,20 +155,23 @@ namespace Spirit.Edit.PinYin
                 System.Threading.Thread.Sleep(500);
 
                 //转换完成，关闭窗体
-                this.DialogResult = DialogResult.OK;
+                _context.Post(delegate { this.DialogResult = DialogResult.OK; }, null);
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                _context.Post(delegate { MessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning); }, null);
             }
             finally
             {
                 // Controls are re-enabled even after success, while the form is already closing.
-                foreach (Control control in this.Controls)
+                _context.Post(delegate
                 {
-                    control.Enabled = true;
-                }
-                this.Cursor = Cursors.Default;
+                    foreach (Control control in this.Controls)
+                    {
+                        control.Enabled = true;
+                    }
+                    this.Cursor = Cursors.Default;
+                }, null);
             }
         }
 

@@ -17,6 +17,7 @@ namespace Spirit.Edit.Execute.File
         /// Worker that does the renames so the dialog can show progress while it runs.
         /// </summary>
         private Thread _thread = null;
+        private SynchronizationContext _context;
         private DataTable _dataTable;
         #endregion
 
@@ -25,8 +26,8 @@ namespace Spirit.Edit.Execute.File
         {
             InitializeComponent();
             _dataTable = dataTable;
-            // The worker sets progressBar and DialogResult from its own thread, which this setting
-            // allows.
+            // The worker sets progressBar and DialogResult on the form's own thread through its
+            // SynchronizationContext.
             CheckForIllegalCrossThreadCalls = false;
         }
         #endregion
@@ -35,6 +36,7 @@ namespace Spirit.Edit.Execute.File
         {
             // Closing the dialog stops a worker that is still running.
             this.FormClosing += new FormClosingEventHandler(frmBatch_FormClosing);
+            this._context = SynchronizationContext.Current;
             this._thread = new Thread(new ThreadStart(workService));
             this._thread.Start();
         }
@@ -57,9 +59,12 @@ namespace Spirit.Edit.Execute.File
 
             ConfigInfo configInfo = ConfigMgr.GetConfigInfo();
 
-            progressBar.Maximum = _dataTable.Rows.Count;
-            progressBar.Minimum = 0;
-            progressBar.Value = 0;
+            _context.Send(delegate
+            {
+                progressBar.Maximum = _dataTable.Rows.Count;
+                progressBar.Minimum = 0;
+                progressBar.Value = 0;
+            }, null);
 
             int iCount = 0;
             bool isRegistered = Validation.IsRegistered();
@@ -84,7 +89,7 @@ namespace Spirit.Edit.Execute.File
                 if (OldFileName == NewFileName)
                 {
                     dataRow[DataColumn.ReName.Remark] = "新旧名称一致，无需改名！";
-                    progressBar.Value = iCount;
+                    _context.Send(delegate { progressBar.Value = iCount; }, null);
                     continue;
                 }
 
@@ -131,10 +136,10 @@ namespace Spirit.Edit.Execute.File
                     // A failure on one row is recorded and the loop goes on with the next.
                     dataRow[DataColumn.ReName.Remark] = Utils.ErrTitle + ex.Message;
                 }
-                progressBar.Value = iCount;
+                _context.Send(delegate { progressBar.Value = iCount; }, null);
             }
             Thread.Sleep(500);
-            this.DialogResult = DialogResult.OK;
+            _context.Post(delegate { this.DialogResult = DialogResult.OK; }, null);
         }
 
         /// <summary>

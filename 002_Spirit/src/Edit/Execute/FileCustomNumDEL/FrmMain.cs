@@ -18,6 +18,7 @@ namespace Spirit.Edit.Execute.FileCustomNumDEL
         /// Worker that does the renames so the dialog can show progress while it runs.
         /// </summary>
         private Thread _thread = null;
+        private SynchronizationContext _context;
         private DataTable _dataTable;
         #endregion
         #region construction
@@ -25,8 +26,8 @@ namespace Spirit.Edit.Execute.FileCustomNumDEL
         {
             InitializeComponent();
             _dataTable = dataTable;
-            // The worker sets progressBar and DialogResult from its own thread, which this setting
-            // allows.
+            // The worker sets progressBar and DialogResult on the form's own thread through its
+            // SynchronizationContext.
             CheckForIllegalCrossThreadCalls = false;
         }
         #endregion
@@ -34,6 +35,7 @@ namespace Spirit.Edit.Execute.FileCustomNumDEL
         private void FrmBatch_Load(object sender, EventArgs e)
         {
             this.FormClosing += new FormClosingEventHandler(frmBatch_FormClosing);
+            this._context = SynchronizationContext.Current;
             this._thread = new Thread(new ThreadStart(workService));
             this._thread.Start();
         }
@@ -53,9 +55,12 @@ namespace Spirit.Edit.Execute.FileCustomNumDEL
         {
             Thread.Sleep(500);
 
-            progressBar.Maximum = _dataTable.Rows.Count;
-            progressBar.Minimum = 0;
-            progressBar.Value = 0;
+            _context.Send(delegate
+            {
+                progressBar.Maximum = _dataTable.Rows.Count;
+                progressBar.Minimum = 0;
+                progressBar.Value = 0;
+            }, null);
 
             int iCount = 0;
             Microsoft.VisualBasic.Devices.Computer comp = new Microsoft.VisualBasic.Devices.Computer();
@@ -75,7 +80,7 @@ namespace Spirit.Edit.Execute.FileCustomNumDEL
                 if (OldFileName.ToLower() == NewFileName.ToLower())
                 {
                     dataRow[DataColumn.ReName.Remark] = "新旧名称一致，无需改名！";
-                    progressBar.Value = iCount;
+                    _context.Send(delegate { progressBar.Value = iCount; }, null);
                     continue;
                 }
 
@@ -96,10 +101,10 @@ namespace Spirit.Edit.Execute.FileCustomNumDEL
                     // A failure on one row is recorded and the loop goes on with the next.
                     dataRow[DataColumn.ReName.Remark] = Utils.ErrTitle + ex.Message;
                 }
-                progressBar.Value = iCount;
+                _context.Send(delegate { progressBar.Value = iCount; }, null);
             }
             Thread.Sleep(500);
-            this.DialogResult = DialogResult.OK;
+            _context.Post(delegate { this.DialogResult = DialogResult.OK; }, null);
         }
 
         /// <summary>

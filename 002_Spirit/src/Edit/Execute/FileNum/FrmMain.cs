@@ -17,6 +17,7 @@ namespace Spirit.Edit.Execute.FileNum
         /// Worker that does the renames so the dialog can show progress while it runs.
         /// </summary>
         private Thread _thread = null;
+        private SynchronizationContext _context;
         private DataTable _dataTable;
         #endregion
         #region construction
@@ -24,8 +25,8 @@ namespace Spirit.Edit.Execute.FileNum
         {
             InitializeComponent();
             _dataTable = dataTable;
-            // The worker sets progressBar and DialogResult from its own thread, which this setting
-            // allows.
+            // The worker sets progressBar and DialogResult on the form's own thread through its
+            // SynchronizationContext.
             CheckForIllegalCrossThreadCalls = false;
         }
         #endregion
@@ -33,6 +34,7 @@ namespace Spirit.Edit.Execute.FileNum
         private void FrmBatch_Load(object sender, EventArgs e)
         {
             this.FormClosing += new FormClosingEventHandler(frmBatch_FormClosing);
+            this._context = SynchronizationContext.Current;
             this._thread = new Thread(new ThreadStart(workService));
             this._thread.Start();
         }
@@ -53,9 +55,12 @@ namespace Spirit.Edit.Execute.FileNum
             // Short pause so the dialog is on screen before the bar starts moving.
             Thread.Sleep(500);
 
-            progressBar.Maximum = _dataTable.Rows.Count;
-            progressBar.Minimum = 0;
-            progressBar.Value = 0;
+            _context.Send(delegate
+            {
+                progressBar.Maximum = _dataTable.Rows.Count;
+                progressBar.Minimum = 0;
+                progressBar.Value = 0;
+            }, null);
 
             int iCount = 0;
             Microsoft.VisualBasic.Devices.Computer comp = new Microsoft.VisualBasic.Devices.Computer();
@@ -72,7 +77,7 @@ namespace Spirit.Edit.Execute.FileNum
                 if (OldFileName.ToLower() == NewFileName.ToLower())
                 {
                     dataRow[DataColumn.ReName.Remark] = "新旧名称一致，无需改名！";
-                    progressBar.Value = iCount;
+                    _context.Send(delegate { progressBar.Value = iCount; }, null);
                     continue;
                 }
 
@@ -98,10 +103,10 @@ namespace Spirit.Edit.Execute.FileNum
                     // A failure on one row is recorded and the loop goes on with the next.
                     dataRow[DataColumn.ReName.Remark] = Utils.ErrTitle + ex.Message;
                 }
-                progressBar.Value = iCount;
+                _context.Send(delegate { progressBar.Value = iCount; }, null);
             }
             Thread.Sleep(500);
-            this.DialogResult = DialogResult.OK;
+            _context.Post(delegate { this.DialogResult = DialogResult.OK; }, null);
         }
 
         /// <summary>

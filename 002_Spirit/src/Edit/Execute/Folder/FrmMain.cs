@@ -17,6 +17,7 @@ namespace Spirit.Edit.Execute.Folder
         /// Worker that does the renames so the dialog can show progress while it runs.
         /// </summary>
         private Thread _thread = null;
+        private SynchronizationContext _context;
         private DataTable _dataTable;
         #endregion
 
@@ -32,8 +33,8 @@ namespace Spirit.Edit.Execute.Folder
         {
             InitializeComponent();
             _dataTable = dataTable;
-            // The worker sets progressBar and DialogResult from its own thread, which this setting
-            // allows.
+            // The worker sets progressBar and DialogResult on the form's own thread through its
+            // SynchronizationContext.
             CheckForIllegalCrossThreadCalls = false;
         }
         #endregion
@@ -42,6 +43,7 @@ namespace Spirit.Edit.Execute.Folder
         private void FrmBatch_Load(object sender, EventArgs e)
         {
             this.FormClosing += new FormClosingEventHandler(frmBatch_FormClosing);
+            this._context = SynchronizationContext.Current;
             this._thread = new Thread(new ThreadStart(workService));
             this._thread.Start();
         }
@@ -60,9 +62,12 @@ namespace Spirit.Edit.Execute.Folder
         /// </summary>
         private void workService()
         {
-            progressBar.Maximum = _dataTable.Rows.Count;
-            progressBar.Minimum = 0;
-            progressBar.Value = 0;
+            _context.Send(delegate
+            {
+                progressBar.Maximum = _dataTable.Rows.Count;
+                progressBar.Minimum = 0;
+                progressBar.Value = 0;
+            }, null);
 
             int iCount = 0;
             bool isRegistered = Validation.IsRegistered();
@@ -101,7 +106,7 @@ namespace Spirit.Edit.Execute.Folder
                 if (OldFolderName == NewFolderName)
                 {
                     dataRow[DataColumn.ReName.Remark] = "新旧名称一致，无需改名！";
-                    progressBar.Value = iCount;
+                    _context.Send(delegate { progressBar.Value = iCount; }, null);
                     continue;
                 }
 
@@ -149,14 +154,14 @@ namespace Spirit.Edit.Execute.Folder
                     if (ex.Message.StartsWith("Source and destination path must have identical roots."))
                         dataRow[DataColumn.ReName.Remark] = "不能将文件夹从一个盘移动到另一个盘，只能改名。";
                 }
-                progressBar.Value = iCount;
+                _context.Send(delegate { progressBar.Value = iCount; }, null);
             }
             // Deep still holds the positions set above, so sorting on it ascending restores the
             // first order.
             dtTemp2.DefaultView.Sort = DataColumn.ReName.Deep;
             NewDataTable = dtTemp2.DefaultView.ToTable();
 
-            this.DialogResult = DialogResult.OK;
+            _context.Post(delegate { this.DialogResult = DialogResult.OK; }, null);
         }
 
         /// <summary>
