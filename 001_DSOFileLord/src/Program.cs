@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace DSOFileLord
@@ -7,7 +6,6 @@ namespace DSOFileLord
 	internal static class Program
 	{
 		[STAThread]
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void Main(string[] Args)
 		{
 			Application.EnableVisualStyles();

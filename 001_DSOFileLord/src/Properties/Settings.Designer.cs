@@ -1,6 +1,5 @@
 using System.CodeDom.Compiler;
 using System.Configuration;
-using System.Runtime.CompilerServices;
 
 namespace DSOFileLord.Properties
 {
@@ -11,19 +10,16 @@ namespace DSOFileLord.Properties
 
 		public static Settings Default
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return defaultInstance;
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Settings()
 		{
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		static Settings()
 		{
 			defaultInstance = (Settings)SettingsBase.Synchronized(new Settings());

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using DSOFileLord.Utils;
@@ -23,7 +22,6 @@ namespace DSOFileLord.Works
 
 		private ProgressBar progressBar1;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public FrmAddFiles(DataTable dataTable, string[] fileNames)
 		{
 			components = null;
@@ -36,7 +34,6 @@ namespace DSOFileLord.Works
 			FormClosing += FrmAddFiles_FormClosing;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FrmAddFiles_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			if (_thread != null && _thread.IsAlive && _thread != Thread.CurrentThread)
@@ -45,14 +42,12 @@ namespace DSOFileLord.Works
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FrmAddFiles_Load(object sender, EventArgs e)
 		{
 			_thread = new Thread(workService);
 			_thread.Start();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void workService()
 		{
 			// Existing rows are read into a list before the loop, so a file already in the table,
@@ -115,7 +110,6 @@ namespace DSOFileLord.Works
 			base.DialogResult = DialogResult.OK;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)
@@ -125,7 +119,6 @@ namespace DSOFileLord.Works
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			progressBar1 = new System.Windows.Forms.ProgressBar();

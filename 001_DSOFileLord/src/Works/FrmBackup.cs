@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using DSOFileLord.Utils;
@@ -20,7 +19,6 @@ namespace DSOFileLord.Works
 
 		private ProgressBar progressBar1;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public FrmBackup(DataTable dataTable)
 		{
 			components = null;
@@ -30,7 +28,6 @@ namespace DSOFileLord.Works
 			FormClosing += FrmClearBackup_FormClosing;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FrmClearBackup_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// Aborting stops the loop part-way, so the rows after that point keep their old backup
@@ -41,14 +38,12 @@ namespace DSOFileLord.Works
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FrmBackup_Load(object sender, EventArgs e)
 		{
 			_thread = new Thread(workService);
 			_thread.Start();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void workService()
 		{
 			// The pauses before and after the loop give the form time to show and let the full bar
@@ -81,7 +76,6 @@ namespace DSOFileLord.Works
 			base.DialogResult = DialogResult.OK;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)
@@ -91,7 +85,6 @@ namespace DSOFileLord.Works
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			progressBar1 = new System.Windows.Forms.ProgressBar();
