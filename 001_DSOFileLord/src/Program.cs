@@ -17,8 +17,8 @@ namespace DSOFileLord
 				string aRootDir = Args[0];
 				// Only the second argument chooses the mode: "-backup" in any case, with
 				// surrounding spaces, means backup; any other word means false.
-				string text = Args[1].ToLower().Trim();
-				Application.Run(new FrmMain(aRootDir, text == "-backup"));
+				string mode = Args[1].ToLower().Trim();
+				Application.Run(new FrmMain(aRootDir, mode == "-backup"));
 			}
 			else
 			{

@@ -53,19 +53,17 @@ namespace DSOFileLord.Works
 			// Existing rows are read into a list before the loop, so a file already in the table,
 			// or repeated in the selection, is skipped by its lower-case, trimmed name.
 			Thread.Sleep(100);
-			List<string> list = new List<string>();
+			List<string> lowerNames = new List<string>();
 			foreach (DataRow row in _dataTable.Rows)
 			{
-				string item = (string)row["小写文件名"];
-				list.Add(item);
+				lowerNames.Add((string)row["小写文件名"]);
 			}
 			progressBar1.Value = 0;
 			progressBar1.Minimum = 0;
 			progressBar1.Maximum = _fileNames.Length;
-			string[] fileNames = _fileNames;
-			foreach (string text in fileNames)
+			foreach (string fileName in _fileNames)
 			{
-				FileInfo fileInfo = new FileInfo(text);
+				FileInfo fileInfo = new FileInfo(fileName);
 				// Hidden files are skipped without a row and without moving the progress bar, so
 				// the bar may finish short of Maximum.
 				if ((fileInfo.Attributes & FileAttributes.Hidden) == FileAttributes.Hidden)
@@ -75,18 +73,18 @@ namespace DSOFileLord.Works
 				DataRow dataRow = null;
 				try
 				{
-					if (list.Contains(text.ToLower().Trim()))
+					if (lowerNames.Contains(fileName.ToLower().Trim()))
 					{
 						continue;
 					}
 					dataRow = _dataTable.NewRow();
-					dataRow["原始文件名"] = text.Trim();
-					dataRow["小写文件名"] = text.ToLower().Trim();
-					dataRow["文件名"] = Path.GetFileName(text);
-					dataRow["修改后文件路径"] = text;
+					dataRow["原始文件名"] = fileName.Trim();
+					dataRow["小写文件名"] = fileName.ToLower().Trim();
+					dataRow["文件名"] = Path.GetFileName(fileName);
+					dataRow["修改后文件路径"] = fileName;
 					dataRow["错误信息"] = "";
-					list.Add(text.ToLower().Trim());
-					dataRow["修改后文件名"] = NameMgr.GetBackupName(text);
+					lowerNames.Add(fileName.ToLower().Trim());
+					dataRow["修改后文件名"] = NameMgr.GetBackupName(fileName);
 				}
 				catch (Exception ex)
 				{

@@ -25,10 +25,10 @@ namespace DSOFileLord.Works
 			_dataTable = dataTable;
 			InitializeComponent();
 			Control.CheckForIllegalCrossThreadCalls = false;
-			FormClosing += FrmClearBackup_FormClosing;
+			FormClosing += FrmBackup_FormClosing;
 		}
 
-		private void FrmClearBackup_FormClosing(object sender, FormClosingEventArgs e)
+		private void FrmBackup_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// Aborting stops the loop part-way, so the rows after that point keep their old backup
 			// name and error text.
@@ -54,14 +54,14 @@ namespace DSOFileLord.Works
 			progressBar1.Maximum = _dataTable.Rows.Count;
 			foreach (DataRow dataRow in _dataTable.Rows)
 			{
-				string text = (string)dataRow["原始文件名"];
+				string fileName = (string)dataRow["原始文件名"];
 				try
 				{
-					NameMgr.SetBackupName(text);
-					dataRow["修改后文件名"] = NameMgr.GetBackupName(text);
+					NameMgr.SetBackupName(fileName);
+					dataRow["修改后文件名"] = NameMgr.GetBackupName(fileName);
 					// This check runs after the name is written, so a missing file gets "文件不存在"
 					// only if SetBackupName and GetBackupName did not throw.
-					dataRow["错误信息"] = ((!File.Exists(text)) ? "文件不存在" : "");
+					dataRow["错误信息"] = ((!File.Exists(fileName)) ? "文件不存在" : "");
 				}
 				catch (Exception ex)
 				{
