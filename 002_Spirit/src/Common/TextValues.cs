@@ -19,11 +19,4 @@ namespace Spirit.Common
     {
         public static string Title = "提示";
     }
-
-    /// <summary>
-    /// 占位：调用处只引用此类型（using static），不使用其成员
-    /// </summary>
-    public class VBCollection<T>
-    {
-    }
 }

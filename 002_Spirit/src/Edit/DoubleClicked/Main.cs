@@ -6,7 +6,6 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
-using static Spirit.Common.VBCollection<string>;
 
 namespace Spirit.Edit.DoubleClicked
 {

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Spirit.Common;
 using Spirit.Forms;
-using static Spirit.Common.VBCollection<string>;
 
 namespace Spirit.Edit.DependFileName
 {
@@ -22,15 +21,5 @@ namespace Spirit.Edit.DependFileName
             Folder3 = "-补充3";
             LogFileName = "";
         }
-    }
-
-    /// <summary>
-    /// 目录管理者
-    /// </summary>
-    public class DirectoryLord
-    {
-        public string Name { get; set; }
-        public string ParentPath { get; set; }
-        public bool IsRoot { get; set; }
     }
 }
