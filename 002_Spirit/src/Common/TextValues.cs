@@ -14,9 +14,4 @@ namespace Spirit.Common
         public const string Message_Ready = "改名成功！";
         public const string MsgBox_Title = "提示";
     }
-
-    public static class Vars
-    {
-        public static string Title = "提示";
-    }
 }

@@ -13,14 +13,4 @@ namespace Spirit.Handler
         public const string dirDepth = "DirDepth";
         public const string sort = "Sort";
     }
-
-    public static class DataTableDefine
-    {
-        public const string OK_Message = "改名成功！";
-    }
-
-    public static class ListViewRenameType
-    {
-        public const string Folders = "文件夹";
-    }
 }

@@ -1,0 +1,7 @@
+namespace Spirit.Common
+{
+    public static class Vars
+    {
+        public static string Title = "提示";
+    }
+}

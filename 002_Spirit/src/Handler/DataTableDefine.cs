@@ -1,0 +1,7 @@
+namespace Spirit.Handler
+{
+    public static class DataTableDefine
+    {
+        public const string OK_Message = "改名成功！";
+    }
+}
