@@ -1,4 +1,3 @@
-using System.Collections;
 using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.PowerPoint
@@ -15,32 +14,5 @@ namespace Microsoft.Office.Interop.PowerPoint
         Presentations Presentations { get; }
 
         void Quit();
-    }
-
-    /// <summary>
-    /// Base of the PowerPoint collections.
-    /// </summary>
-    public interface Collection : IEnumerable
-    {
-        int Count { get; }
-    }
-
-    public interface Presentation : _Presentation
-    {
-    }
-
-    public interface Slide
-    {
-        void Delete();
-    }
-
-    public interface Master
-    {
-        Shapes Shapes { get; }
-    }
-
-    public enum PpSaveAsFileType
-    {
-        ppSaveAsDefault = 11
     }
 }

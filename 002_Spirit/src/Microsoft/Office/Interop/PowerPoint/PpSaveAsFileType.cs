@@ -1,0 +1,7 @@
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public enum PpSaveAsFileType
+    {
+        ppSaveAsDefault = 11
+    }
+}

@@ -1,0 +1,6 @@
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public interface Presentation : _Presentation
+    {
+    }
+}

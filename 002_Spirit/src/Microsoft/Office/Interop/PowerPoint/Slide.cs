@@ -1,0 +1,7 @@
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    public interface Slide
+    {
+        void Delete();
+    }
+}
