@@ -147,9 +147,8 @@ namespace Spirit.Edit.CharacterDel
 			}
 			// The rows are renamed in a copy. The caller's table is only replaced after OK.
 			this.NewDataTable = this._dataTable.Clone();
-			foreach (object obj in this._dataTable.Rows)
+			foreach (DataRow dataRow in this._dataTable.Rows)
 			{
-				DataRow dataRow = (DataRow)obj;
 				this.NewDataTable.ImportRow(dataRow);
 			}
 			// On failure DialogResult is not set, so the dialog stays open for another try.
@@ -209,49 +208,48 @@ namespace Spirit.Edit.CharacterDel
 			{
 				ConfigInfo configInfo = FrmMain.getConfigInfo();
 				string columnName = Utils.GetColumnName(dataTable);
-				foreach (object obj in dataTable.Rows)
+				foreach (DataRow dataRow in dataTable.Rows)
 				{
-					DataRow dataRow = (DataRow)obj;
-					string text = (string)dataRow[columnName];
-					string text2 = text;
-					string str = "";
+					string name = (string)dataRow[columnName];
+					string baseName = name;
+					string extension = "";
 					// The extension is kept only for the file-name column. Other columns are
 					// edited as a whole.
 					if (columnName == Utils.NewFileName)
 					{
-						text2 = Path.GetFileNameWithoutExtension(text);
-						str = Path.GetExtension(text);
+						baseName = Path.GetFileNameWithoutExtension(name);
+						extension = Path.GetExtension(name);
 					}
-					int num = 0;
-					int num2 = 0;
+					int index = 0;
+					int count = 0;
 					if (configInfo.IsFront)
 					{
-						num = configInfo.IndexFront.Value;
-						num2 = configInfo.CountFront.Value;
+						index = configInfo.IndexFront.Value;
+						count = configInfo.CountFront.Value;
 					}
 					else
 					{
 						// Reversing lets one front-based Remove serve the back direction. For
 						// example, "123456789" with index 2 and count 3 gives "123489".
-						text2 = Utils.ReverseString(text2);
-						num = configInfo.IndexBack.Value;
-						num2 = configInfo.CountBack.Value;
+						baseName = Utils.ReverseString(baseName);
+						index = configInfo.IndexBack.Value;
+						count = configInfo.CountBack.Value;
 					}
 					// An index at or past the end leaves the name unchanged. A count that runs
 					// past the end cuts from the index onward. For example, "abc" with index 1 and
 					// count 5 gives "a".
-					if (num < text2.Length)
+					if (index < baseName.Length)
 					{
-						if (num + num2 > text2.Length)
+						if (index + count > baseName.Length)
 						{
-							text2 = text2.Remove(num);
+							baseName = baseName.Remove(index);
 						}
 						else
 						{
-							text2 = text2.Remove(num, num2);
+							baseName = baseName.Remove(index, count);
 						}
 					}
-					dataRow[columnName] = ((configInfo.IsFront ? text2 : Utils.ReverseString(text2)) + str);
+					dataRow[columnName] = ((configInfo.IsFront ? baseName : Utils.ReverseString(baseName)) + extension);
 				}
 				result = true;
 			}

@@ -87,7 +87,7 @@ namespace Spirit.Edit.QuickExchange
 			{
 				return;
 			}
-			string text = txtSeparator.Text;
+			string separator = txtSeparator.Text;
 			// The copy is built only on OK; NewDataTable stays null otherwise.
 			NewDataTable = _dataTable.Clone();
 			foreach (DataRow row in _dataTable.Rows)
@@ -95,30 +95,29 @@ namespace Spirit.Edit.QuickExchange
 				NewDataTable.ImportRow(row);
 			}
 			string columnName = Utils.GetColumnName(NewDataTable);
-			foreach (DataRow row2 in NewDataTable.Rows)
+			foreach (DataRow row in NewDataTable.Rows)
 			{
-				string text2 = (string)row2[columnName];
-				string text3 = text2;
-				string text4 = "";
+				string name = (string)row[columnName];
+				string baseName = name;
+				string extension = "";
 				// For the file-name column the extension stays at the end and takes no part in the
 				// swap.
 				if (columnName == Utils.NewFileName)
 				{
-					text3 = Path.GetFileNameWithoutExtension(text2);
-					text4 = Path.GetExtension(text2);
+					baseName = Path.GetFileNameWithoutExtension(name);
+					extension = Path.GetExtension(name);
 				}
 				// Only the first occurrence splits the name. Rows without the separator are left
 				// unchanged.
-				int num = text3.IndexOf(text);
-				if (num >= 0)
+				int index = baseName.IndexOf(separator);
+				if (index >= 0)
 				{
-					string text5 = text3.Substring(0, num);
-					string text6 = text3.Substring(num + text.Length);
+					string left = baseName.Substring(0, index);
+					string right = baseName.Substring(index + separator.Length);
 					// The text on each side is swapped around the separator, e.g. "ab-cd" with "-"
 					// becomes "cd-ab". TrimStart removes leading whitespace that the right part
 					// brings along.
-					string text7 = text6 + text + text5;
-					row2[columnName] = text7.TrimStart() + text4;
+					row[columnName] = (right + separator + left).TrimStart() + extension;
 				}
 			}
 			base.DialogResult = DialogResult.OK;

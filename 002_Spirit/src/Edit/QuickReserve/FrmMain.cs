@@ -108,15 +108,15 @@ namespace Spirit.Edit.QuickReserve
 
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			// The settings are saved first and intervalInsert then reads them back, so the saved
+			// The settings are saved first and reserveCharacters then reads them back, so the saved
 			// values are the ones applied. The dialog closes only if both steps succeed.
-			if (setConfigInfo() && intervalInsert(NewDataTable))
+			if (setConfigInfo() && reserveCharacters(NewDataTable))
 			{
 				base.DialogResult = DialogResult.OK;
 			}
 		}
 
-		private bool intervalInsert(DataTable dataTable)
+		private bool reserveCharacters(DataTable dataTable)
 		{
 			try
 			{
@@ -128,20 +128,20 @@ namespace Spirit.Edit.QuickReserve
 				foreach (DataRow row in dataTable.Rows)
 				{
 					string input = (string)row[columnName];
-					string text = input;
-					string text2 = "";
+					string baseName = input;
+					string extension = "";
 					// For the file-name column only the stem is filtered and the extension is
 					// re-appended unchanged, so "a_1.txt" with letters kept becomes "a.txt".
 					if (columnName == Utils.NewFileName)
 					{
-						text = Path.GetFileNameWithoutExtension(input);
-						text2 = Path.GetExtension(input);
+						baseName = Path.GetFileNameWithoutExtension(input);
+						extension = Path.GetExtension(input);
 					}
 					// Removes every character not in the kept set. With nothing checked, the
 					// pattern is "[^]", which Regex.Replace rejects, and the catch below reports
 					// it.
-					text = Regex.Replace(text, pattern, "");
-					row[columnName] = text + text2;
+					baseName = Regex.Replace(baseName, pattern, "");
+					row[columnName] = baseName + extension;
 				}
 				return true;
 			}
@@ -154,30 +154,30 @@ namespace Spirit.Edit.QuickReserve
 
 		private static string getPattern(ConfigInfo configInfo)
 		{
-			string text = "";
+			string characters = "";
 			if (configInfo.Chinese)
 			{
-				text += "\\u4E00-\\u9FA5";
+				characters += "\\u4E00-\\u9FA5";
 			}
 			if (configInfo.Letter)
 			{
-				text += "a-zA-Z";
+				characters += "a-zA-Z";
 			}
 			if (configInfo.Digit)
 			{
-				text += "0-9";
+				characters += "0-9";
 			}
 			if (configInfo.Space)
 			{
-				text += " ";
+				characters += " ";
 			}
 			if (configInfo.Custom)
 			{
 				// Regex.Escape leaves ']' and '-' alone, so they are escaped here to keep them
 				// literal inside the character class.
-				text += Regex.Escape(configInfo.Extra).Replace("]", "\\]").Replace("-", "\\-");
+				characters += Regex.Escape(configInfo.Extra).Replace("]", "\\]").Replace("-", "\\-");
 			}
-			return "[^" + text + "]";
+			return "[^" + characters + "]";
 		}
 
 		private bool setConfigInfo()

@@ -55,13 +55,13 @@ namespace Spirit.Edit.RandomRename
 		/// </summary>
 		public static string Random(int minimum, int maximum, bool lowerCase, bool upperCase, bool number, bool chinese, bool custom, string defined)
 		{
-			string text = "";
+			string name = "";
 			int length = getLength(minimum, maximum);
 			for (int i = 0; i < length; i++)
 			{
-				text += getNextChar(lowerCase, upperCase, number, chinese, custom, defined);
+				name += getNextChar(lowerCase, upperCase, number, chinese, custom, defined);
 			}
-			return text;
+			return name;
 		}
 
 		/// <summary>
@@ -71,31 +71,30 @@ namespace Spirit.Edit.RandomRename
 		private static string getNextChar(bool lowerCase, bool upperCase, bool number, bool chinese, bool custom, string defined)
 		{
 			string result = "";
-			List<string> list = new List<string>();
+			List<string> kinds = new List<string>();
 			if (lowerCase)
 			{
-				list.Add("LowerCase");
+				kinds.Add("LowerCase");
 			}
 			if (upperCase)
 			{
-				list.Add("UpperCase");
+				kinds.Add("UpperCase");
 			}
 			if (number)
 			{
-				list.Add("Number");
+				kinds.Add("Number");
 			}
 			if (chinese)
 			{
-				list.Add("Chinese");
+				kinds.Add("Chinese");
 			}
 			if (custom)
 			{
 				// The tag only has to match the case label below; renaming one without the other
 				// makes the switch fall through and return "".
-				list.Add("Custum");
+				kinds.Add("Custum");
 			}
-			string text = list[_random.Next(0, list.Count)];
-			switch (text)
+			switch (kinds[_random.Next(0, kinds.Count)])
 			{
 				case "LowerCase":
 					result = randomLowerCase();

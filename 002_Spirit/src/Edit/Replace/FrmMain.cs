@@ -124,33 +124,33 @@ namespace Spirit.Edit.Replace
             string columnName = Utils.GetColumnName(dataTable);
             foreach (DataRow dataRow in dataTable.Rows)
             {
-                string text = (string)dataRow[columnName];
-                string text2 = text;
+                string name = (string)dataRow[columnName];
+                string baseName = name;
                 string extensionName = "";
                 // For the new-file-name column the extension is split off, left unchanged and
                 // appended back. Example: "photo.jpg" with Find "jpg" and Replace "png" stays
                 // "photo.jpg". "a.b.txt" with Find "b" and Replace "c" becomes "a.c.txt".
                 if (columnName == Utils.NewFileName)
                 {
-                    text2 = Path.GetFileNameWithoutExtension(text);
-                    extensionName = Path.GetExtension(text);
+                    baseName = Path.GetFileNameWithoutExtension(name);
+                    extensionName = Path.GetExtension(name);
                 }
                 string value = "";
                 if (configInfo.Case && configInfo.Regex)
                 {
-                    value = Regex.Replace(text2, find, replace);
+                    value = Regex.Replace(baseName, find, replace);
                 }
                 else if (!configInfo.Case && configInfo.Regex)
                 {
-                    value = Regex.Replace(text2, find, replace, RegexOptions.IgnoreCase);
+                    value = Regex.Replace(baseName, find, replace, RegexOptions.IgnoreCase);
                 }
                 else if (configInfo.Case && !configInfo.Regex)
                 {
-                    value = Regex.Replace(text2, Regex.Escape(find), replace);
+                    value = Regex.Replace(baseName, Regex.Escape(find), replace);
                 }
                 else if (!configInfo.Case && !configInfo.Regex)
                 {
-                    value = Regex.Replace(text2, Regex.Escape(find), replace, RegexOptions.IgnoreCase);
+                    value = Regex.Replace(baseName, Regex.Escape(find), replace, RegexOptions.IgnoreCase);
                 }
                 dataRow[columnName] = value + extensionName;
             }
