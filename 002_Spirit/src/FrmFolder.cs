@@ -923,10 +923,9 @@ namespace Spirit
             List<string> stringList = new List<string>();
             // The duplicate check uses new_name_key, the trimmed, lower-cased path. "C:\Data " and
             // "c:\data" therefore count as the same folder.
-            foreach (DataRow send_key_dataRow in this._dataTable.Rows)
+            foreach (DataRow row in this._dataTable.Rows)
             {
-                string send_key = (string)send_key_dataRow[ListColumnsDefine.new_name_key];
-                stringList.Add(send_key);
+                stringList.Add((string)row[ListColumnsDefine.new_name_key]);
             }
 
             foreach (string dirPath in pathArr)

@@ -13,18 +13,18 @@ namespace Spirit
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			var frmReg = new FrmLord();
+			var frmLord = new FrmLord();
 
 			// If the start dialog is cancelled, no main window runs and the program exits.
-			if (frmReg.ShowDialog() == DialogResult.OK)
+			if (frmLord.ShowDialog() == DialogResult.OK)
 			{
-				if (frmReg.RenameFile)
+				if (frmLord.RenameFile)
 				{
-					Application.Run(new FrmFile(frmReg.Registered));
+					Application.Run(new FrmFile(frmLord.Registered));
 				}
 				else
 				{
-					Application.Run(new FrmFolder(frmReg.Registered));
+					Application.Run(new FrmFolder(frmLord.Registered));
 				}
 			}
 		}
